@@ -1,0 +1,3 @@
+namespace Midelor.DFShared
+{
+}

@@ -1,0 +1,6 @@
+namespace RendaLor.Units {
+  using System;
+
+  [global::System.Serializable]
+  public enum InertiaUnitType { lbinss, Kgmm };
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace RendaLor
+{
+	/// <summary>
+	/// Marker only; it carries no data.
+	/// </summary>
+	public class ObjectDisplayNameAttribute : Attribute
+	{
+		public ObjectDisplayNameAttribute()
+		{		
+		}
+	}
+}

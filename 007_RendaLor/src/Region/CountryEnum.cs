@@ -1,0 +1,9 @@
+using System.Drawing.Design;
+using System.Drawing.Design;
+namespace RendaLor.Region
+{
+    /// <summary>
+    /// Only two values, while StateEnum mixes US and Canadian codes.
+    /// </summary>
+    public enum CountryEnum {UnitedStates, Canada}
+}

@@ -1,0 +1,4 @@
+namespace RendaLor.Security
+{
+	public delegate void SecurityMessageHandler(Security sender, SecurityMessageEventArgs e);
+}

@@ -1,0 +1,8 @@
+namespace RendaLor.Units
+{
+	public enum BaseUnitType
+	{
+		Degrees,
+		Radians
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using System.ComponentModel;
+
+namespace RendaLor.Units
+{
+    /// <summary>
+    /// ForceConverter handles exactly these three values; any other value throws.
+    /// </summary>
+    [TypeConverter(typeof(LocalizedEnumConverter<ShortForceList>))]
+    [Serializable()]
+    public enum ForceUnitType
+    {
+        [ListAttribute("ShortForceList")]
+        lbf = 0x0000,
+        [ListAttribute("ShortForceList")]
+        N = 0x0001,
+        [ListAttribute("ShortForceList")]
+        kg = 0x0002
+    }
+}

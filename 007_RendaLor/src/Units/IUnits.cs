@@ -1,0 +1,11 @@
+namespace RendaLor.Units
+{
+	public interface IUnits
+	{
+		double GetValue();
+		object GetUnits();
+		void SetValue(double value);
+		void SetUnits(object units);
+	}
+
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace RendaLor.Units
+{
+    #region Enumerations
+
+    /// <summary>
+    /// No explicit values, so reordering members changes their numbers.
+    /// </summary>
+    [Serializable()]
+    public enum InertiaUnitType
+    {
+        lbinss,
+        Kgmm
+    }
+
+    #endregion
+}

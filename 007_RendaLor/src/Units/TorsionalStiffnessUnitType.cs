@@ -1,0 +1,17 @@
+using System;
+
+namespace RendaLor.Units
+{
+    #region Enumerations
+
+    [Serializable()]
+    public enum TorsionalStiffnessUnitType
+    {
+        /// <summary>
+        /// Implicit values 0 and 1; inserting a member renumbers those after it.
+        /// </summary>
+        inlbperrad,
+        Nmperrad
+    }
+    #endregion
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace RendaLor.Units
+{
+    /// <summary>
+    /// base class for all units
+    /// </summary>
+    [Serializable()]
+
+    public class UnitBase
+    {
+        /// <summary>
+        /// Empty base; [Serializable] does not pass to subclasses, which need their own attribute.
+        /// </summary>
+        public UnitBase()
+        {
+        }
+    }
+}

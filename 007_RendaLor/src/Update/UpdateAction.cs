@@ -1,0 +1,13 @@
+namespace RendaLor.Update
+{
+    /// <summary>
+    /// Explicit values keep Update, Quit and Continue fixed at 0, 1 and 2.
+    /// </summary>
+    public enum UpdateAction
+    {
+        Update = 0,     // Run the installer
+        Quit = 1,       // Exit this program without doing anything
+        Continue = 2   // Start this program running.  
+    }
+
+}
