@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 
 using Midelor.DFShared;
 using Midelor.DFShared.Units;
-using Midelor.DFShared.SearchShared;
 
 namespace Midelor.DF
 {

@@ -8,8 +8,6 @@ using System.Xml;
 using Midelor.DFShared;
 using Midelor.DFShared.Units;
 using SR = Midelor.DFShared.SharedResources;
-using Midelor.DFShared.ElectricMotors;
-using Midelor.DFShared.CustomUpgrade;
 using MellaDex;
 
 namespace Midelor.DF

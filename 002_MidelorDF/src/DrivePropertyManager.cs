@@ -4,11 +4,9 @@ using System.Text;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Midelor.DF.PDT;
 using MellaDex;
 using Midelor.DFShared;
 using Midelor.DFShared.Units;
-using Midelor.DF.Shared;
 
 namespace Midelor.DF
 {

@@ -9,7 +9,6 @@ using System.Runtime.CompilerServices;
 
 using Midelor.DFShared;
 using Midelor.DFShared.Units;
-using Midelor.DFShared.SearchShared;
 using Midelor.DFShared.Pricing;
 using Midelor.DFShared.Properties;
 

@@ -17,9 +17,9 @@ namespace TelneRen
 	/// Holds the pages of a document and renders them one per PrintPage event, in the order they
 	/// sit in the collection.
 	/// </summary>
-	public class ALVIRIOPrintDocument : PrintDocument
+	public class HPTPrintDocument : PrintDocument
 	{
-		public ALVIRIOPrintDocument()
+		public HPTPrintDocument()
 		{
 			PrintPage += PrintDocument_PrintPage;
 			// The VB Collection is 1-based, so the first page is mcolPages[1] and miCurPage counts
@@ -59,11 +59,20 @@ namespace TelneRen
 			}
 		}
 
-		public Collection Pages
+		// Pages[1] is the first page, typed, as the document's own indexer gives it.
+		public HPTPrintDocument Pages
 		{
 			get
 			{
-				return mcolPages;
+				return this;
+			}
+		}
+
+		public PrintPage this[int Index]
+		{
+			get
+			{
+				return (PrintPage)mcolPages[Index];
 			}
 		}
 
@@ -86,11 +95,13 @@ namespace TelneRen
 			mcolPages.Remove(Index);
 		}
 
+		// Pages take a pixel as a hundredth of an inch, so text is measured on a bitmap; Mono has no
+		// CreateMeasurementGraphics and it needs a printer elsewhere.
 		public SizeF MeasureString(string StrIn, Font FontIn)
 		{
 			if (measGraphics == null)
 			{
-				measGraphics = PrinterSettings.CreateMeasurementGraphics();
+				measGraphics = Graphics.FromImage(new Bitmap(1, 1));
 			}
 
 			return measGraphics.MeasureString(StrIn, FontIn);
@@ -100,7 +111,7 @@ namespace TelneRen
 		{
 			if (measGraphics == null)
 			{
-				measGraphics = PrinterSettings.CreateMeasurementGraphics();
+				measGraphics = Graphics.FromImage(new Bitmap(1, 1));
 			}
 
 			return measGraphics.MeasureString(StrIn, FontIn, Width);
@@ -110,7 +121,7 @@ namespace TelneRen
 		{
 			if (measGraphics == null)
 			{
-				measGraphics = PrinterSettings.CreateMeasurementGraphics();
+				measGraphics = Graphics.FromImage(new Bitmap(1, 1));
 			}
 
 			return measGraphics.MeasureString(StrIn, FontIn, Width, StrFormat);

@@ -162,8 +162,9 @@ namespace TelneRen
 
 			HPTPDF.SetStrokeColor(idxPage, mcLineColor);
 			// Page units are hundredths of an inch and PDF points are 1/72 inch, hence 0.72; y is
-			// flipped from the 792-point top of a letter page, e.g. y 100 becomes 720.
-			HPTPDF.AddArc(idxPage, (float)(iCenterX * 0.72d), (float)(792.0d - (iCenterY) * 0.72d), (float)(iMaxSize * 0.72d), miStartAngle, miSweepAngle);
+			// flipped from the 792-point top of a letter page, e.g. y 100 becomes 720. AddArc runs
+			// counterclockwise in radians from start to end, so GDI's clockwise degrees are negated.
+			HPTPDF.AddArc(idxPage, (float)(iCenterX * 0.72d), (float)(792.0d - (iCenterY) * 0.72d), (float)(iMaxSize * 0.72d), (float)(-Math.Max(miStartAngle, miStartAngle + miSweepAngle) * Math.PI / 180), (float)(-Math.Min(miStartAngle, miStartAngle + miSweepAngle) * Math.PI / 180));
 		}
 
 		public override void Offset(int X, int Y)

@@ -318,24 +318,24 @@ namespace TelneRen
 			switch (sFont)
 			{
 				case "Arial":
-                    if (bBold & bItalic) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.HELVETICA_BOLD_ITALIC; }
-                    else if (bItalic) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.HELVETICA_ITALIC; }
-                    else if (bBold) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.HELVETICA_BOLD; }
-                    else { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.HELVETICA; }
+                    if (bBold & bItalic) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.FONT_HELVETICA_BOLD_OBLIQUE; }
+                    else if (bItalic) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.FONT_HELVETICA_OBLIQUE; }
+                    else if (bBold) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.FONT_HELVETICA_BOLD; }
+                    else { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.FONT_HELVETICA; }
                 case "Courier New":
-                    if (bBold & bItalic) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.COURIER_BOLD_ITALIC; }
-                    else if (bItalic) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.COURIER_ITALIC; }
-                    else if (bBold) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.COURIER_BOLD; }
-                    else { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.COURIER; }
+                    if (bBold & bItalic) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.FONT_COURIER_BOLD_OBLIQUE; }
+                    else if (bItalic) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.FONT_COURIER_OBLIQUE; }
+                    else if (bBold) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.FONT_COURIER_BOLD; }
+                    else { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.FONT_COURIER; }
                 case "Symbol":
-                    return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.SYMBOL;
+                    return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.FONT_SYMBOL;
                 case "WingDings":
-                    return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.WING_DINGS;
+                    return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.FONT_ZAPFDINGBATS;
                 default:
-                    if (bBold & bItalic) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.TIMES_BOLD_ITALIC; }
-                    else if (bItalic) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.TIMES_ITALIC; }
-                    else if (bBold) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.TIMES_BOLD; }
-                    else { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.TIMES; }
+                    if (bBold & bItalic) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.FONT_TIMES_BOLD_ITALIC; }
+                    else if (bItalic) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.FONT_TIMES_ITALIC; }
+                    else if (bBold) { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.FONT_TIMES_BOLD; }
+                    else { return (int)ALVIRIO_PDF.PDF_FONT_CONSTANTS.FONT_TIMES_ROMAN; }
             }
 		}
 

@@ -19,7 +19,7 @@ namespace TelneRen
 		public abstract PrintObjectTypes ObjectType {get;}
 
 		public abstract void Render(System.Drawing.Graphics g);
-		public abstract void PDFit(RalnoNex.HPT_PDF HPTPDF, int idxPage);
+		public abstract void PDFit(RalnoNex.ALVIRIO_PDF HPTPDF, int idxPage);
 		public abstract void Offset(int X, int Y);
 		public abstract PrintObject Clone();
 	}

@@ -19,6 +19,8 @@ namespace TelneRen
 		public PrintPage()
 		{
 			mcolObjects = new Microsoft.VisualBasic.Collection();
+			// Letter in hundredths of an inch, the page PDFit writes.
+			mszDimensions = new Size(850, 1100);
 		}
 
 		public int ObjectCount
@@ -141,12 +143,12 @@ namespace TelneRen
 				obj.Render(g);
 		}
 		
-		public void PDFit(HPT_PDF HPTPDF)
+		public void PDFit(ALVIRIO_PDF HPTPDF)
 		{
 			PDFit(HPTPDF, false);
 		}
 		
-		public void PDFit(HPT_PDF HPTPDF, bool AsImage)
+		public void PDFit(ALVIRIO_PDF HPTPDF, bool AsImage)
 		{
 			// The PDF page size is fixed here and ignores Dimensions.
 			int idxPage = HPTPDF.AddPage(612, 792);

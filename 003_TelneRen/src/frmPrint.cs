@@ -1,4 +1,3 @@
-using TelneRen.My;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Runtime.CompilerServices;
@@ -68,7 +67,7 @@ namespace TelneRen
 
 		private bool zoom;
 
-		public ALVIRIOPrintDocument Document;
+		public HPTPrintDocument Document;
 
 		protected override void Dispose(bool disposing)
 		{

@@ -343,7 +343,7 @@ namespace Midelor.Security
         public int GetExpirationDays(String KeyCode)
         {
             int temp;
-            
+            if (KeyCode.Length < 5) return 0;
             temp = (int)StringToInt(RemoveCheckSumChars(KeyCode).Substring(0, 2));
             return (temp);
         }
@@ -369,7 +369,7 @@ namespace Midelor.Security
             int SwitchNo;
             int SwitchValue;
             List<Switch> Switches = new List<Switch>();
-            
+            if (KeyCode.Length < 7) return Switches;
             str = RemoveCheckSumChars(KeyCode);
             str = str.Substring(str.Length - (KeyCode.Length - 5));
 
@@ -823,6 +823,7 @@ namespace Midelor.Security
             uint temp4 = 0;
             StringBuilder temp5 = new StringBuilder(256);
 
+            try { // without kernel32 (Mono off Windows) the serial stays 0
             GetVolumeInformation(strDriveLetter, 
                 temp3, 
                 (uint)temp3.Capacity, 
@@ -831,6 +832,7 @@ namespace Midelor.Security
                 ref temp4, 
                 temp5,
                 (uint)temp5.Capacity);
+            } catch (TypeLoadException) { }
             return VolSerialNum; 
         
         }

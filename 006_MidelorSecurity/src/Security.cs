@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Runtime.Serialization.Formatters.Binary;
 
 using Midelor;
-using Midelor.DataExport;
 
 namespace Midelor.Security
 {

@@ -1,11 +1,11 @@
-using System; using RendaLor.Extensions;
+using System; using Midelor.DFShared.Extensions;
 using System.Data;
 using System.Data.Common;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     /// <summary>
     /// Wraps one provider's connection, command and adapter so callers can run queries without

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Xml;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     /// <summary>
     /// Represents an individual contact person
@@ -124,7 +124,7 @@ namespace RendaLor
             address1 = "";
             address2 = "";
             city = "";
-            state = new RendaLor.Region.State();
+            state = new Midelor.DFShared.Region.State();
             zipCode = "";
             country = new Region.Nation();
             title = "";
@@ -149,7 +149,7 @@ namespace RendaLor
 
             // State stays a default instance unless both StateName and StateCode are present and
             // non-empty; one without the other is dropped.
-            state = new RendaLor.Region.State();
+            state = new Midelor.DFShared.Region.State();
             XmlNode lname = node.Attributes.GetNamedItem("StateName");
             XmlNode scode = node.Attributes.GetNamedItem("StateCode");
             if ( Util.IsNotNull(lname) 

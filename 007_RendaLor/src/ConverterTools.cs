@@ -4,7 +4,7 @@ using System.Runtime.Remoting;
 using System.Windows.Forms;
 using System.Text;
 #endregion
-namespace RendaLor
+namespace Midelor.DFShared
 {
 	/// <summary>
 	/// Static converters for data-bound fields, used as Format/Parse handlers or called directly.

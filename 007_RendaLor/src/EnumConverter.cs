@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Globalization;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     [Serializable]
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]    

@@ -1,6 +1,6 @@
 using System;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     /// <summary>
     /// Names the resource key used for an enum field's display text.

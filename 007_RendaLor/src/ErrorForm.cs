@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
 	/// <summary>
 	/// Dialog showing an error message with expandable exception details.

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     /// <summary>
     /// This class allows a form to be owned by another form.

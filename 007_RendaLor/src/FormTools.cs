@@ -7,9 +7,9 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Globalization;
-using RendaLor.Units;
+using Midelor.DFShared.Units;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
 	public static class FormTools
 	// FormTools is a static class
@@ -387,6 +387,32 @@ namespace RendaLor
 		// which has the same average color throughout), set lightenTextBackground to false
 		// If you want the forecolor of the control to match the forecolor of the source (say, when you want all text
 		// everywhere to appear in the same color unless something is emphasized), set insureTextContrast to false
+		/// <summary>
+		/// Gives a control and its children (all descendants when recursive) the settings' text
+		/// colour; edit fields also take the form colours only when UseFormColorsForEditFields is set.
+		/// </summary>
+		public static void SetAllControlColors(Control ctrl, DisplaySettings settings, bool recursive)
+		{
+			if (Util.IsNull(settings))
+				return;
+			ArrayList controls = GetChildControls(ctrl, recursive);
+			controls.Add(ctrl);
+			foreach (Control c in controls)
+			{
+				if (c is TextBoxBase || c is ComboBox || c is ListControl)
+				{
+					if (settings.UseFormColorsForEditFields)
+					{
+						c.BackColor = settings.BackColor;
+						c.ForeColor = settings.ForeColor;
+					}
+				}
+				else
+				{
+					c.ForeColor = settings.ForeColor;
+				}
+			}
+		}
 		public static void SetMatchingControlColors(Control ctrlToSet, Control ctrlSource, bool lightenTextBackground, bool insureTextContrast)
 		{
 			ColorScheme scheme = GetColorScheme(ctrlSource, lightenTextBackground, insureTextContrast);
@@ -1167,6 +1193,10 @@ namespace RendaLor
 			public static void GetDiameterType(Diameter dia, ComboBox combo)
 			{
 				combo.SelectedValue = dia.DiaType;
+			}
+			public static void GetDiameterUnits(Diameter dia, ComboBox combo)
+			{
+				combo.SelectedValue = dia.Dia.Units;
 			}
 			public static void ClearUnspecifiedOnFocus(TextBox textBox)
 			{

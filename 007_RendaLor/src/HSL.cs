@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     /// <summary>
     /// Hue is kept in degrees within [0, 360); S and L are clamped to [0, 1] by their setters, so

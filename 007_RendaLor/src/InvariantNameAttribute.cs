@@ -1,6 +1,6 @@
 using System;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     /// <summary>
     /// Holds a fixed, unlocalized name, e.g. "North America" on ProductMarkets.NorthAmerica.

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.ComponentModel;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     [AttributeUsage(
         AttributeTargets.Property,
@@ -17,7 +17,7 @@ namespace RendaLor
         /// </summary>
         protected override string GetLocalizedString(string value)
         {
-            string strVal = RendaLor.SharedResources.GetString(value);
+            string strVal = Midelor.DFShared.SharedResources.GetString(value);
             if (null == strVal)
                 strVal = '"' + value + '"';
             return strVal;

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.ComponentModel;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
        [AttributeUsage(
         AttributeTargets.Property,
@@ -18,7 +18,7 @@ namespace RendaLor
             {
                 // The constructor argument is a resource key. If no string exists, the key is
                 // returned in double quotes.
-                string strVal = RendaLor.SharedResources.GetString(DescriptionValue);
+                string strVal = Midelor.DFShared.SharedResources.GetString(DescriptionValue);
                 if (null == strVal)
                     strVal = '"' + DescriptionValue + '"';
                 return strVal;

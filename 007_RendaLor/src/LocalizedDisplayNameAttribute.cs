@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.ComponentModel;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     [AttributeUsage(
         AttributeTargets.Enum |
@@ -20,7 +20,7 @@ namespace RendaLor
             {
                 // The stored text is a resource key. A key with no string comes back in double
                 // quotes, e.g. "Speed".
-                string strVal = RendaLor.SharedResources.GetString(DisplayNameValue);
+                string strVal = Midelor.DFShared.SharedResources.GetString(DisplayNameValue);
                 if (null == strVal)
                     strVal = '"' + DisplayNameValue + '"';
                 return strVal;

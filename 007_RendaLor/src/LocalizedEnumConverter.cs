@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     /// <summary>
     /// Shows enum values as localized text from SharedResources, keyed by EnumResourceAttribute or

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     /// <summary>
     /// Static state shared across the whole process; it is not synchronized.

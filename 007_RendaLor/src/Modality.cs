@@ -1,4 +1,4 @@
-namespace RendaLor
+namespace Midelor.DFShared
 {
     public enum Modality
     {

@@ -1,6 +1,6 @@
 using System;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
 	/// <summary>
 	/// Marker only; it carries no data.

@@ -5,7 +5,7 @@ using System.Resources;
 using System.Windows.Forms;
 using System.Globalization;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     /// <summary>
     /// A strongly-typed resource class, for looking up localized strings, etc.

@@ -2,7 +2,7 @@ using System.Data.OleDb;
 using System.Data.Common;
 using System.Windows.Forms;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     /// <summary>
     /// Builds an AnyDB on OLE DB objects that closes its connection after each reader.

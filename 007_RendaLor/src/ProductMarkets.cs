@@ -1,6 +1,6 @@
 using System;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     [Serializable()]
     public enum ProductMarkets

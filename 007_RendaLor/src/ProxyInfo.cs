@@ -6,10 +6,10 @@ using System.IO;
 using System.Security.Principal;
 using System.Runtime.InteropServices;
 
-using RendaLor;
-using RendaLor.Units;
+using Midelor.DFShared;
+using Midelor.DFShared.Units;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     /// <summary>
     /// Holds the proxy and connectivity settings and the results of the last connectivity check.
@@ -303,7 +303,7 @@ namespace RendaLor
         /// </summary>
         public bool TestServiceFunctionality(System.Net.IWebProxy proxy, int timeout)
         {
-            RendaLor.wsregistration.WSRegistration service = new RendaLor.wsregistration.WSRegistration();
+            Midelor.DFShared.wsregistration.WSRegistration service = new Midelor.DFShared.wsregistration.WSRegistration();
             service.Proxy = proxy;
             service.Credentials = proxy.Credentials;
             service.Timeout = timeout;

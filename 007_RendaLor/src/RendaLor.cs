@@ -8,7 +8,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Resources;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
 	public static class Util
 	{
@@ -44,6 +44,13 @@ namespace RendaLor
 
 		// These "Flag" methods can operate on either 32 or 64 bit flag holders.
 		// Checks if a flag is set in a value
+		/// <summary>True when the text parses as a decimal number, as Decimal.Parse reads it.</summary>
+		public static bool IsNumeric(string text)
+		{
+			decimal value;
+			return Decimal.TryParse(text, out value);
+		}
+
 		public static bool CheckEnumFlag(Enum enumValueToCheck, Enum flagValue)
 		{
 			// Converting to UInt64 lets one check work for 32- and 64-bit flag enums. A zero flag
@@ -194,11 +201,16 @@ namespace RendaLor
 	}
 
 }
-namespace RendaLor.Units {
+namespace Midelor.DFShared.Units {
 using System;
 	[Serializable]
-	public class TorsionalStiffness
+	public class TorsionalStiffness : IUnits
 	{
+		public double GetValue() { return Value; }
+		public object GetUnits() { return Units; }
+		public void SetValue(double value) { Value = value; }
+		public void SetUnits(object units) { if (units is TorsionalStiffnessUnitType) Units = (TorsionalStiffnessUnitType)units; }
+
 		#region "Definitions"
 
 		protected double myValue;
@@ -338,7 +350,7 @@ using System;
 				return false;
 			// Objects in different units never compare equal here, even when they describe the
 			// same stiffness. Use IsEquals to compare across units.
-			return (this.Units == ts.Units && RendaLor.Util.NearEquals(Value, ts.Value));
+			return (this.Units == ts.Units && Midelor.DFShared.Util.NearEquals(Value, ts.Value));
 		}
 
 
@@ -354,7 +366,7 @@ using System;
 				tsCopy.SetUnitsTo(this.Units);
 				// Uses a looser tolerance of 0.005 than Equals does, to absorb conversion
 				// rounding. For example, 1 Nm/rad compared with 8.85 in·lb/rad counts as equal.
-				return (RendaLor.Util.NearEquals(Value, tsCopy.Value, .005));
+				return (Midelor.DFShared.Util.NearEquals(Value, tsCopy.Value, .005));
 			}
 			return false;
 		}
@@ -423,7 +435,7 @@ using System;
 					return ResourcesMain.Unspecified;
 			}
 
-			string s = RendaLor.ConverterTools.PositiveDblToString(convertedValue, decimalPlaces, false);
+			string s = Midelor.DFShared.ConverterTools.PositiveDblToString(convertedValue, decimalPlaces, false);
 			if (appendUnits)
 			{
 				s += " " + SharedResources.GetEnumString(displayUnits);
@@ -552,7 +564,7 @@ using System;
 		}
 	}
 }
-namespace RendaLor.Region
+namespace Midelor.DFShared.Region
 {
     using System;
 

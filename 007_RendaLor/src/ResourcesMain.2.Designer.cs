@@ -1,4 +1,4 @@
-namespace RendaLor {
+namespace Midelor.DFShared {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>

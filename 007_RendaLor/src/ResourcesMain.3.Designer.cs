@@ -1,4 +1,4 @@
-namespace RendaLor {
+namespace Midelor.DFShared {
     internal partial class ResourcesMain {
         
         internal static string FrmLoads_DeleteCondition {

@@ -1,7 +1,7 @@
 using System.Data.Common;
 using System.Data.SQLite;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     /// <summary>
     /// The only SQLite-specific point: AnyDB receives provider objects through the common

@@ -1,10 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Drawing.Design;
-using RendaLor.Units;
+using Midelor.DFShared.Units;
 
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
 	/// <summary>
 	/// A named set of display units used when formatting values.

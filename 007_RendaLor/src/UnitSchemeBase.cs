@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     /// <summary>
     /// XmlInclude lets the serializer write derived schemes through base-typed references.

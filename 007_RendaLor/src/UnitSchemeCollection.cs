@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
 	/// <summary>
 	/// A collection of unit schemes.

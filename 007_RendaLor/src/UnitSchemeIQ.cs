@@ -3,11 +3,10 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.ComponentModel;
 
-using RendaLor.Units;
-using RendaLor.Defaults;
-using RendaLor.Extensions;
+using Midelor.DFShared.Units;
+using Midelor.DFShared.Extensions;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
 	[Serializable]
 	public class UnitSchemeIQ: UnitSchemeBase

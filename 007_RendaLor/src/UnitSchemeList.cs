@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Xml.Serialization;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
 	[Serializable]
 	public class UnitSchemeList: CollectionBase, ICloneable

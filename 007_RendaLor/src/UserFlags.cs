@@ -1,6 +1,6 @@
 using System;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
     /// <summary>
     /// Flags assigned to a user.

@@ -1,3 +1,4 @@
+namespace MellaDex {
 /// <summary>
 ///Represents a strongly typed in-memory cache of data.
 ///</summary>
@@ -472,4 +473,5 @@ public partial class DSProblemSolution : global::System.Data.DataSet {
     }
 }
 
+}
 #pragma warning restore 1591

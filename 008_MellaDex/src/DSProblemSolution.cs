@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+namespace MellaDex {
 
 public partial class DSProblemSolution : global::System.Data.DataSet {
     public partial class DriveSolutionsRow : global::System.Data.DataRow {
@@ -827,4 +828,5 @@ public partial class DSProblemSolution : global::System.Data.DataSet {
     }
 }
 
+}
 #pragma warning restore 1591

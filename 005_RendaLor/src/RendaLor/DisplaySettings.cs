@@ -6,13 +6,13 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Globalization;
-using RendaLor.Pricing;
+using Midelor.DFShared.Pricing;
 using System.Threading;
 using System.IO;
 using System.Text.RegularExpressions;
 
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
 	/// <summary>
 	/// Settings object read from and written to XML with XmlSerializer, so it needs the public
@@ -73,7 +73,7 @@ namespace RendaLor
 		private bool useFormColorsForEditFields;
 
 		// Proxy Information
-		private ProxyInformation proxyInfo;
+		private ProxyInfo proxyInfo;
 
 		// User type for access to restricted features: PA (process analyst), Design, CA (control) etc.
 		private UserFlags userType;
@@ -113,7 +113,7 @@ namespace RendaLor
 			displayunitscheme = new UnitScheme(false, "TempUS");
 
 			// Save the default proxy information
-			proxyInfo = new ProxyInformation(false);
+			proxyInfo = new ProxyInfo(false);
 
 			// Allow selection of belt sections as well as product lines
 			AllowBeltSectionSelect = true;
@@ -250,7 +250,7 @@ namespace RendaLor
 			// make sure there is at least an empty proxy info object
 			if (ds.proxyInfo == null)
 			{
-				ds.proxyInfo = new ProxyInformation(false);
+				ds.proxyInfo = new ProxyInfo(false);
 			}
 
 			// synchronize the list and PA energy pricing schemes
@@ -293,13 +293,13 @@ namespace RendaLor
 		}
 
 		/// <summary>
-		/// Before writing, the proxy information is replaced with a fresh default ProxyInformation,
+		/// Before writing, the proxy information is replaced with a fresh default ProxyInfo,
 		/// so any proxy details held in memory are not written to the file.
 		/// </summary>
 		public void Serialize(System.IO.StreamWriter writer)
 		{
 			// Set the proxy information
-			proxyInfo = new ProxyInformation();
+			proxyInfo = new ProxyInfo();
 
 			XmlSerializer xs = new XmlSerializer(typeof(DisplaySettings));
 
@@ -780,7 +780,7 @@ namespace RendaLor
 		}
 
 		[Browsable(false)]
-		public ProxyInformation ProxyInfo
+		public ProxyInfo ProxyInfo
 		{
 			get { return proxyInfo; }
 			set { proxyInfo = value; }

@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 
-namespace RendaLor
+namespace Midelor.DFShared
 {
 	/// <summary>
 	/// Static front for the strings in ResourcesMain. The public constructor holds no state, and

@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 using System.Xml;
 using System.Collections;
 
-namespace RendaLor.Extensions
+namespace Midelor.DFShared.Extensions
 {
     public static class ExtensionMethods
     {

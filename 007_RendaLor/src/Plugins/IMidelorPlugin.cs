@@ -1,9 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using RendaLor;
+using Midelor.DFShared;
 
-namespace RendaLor.Plugins
+namespace Midelor.DFShared.Plugins
 {
     /// <summary>
     /// PluginUtilities finds implementers by this interface's simple name.

@@ -1,6 +1,6 @@
 using System;
 
-namespace RendaLor.Plugins
+namespace Midelor.DFShared.Plugins
 {
     /// <summary>
     /// Represents an implementation of the IMidelorPlugin interface.

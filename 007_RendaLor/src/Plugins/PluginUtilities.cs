@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace RendaLor.Plugins
+namespace Midelor.DFShared.Plugins
 {
     /// <summary>
     /// LoadPlugins creates one instance of every type in pluginDir whose files match "*." +

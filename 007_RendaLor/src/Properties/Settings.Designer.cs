@@ -1,4 +1,4 @@
-namespace RendaLor.Properties {
+namespace Midelor.DFShared.Properties {
     
     
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]

@@ -1,6 +1,6 @@
 using System.Drawing.Design;
 using System.Drawing.Design;
-namespace RendaLor.Region
+namespace Midelor.DFShared.Region
 {
     /// <summary>
     /// Only two values, while StateEnum mixes US and Canadian codes.

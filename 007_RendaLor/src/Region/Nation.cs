@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 
-namespace RendaLor.Region
+namespace Midelor.DFShared.Region
 {
 	/// <summary>
 	/// Holds information about specific nations, regions in the world

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace RendaLor.Region
+namespace Midelor.DFShared.Region
 {
     /// <summary>
     /// Nations must be assigned before any lookup. Every method here iterates over it, and a null

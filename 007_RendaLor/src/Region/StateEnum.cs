@@ -1,6 +1,6 @@
 using System.Drawing.Design;
 using System.Drawing.Design;
-namespace RendaLor.Region
+namespace Midelor.DFShared.Region
 {
     /// <summary>
     /// XX is 0, the default. Members are numbered by position, so adding one in the middle

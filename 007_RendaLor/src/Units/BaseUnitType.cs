@@ -1,4 +1,4 @@
-namespace RendaLor.Units
+namespace Midelor.DFShared.Units
 {
 	public enum BaseUnitType
 	{

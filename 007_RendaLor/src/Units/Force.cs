@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 
-namespace RendaLor.Units
+namespace Midelor.DFShared.Units
 {
     #region Enum Lists
     /// <summary>
@@ -21,8 +21,13 @@ namespace RendaLor.Units
     /// it.
     /// </summary>
     [Serializable]
-    public class Force
+    public class Force : IUnits
     {
+        public double GetValue() { return Value; }
+        public object GetUnits() { return Units; }
+        public void SetValue(double value) { Value = value; }
+        public void SetUnits(object units) { if (units is ForceUnitType) Units = (ForceUnitType)units; }
+
         protected double myValue;
         protected ForceUnitType myUnits;
 

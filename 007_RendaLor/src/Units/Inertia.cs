@@ -1,14 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using RendaLor.Units;
+using Midelor.DFShared.Units;
 using System.Xml.Serialization;
 
-namespace RendaLor.Units
+namespace Midelor.DFShared.Units
 {
 	[Serializable()]
-	public class Inertia
+	public class Inertia : IUnits
 	{
+		public double GetValue() { return Value; }
+		public object GetUnits() { return Units; }
+		public void SetValue(double value) { Value = value; }
+		public void SetUnits(object units) { if (units is InertiaUnitType) Units = (InertiaUnitType)units; }
+
 		#region ACCESSORS
 
 		protected bool mybModified = false;

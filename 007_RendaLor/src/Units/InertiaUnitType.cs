@@ -1,6 +1,6 @@
 using System;
 
-namespace RendaLor.Units
+namespace Midelor.DFShared.Units
 {
     #region Enumerations
 

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 
-namespace RendaLor.Units
+namespace Midelor.DFShared.Units
 {
     #region Type Converter
 

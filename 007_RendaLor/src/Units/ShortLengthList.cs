@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 
 
-namespace RendaLor.Units
+namespace Midelor.DFShared.Units
 {
     [System.SerializableAttribute()]
     public class ShortLengthList : EnumList
@@ -84,8 +84,13 @@ namespace RendaLor.Units
     /// SetUnitsTo converts without raising UnitsChanged.
     /// </summary>
     [Serializable()]
-    public class Length
+    public class Length : IUnits
     {
+        public double GetValue() { return Value; }
+        public object GetUnits() { return Units; }
+        public void SetValue(double value) { Value = value; }
+        public void SetUnits(object units) { if (units is LengthUnitType) Units = (LengthUnitType)units; }
+
         #region Construction
         public Length()
         {

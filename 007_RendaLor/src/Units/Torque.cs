@@ -1,8 +1,9 @@
 using System;
+using Shared = Midelor.DFShared;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace RendaLor.Units
+namespace Midelor.DFShared.Units
 {
     /// <summary>
     /// A class to handle torque

@@ -1,4 +1,4 @@
-namespace RendaLor.Units
+namespace Midelor.DFShared.Units
 {
     /// <summary>
     /// All methods are static methods that manage the conversion of torques

@@ -1,4 +1,4 @@
-namespace RendaLor.Units
+namespace Midelor.DFShared.Units
 {
 	[System.Serializable]
 	[System.ComponentModel.TypeConverter(typeof(LocalizedEnumConverter))]

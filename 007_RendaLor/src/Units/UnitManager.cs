@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 
-namespace RendaLor.Units
+namespace Midelor.DFShared.Units
 {
     public static class UnitManager
     {
@@ -73,7 +73,7 @@ namespace RendaLor.Units
         public static Torque PowerToTorque(double powerValue, PowerUnitType inputUnits, TorqueUnitType outputUnits, double rpm)
         {
             //Convert the power to horsepower
-            double temp = PowerConverter.Convert(powerValue, inputUnits, PowerUnitType.hp);
+            double temp = PowerConverter.Convert(powerValue, rpm, inputUnits, PowerUnitType.hp);
             
             //hp = torque * rpm / 63025 => torque = hp * hpToLbIn / rpm
             double temp2 = temp * hpToLbIn / rpm;
@@ -98,7 +98,7 @@ namespace RendaLor.Units
             double temp2 =  temp * rpm / hpToLbIn;
 
             //convert the power back to the output units
-            double result = PowerConverter.Convert(temp2, PowerUnitType.hp, outputUnits);
+            double result = PowerConverter.Convert(temp2, rpm, PowerUnitType.hp, outputUnits);
             return  new Power(result, outputUnits);
         }
         #endregion

@@ -1,6 +1,6 @@
 using System;
 
-namespace RendaLor.Units
+namespace Midelor.DFShared.Units
 {
     public static class UnitsFactory
     {
@@ -68,7 +68,7 @@ namespace RendaLor.Units
         {
             // Resolves only in the calling or core assembly unless the name is assembly-qualified;
             // otherwise null.
-            return Type.GetType(string.Format("RendaLor.Units.{0}", typeStr));
+            return Type.GetType(string.Format("Midelor.DFShared.Units.{0}", typeStr));
         }
     }
 }

@@ -1,4 +1,4 @@
-namespace RendaLor.Update
+namespace Midelor.DFShared.Update
 {
     /// <summary>
     /// Explicit values keep Update, Quit and Continue fixed at 0, 1 and 2.

@@ -1,6 +1,6 @@
 using System;
 
-namespace RendaLor.Update
+namespace Midelor.DFShared.Update
 {
     public partial class Updater
     {

@@ -7,10 +7,10 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Reflection;
 
-using RendaLor.wsregistration;
-using RendaLor.Plugins;
+using Midelor.DFShared.wsregistration;
+using Midelor.DFShared.Plugins;
 
-namespace RendaLor.Update
+namespace Midelor.DFShared.Update
 {
     public partial class Updater
     {

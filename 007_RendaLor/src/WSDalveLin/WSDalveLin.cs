@@ -1,4 +1,4 @@
-namespace RendaLor.WSDalveLin {
+namespace Midelor.DFShared.WSDalveLin {
     using System.Web.Services;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;

@@ -1,4 +1,4 @@
-namespace RendaLor.wsregistration {
+namespace Midelor.DFShared.wsregistration {
     using System.Web.Services;
     using System.ComponentModel;
     using System.Web.Services.Protocols;

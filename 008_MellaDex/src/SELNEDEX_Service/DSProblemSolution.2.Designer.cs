@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace selnedex_service {
+namespace MellaDex {
     
     
     public partial class DSProblemSolution : global::System.Data.DataSet {

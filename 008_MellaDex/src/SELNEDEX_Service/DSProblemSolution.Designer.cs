@@ -1,4 +1,4 @@
-namespace SELNEDEX_Service {
+namespace MellaDex {
     
     
     /// <summary>

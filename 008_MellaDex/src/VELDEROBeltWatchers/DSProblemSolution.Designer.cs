@@ -1,4 +1,4 @@
-namespace VELDEROBeltWatchers {
+namespace MellaDex {
     
     
     public partial class DSProblemSolution : global::System.Data.DataSet {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Midelor.Registration;
 using Midelor.AppInfo;
 using Midelor.DFShared;
-using Midelor.RegistrationUI;
 
 
 

@@ -6,8 +6,8 @@ using System.Windows.Forms;
 using Midelor.DF;
 using Midelor.DFShared;
 using Midelor.DFShared.Units;
-using RendaLor;
-using SharedResources = RendaLor.SharedResources;
+using Midelor.DFShared;
+using SharedResources = Midelor.DFShared.SharedResources;
 
 namespace Midelor.DFUI
 {

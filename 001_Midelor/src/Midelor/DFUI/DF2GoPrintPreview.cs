@@ -16,7 +16,7 @@ using Midelor.DF.Files;
 using TelneRen;
 using MellaDex;
 using Midelor.DFUI;
-using RendaLor;
+using Midelor.DFShared;
 
 namespace Midelor.DFUI
 {

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Midelor.DF;
 using Midelor.DFShared;
 using Midelor.DFShared.Units;
-using RendaLor;
+using Midelor.DFShared;
 
 namespace Midelor.DFUI
 {

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Midelor.DFShared;
 using Midelor.Registration;
-using RendaLor;
+using Midelor.DFShared;
 using SharedResources = Midelor.DFShared.SharedResources;
 
 namespace Midelor.DFUI

@@ -6,8 +6,7 @@ using System.Windows.Forms;
 
 using Midelor.DF;
 using Midelor.DFShared;
-using Midelor.DFShared.FormTools;
-using Midelor.DFShared.CustomClasses;
+using static Midelor.DFShared.FormTools;
 using Midelor.DFShared.Units;
 using Midelor.Controls;
 #endregion Namespaces
@@ -455,18 +454,18 @@ namespace Midelor.DFUI
             bnocall = true;
 
             if (isDriver)
-                this.groupPulley.Text = RendaLor.SharedResources.DriveInput_tabDR;
+                this.groupPulley.Text = Midelor.DFShared.SharedResources.DriveInput_tabDR;
             else
-                this.groupPulley.Text = RendaLor.SharedResources.DriveInput_tabDN;
+                this.groupPulley.Text = Midelor.DFShared.SharedResources.DriveInput_tabDN;
 
-            this.lblShaftLen.Text = RendaLor.SharedResources.DriveInput_label31;
-            this.lblShaftDia.Text = RendaLor.SharedResources.DriveInput_lblShaftDia;
+            this.lblShaftLen.Text = Midelor.DFShared.SharedResources.DriveInput_label31;
+            this.lblShaftDia.Text = Midelor.DFShared.SharedResources.DriveInput_lblShaftDia;
             ((LengthUnitsCombo)(object)this.comboShaftUnits).RefreshList(true);
             ((LengthUnitsCombo)(object)this.comboShaftLenUnits).RefreshList(true);
             ((LengthUnitsCombo)(object)this.comboMaxDiaUnits).RefreshList(true);
             ((LengthUnitsCombo)(object)this.comboMaxWidthUnits).RefreshList(true);
-            this.labelMaxOD.Text = RendaLor.SharedResources.MaxPulleySizes_label40;
-            this.labelMaxWidth.Text = RendaLor.SharedResources.MaxPulleySizes_label39;
+            this.labelMaxOD.Text = Midelor.DFShared.SharedResources.MaxPulleySizes_label40;
+            this.labelMaxWidth.Text = Midelor.DFShared.SharedResources.MaxPulleySizes_label39;
 
             knownPulleyInfo1.SetLanguage();
 

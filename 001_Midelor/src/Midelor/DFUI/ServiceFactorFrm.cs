@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Midelor.DF;
 using Midelor.Controls;
-using RendaLor;
+using Midelor.DFShared;
 using Midelor.DFShared;
 
 namespace Midelor.DFUI {

@@ -11,19 +11,18 @@ using System.Xml.Serialization;
 using System.IO;
 using System.Drawing;
 
-using SELNEDEX = MellaDex;
-
 using Midelor.DF;
-using Midelor.DF.Display;
 using Midelor.DF.Files;
 
 using Midelor.DFShared;
 using Midelor.DFShared.Units;
-using Midelor.DFShared.Address;
+using Midelor.DFShared.Region;
 using Midelor.DFShared.Pricing;
 
 namespace Midelor.DFUI
 {
+    using SELNEDEX = MellaDex;
+
     static class Program
     {
         public static DisplaySettings ProgramSettings  = null;
@@ -521,7 +520,7 @@ namespace Midelor.DFUI
 
         public static void UpdateRegistration(Midelor.Users.clsUser currentUser)
         {
-            RendaLor.Update.UpdateInfo info = new RendaLor.Update.UpdateInfo();
+            Midelor.DFShared.Update.UpdateInfo info = new Midelor.DFShared.Update.UpdateInfo();
             string appname = "DFPro";
             Midelor.Security.Security sw = new Midelor.Security.Security();
             // A too-short install code or a site code of "0" makes a new install code. It also
@@ -550,9 +549,9 @@ namespace Midelor.DFUI
             bool useProxy, useInternet;
             try
             {
-                RendaLor.Update.Updater updater = new RendaLor.Update.Updater();
+                Midelor.DFShared.Update.Updater updater = new Midelor.DFShared.Update.Updater();
                 Version current = Midelor.AppInfo.BuildInfo.ApplicationVersion;
-                RendaLor.ProxyInfo proxyInfo = CurrentUser.ProxyInfo;
+                Midelor.DFShared.ProxyInfo proxyInfo = CurrentUser.ProxyInfo;
                 useProxy = proxyInfo.UseProxy;
                 useInternet = proxyInfo.UseInternet;
                 
@@ -642,7 +641,7 @@ namespace Midelor.DFUI
 
             // Settings were saved just above, so the new site code is kept even when the updater
             // asks to exit.
-            if (info.Action == RendaLor.Update.UpdateAction.Exit) System.Windows.Forms.Application.Exit();
+            if (info.Action == Midelor.DFShared.Update.UpdateAction.Exit) System.Windows.Forms.Application.Exit();
         }
 
         public static SELNEDEX.DSProblemSolution ProcessProblem(DrivePropertyManager drive, DesignTypeFlags designType)

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Xml.Serialization;
 
-namespace RendaLor.Units
+namespace Midelor.DFShared.Units
 {
 	/// <summary>
 	/// Data type to hold a diameter.  We hold a length, so that we can maintain both the value and the units.

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 
-namespace RendaLor.Units
+namespace Midelor.DFShared.Units
 {
     /// <summary>
     /// Utility class for storing Diameter type/text pairs in a ListBox or ComboBox

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace SELNEDEX_Service.Data {
+namespace MellaDex {
     
     
     public partial class DSProblemSolution : global::System.Data.DataSet {

@@ -17,7 +17,12 @@ namespace Midelor.DFShared.Units {
 	/// rpm; the overloads without an rpm argument pass 0.
 	/// </summary>
 	[Serializable]
-	public class Power {
+	public class Power : IUnits{
+    public double GetValue() { return Value; }
+    public object GetUnits() { return Units; }
+    public void SetValue(double value) { Value = value; }
+    public void SetUnits(object units) { if (units is PowerUnitType) Units = (PowerUnitType)units; }
+
     //See RunData.cs and \Products\Compatibility\SessionSpec.cs for serialization version information
     #region Fields
 

@@ -15,7 +15,12 @@ namespace Midelor.DFShared.Units {
 	/// and all event handlers are left out of both XML and binary serialization.
 	/// </summary>
 	[System.Serializable]
-	public class Speed {
+	public class Speed : IUnits{
+    public double GetValue() { return Value; }
+    public object GetUnits() { return Units; }
+    public void SetValue(double value) { Value = value; }
+    public void SetUnits(object units) { if (units is SpeedUnitType) Units = (SpeedUnitType)units; }
+
     //See RunData.cs and \Products\Compatibility\SessionSpec.cs for serialization version information
     #region Fields
 

@@ -1,4 +1,4 @@
-namespace WWDataPlay.Servers.Service_SELNEDEX.Problem_Solution_DS_PC100_Group.DSProblemSolution_PC100_NameSpace {
+namespace MellaDex {
 	using System;
 	
 	
