@@ -95,8 +95,8 @@ namespace TelneRen
 			mcolPages.Remove(Index);
 		}
 
-		// Pages take a pixel as a hundredth of an inch, so text is measured on a bitmap; Mono has no
-		// CreateMeasurementGraphics and it needs a printer elsewhere.
+		// Measured on a bitmap, whose pixel the pages take as a hundredth of an inch: Mono has no
+		// CreateMeasurementGraphics, and .NET's needs a printer.
 		public SizeF MeasureString(string StrIn, Font FontIn)
 		{
 			if (measGraphics == null)

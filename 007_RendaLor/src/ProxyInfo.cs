@@ -256,13 +256,15 @@ namespace Midelor.DFShared
             return false;
         }
         /// <summary>
-        /// Asks WinINet whether any connection exists; this does not contact the vendor host. On
-        /// failure the message is the text "ConnectFailure".
+        /// Asks WinINet (where absent, the network interfaces) whether any connection exists; this
+        /// does not contact the vendor host. On failure the message is the text "ConnectFailure".
         /// </summary>
         public bool TestInternetConnection()
         {
             int desc;
-            bool succeeded = InternetGetConnectedState(out desc, 0);
+            bool succeeded;
+            try { succeeded = InternetGetConnectedState(out desc, 0); }
+            catch (TypeLoadException) { succeeded = System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable(); }
             if (succeeded)
             {
                 this.connectErrMsg = "";
@@ -281,7 +283,7 @@ namespace Midelor.DFShared
         {
             try
             {
-                System.Net.IPAddress[] addresslist = System.Net.Dns.GetHostAddresses("apps.vendor.example");
+                System.Net.IPAddress[] addresslist = System.Net.Dns.GetHostAddresses(new Uri(Properties.Settings.Default.RendaLor_wsregistration_WSRegistration).Host);
                 if (addresslist.Length == 0)
                 {
                     return false;
@@ -334,7 +336,7 @@ namespace Midelor.DFShared
         /// </summary>
         public bool TestDownloadFunctionality(System.Net.IWebProxy proxy)
         {
-            System.Uri data = new System.Uri("http://apps.vendor.example/IQInstallService/Install/DownloadTest.txt");
+            System.Uri data = new System.Uri(new Uri(Properties.Settings.Default.RendaLor_wsregistration_WSRegistration), "Install/DownloadTest.txt");
             WebClient client_d = new WebClient();
             client_d.Proxy = proxy;
             client_d.Credentials = proxy.Credentials;

@@ -27,8 +27,6 @@ public partial class DSProblemSolution : global::System.Data.DataSet {
     /// <summary>
     ///Represents strongly named DataRow class.
     ///</summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-    [global::System.Reflection.DefaultMemberAttribute("Item")]
     public partial class PulleysTableRow : global::System.Data.DataRow {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 
 // Opaque native types that Module1, NativeDataAccess, ProductLineSeeder and Class1 point at; sized, no fields.
@@ -14,7 +15,6 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct FileError { }
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ExceptionPointers { }
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ValueBlock { }
-[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct PointTable { }
 [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SystemTime { }
 [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct DateSpan { }
 [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ComVariant { }
@@ -24,7 +24,6 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct SizeArray { }
 [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct PriceArray { }
 [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct ProductArray { }
-[StructLayout(LayoutKind.Sequential, Size = 20)] internal struct ValueRow { }
 [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct TableDescriptor { }
 [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct ProductLineTable { }
 [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct LayoutDescriptor { }
@@ -43,4 +42,64 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 1344)] internal struct CoefficientTable { }
 [StructLayout(LayoutKind.Sequential, Size = 4840)] internal struct MeasurementSheet { }
 [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct IndexHandle { internal enum Status { Valid, Invalid } }
+[StructLayout(LayoutKind.Sequential, Size = 28)] internal struct NoteRecord { }
+[StructLayout(LayoutKind.Sequential, Size = 36)] internal struct LabelRecord { }
+[StructLayout(LayoutKind.Sequential, Size = 264)] internal struct ValueRow { }
+[StructLayout(LayoutKind.Sequential, Size = 792)] internal struct PointTable { }
+[StructLayout(LayoutKind.Sequential, Size = 864)] internal struct ChartSettings { }
+[StructLayout(LayoutKind.Sequential, Size = 1624)] internal struct CatalogRecord { }
+[StructLayout(LayoutKind.Sequential, Size = 3168)] internal struct ReportSettings { }
+[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ModuleAnchor { }
 internal enum Progress { NotStarted }
+internal enum NativeStartupState { Uninitialized }
+
+// Native state and entry points that Module1 and Class1 name; the native side is absent and never reached.
+internal unsafe partial class Module1
+{
+	private const string Native = "MellaDexNative";
+	internal static uint __native_dllmain_reason, __native_vcclrit_reason, ns;
+	internal static bool mz, na, nb, nk;
+	internal static int nc;
+	internal static delegate*<void>* nt, nu;
+	internal static NativeStartupState __native_startup_state;
+	[DllImport(Native)] internal static extern bool f();
+	[DllImport(Native)] internal static extern bool g();
+	[DllImport(Native)] internal static extern void g(LanguageSupport* support);
+	[DllImport(Native)] internal static extern bool j();
+	[DllImport(Native)] internal static extern void arc();
+	[DllImport(Native)] internal static extern void arq();
+	[DllImport(Native)] internal static extern void aru();
+	[DllImport(Native)] internal static extern void asn();
+	[DllImport(Native)] internal static extern void ast();
+	[DllImport(Native)] internal static extern void asw();
+	[DllImport(Native)] internal static extern void b(delegate*<void> function);
+	[DllImport(Native)] internal static extern void b(ManagedRoot* root, object value);
+	[DllImport(Native)] internal static extern void b(delegate*<void*, void> function, void* memory);
+	[DllImport(Native)] internal static extern void b(ProductKey* key);
+	[DllImport(Native)] internal static extern void a(SizeArray* array, int size, int growBy);
+	[DllImport(Native)] internal static extern void a(ProductArray* array, int size, int growBy);
+	[DllImport(Native)] internal static extern void a(PriceArray* array, int size, int growBy);
+	[DllImport(Native)] internal static extern NativeArchive* a(NativeArchive* archive, double* value);
+	[DllImport(Native)] internal static extern NativeArchive* a(NativeArchive* archive, NativeHandle* text);
+	[DllImport(Native)] internal static extern NativeArchive* avk(NativeArchive* archive, int* value);
+	[DllImport(Native)] internal static extern bool awd(TextFile* file);
+	[DllImport(Native)] internal static extern void atq(NativeProductRecord* record);
+	[DllImport(Native)] internal static extern ProductKey* ath(ProductKey* memory);
+	[DllImport(Native)] internal static extern NativeSizeTable* atj(NativeSizeTable* memory);
+	[DllImport(Native)] internal static extern NativeProductRecord* atp(NativeProductRecord* memory);
+	[DllImport(Native)] internal static extern ProblemRecord* att(ProblemRecord* memory);
+	[DllImport(Native)] internal static extern NoteRecord* aty(NoteRecord* memory);
+	[DllImport(Native)] internal static extern LabelRecord* auc(LabelRecord* memory);
+	[DllImport(Native)] internal static extern CatalogRecord* auf(CatalogRecord* memory);
+	[DllImport(Native)] internal static extern ChartSettings* awf(ChartSettings* memory);
+	[DllImport(Native)] internal static extern ReportSettings* awj(ReportSettings* memory);
+	[DllImport(Native)] internal static extern MeasurementSheet* awn(MeasurementSheet* memory);
+	[DllImport(Native)] internal static extern CoefficientTable* awr(CoefficientTable* memory);
+	[DllImport(Native)] internal static extern TextRecord* axh(TextRecord* memory);
+	internal static int a(SystemTime* time, double* date) => SystemTimeToVariantTime(time, date);
+	internal static void ajh(NativeHandle* text) => DestroyText(text);
+	internal static void ais(NativeHandle* target, NativeHandle* source) => AssignText(target, source);
+	internal static void a(NativeProductRecord* target, NativeProductRecord* source) => CopyProductRecord(target, source);
+	internal static void a(NativeSizeTable* target, NativeSizeTable* source) => CopySizeTable(target, source);
+	internal static void a(NativePriceTable* target, NativePriceTable* source) => CopyPriceTable(target, source);
+}

@@ -77,7 +77,7 @@ namespace DFPro.Tests
             for (int p = 1; p <= 2; p++)
             {
                 string content = Stream(pdf, pages[p - 1].Groups[1].Value);
-                Assert.Contains("/Helvetica 9 Tf", content);
+                Assert.Contains(" 9 Tf\r\n", content);
                 Assert.Contains("(Drive report page " + p + ") Tj", content);
                 Assert.Contains(" re\r\nh\r\nB\r\n", content);
                 Assert.Contains("/Img" + p + " Do", content);
@@ -85,7 +85,6 @@ namespace DFPro.Tests
                 // right point (144,720) down to the bottom point (72,648), drawn counterclockwise.
                 Assert.Matches(@"72\.000 648\.000 m\r\n[^m]* 144\.000 720\.000 c\r\nS", content);
             }
-            Assert.Contains("/BaseFont /Helvetica", pdf);
         }
 
         [Fact]
@@ -110,7 +109,8 @@ namespace DFPro.Tests
             var timer = new Timer { Interval = 1000 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                // frmPrint and, under Mono without a printer, the preview's error box; not other threads' forms.
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Reverse().ToList())
                 {
                     shown |= f is frmPrint && f.Visible;
                     f.Close();

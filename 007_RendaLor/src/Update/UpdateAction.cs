@@ -7,6 +7,7 @@ namespace Midelor.DFShared.Update
     {
         Update = 0,     // Run the installer
         Quit = 1,       // Exit this program without doing anything
+        Exit = Quit,
         Continue = 2   // Start this program running.  
     }
 

@@ -409,17 +409,13 @@ namespace MellaDex {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.DriveSolutionsRowDeleted != null)) {
-                    this.DriveSolutionsRowDeleted(this, new DriveSolutionsRowChangeEvent(((DriveSolutionsRow)(e.Row)), e.Action));
-                }
+                this.raise_DriveSolutionsRowDeleted(this, new DriveSolutionsRowChangeEvent(((DriveSolutionsRow)(e.Row)), e.Action));
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.DriveSolutionsRowDeleting != null)) {
-                    this.DriveSolutionsRowDeleting(this, new DriveSolutionsRowChangeEvent(((DriveSolutionsRow)(e.Row)), e.Action));
-                }
+                this.raise_DriveSolutionsRowDeleting(this, new DriveSolutionsRowChangeEvent(((DriveSolutionsRow)(e.Row)), e.Action));
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

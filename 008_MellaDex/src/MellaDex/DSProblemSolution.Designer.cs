@@ -350,241 +350,241 @@ namespace MellaDex {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class DriveSolutionsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
-            private global::System.Data.DataColumn column1;
+            private global::System.Data.DataColumn nickNameColumn;
 
-            private global::System.Data.DataColumn column2;
+            private global::System.Data.DataColumn tabNameColumn;
 
-            private global::System.Data.DataColumn column3;
+            private global::System.Data.DataColumn problemNumberColumn;
 
-            private global::System.Data.DataColumn column4;
+            private global::System.Data.DataColumn solutionNumberColumn;
 
-            private global::System.Data.DataColumn column5;
+            private global::System.Data.DataColumn productLineColumn;
 
-            private global::System.Data.DataColumn column6;
+            private global::System.Data.DataColumn crossSectionColumn;
 
-            private global::System.Data.DataColumn column7;
+            private global::System.Data.DataColumn productMarketColumn;
 
-            private global::System.Data.DataColumn column8;
+            private global::System.Data.DataColumn isSynchColumn;
 
-            private global::System.Data.DataColumn column9;
+            private global::System.Data.DataColumn selectedBeltOneColumn;
 
-            private global::System.Data.DataColumn column10;
+            private global::System.Data.DataColumn selectedBeltTwoColumn;
 
-            private global::System.Data.DataColumn column11;
+            private global::System.Data.DataColumn selectedDRPulleyColumn;
 
-            private global::System.Data.DataColumn column12;
+            private global::System.Data.DataColumn selectedDNPulleyColumn;
 
-            private global::System.Data.DataColumn column13;
+            private global::System.Data.DataColumn selectedDRBushingColumn;
 
-            private global::System.Data.DataColumn column14;
+            private global::System.Data.DataColumn selectedDNBushingColumn;
 
-            private global::System.Data.DataColumn column15;
+            private global::System.Data.DataColumn numberOfStrandsColumn;
 
-            private global::System.Data.DataColumn column16;
+            private global::System.Data.DataColumn numberOfBeltsOneColumn;
 
-            private global::System.Data.DataColumn column17;
+            private global::System.Data.DataColumn numberOfBeltsTwoColumn;
 
-            private global::System.Data.DataColumn column18;
+            private global::System.Data.DataColumn nemaDiameterColumn;
 
-            private global::System.Data.DataColumn column19;
+            private global::System.Data.DataColumn beltWidthColumn;
 
-            private global::System.Data.DataColumn column20;
+            private global::System.Data.DataColumn totalPriceColumn;
 
-            private global::System.Data.DataColumn column21;
+            private global::System.Data.DataColumn totalOEMPriceColumn;
 
-            private global::System.Data.DataColumn column22;
+            private global::System.Data.DataColumn energyUsedNormalColumn;
 
-            private global::System.Data.DataColumn column23;
+            private global::System.Data.DataColumn energyUsedHighColumn;
 
-            private global::System.Data.DataColumn column24;
+            private global::System.Data.DataColumn energySavingsNormalColumn;
 
-            private global::System.Data.DataColumn column25;
+            private global::System.Data.DataColumn energySavingsHighColumn;
 
-            private global::System.Data.DataColumn column26;
+            private global::System.Data.DataColumn motorHighEfficiencyColumn;
 
-            private global::System.Data.DataColumn column27;
+            private global::System.Data.DataColumn motorNormalEfficiencyColumn;
 
-            private global::System.Data.DataColumn column28;
+            private global::System.Data.DataColumn energySavingsDollarsNormalColumn;
 
-            private global::System.Data.DataColumn column29;
+            private global::System.Data.DataColumn energySavingsDollarsHighColumn;
 
-            private global::System.Data.DataColumn column30;
+            private global::System.Data.DataColumn rollerChainSavingsColumn;
 
-            private global::System.Data.DataColumn column31;
+            private global::System.Data.DataColumn dnrpmColumn;
 
-            private global::System.Data.DataColumn column32;
+            private global::System.Data.DataColumn driveSpeedRatioColumn;
 
-            private global::System.Data.DataColumn column33;
+            private global::System.Data.DataColumn actualCenterDistanceColumn;
 
-            private global::System.Data.DataColumn column34;
+            private global::System.Data.DataColumn installCenterDistanceColumn;
 
-            private global::System.Data.DataColumn column35;
+            private global::System.Data.DataColumn takeUpCenterDistanceColumn;
 
-            private global::System.Data.DataColumn column36;
+            private global::System.Data.DataColumn installAllowanceColumn;
 
-            private global::System.Data.DataColumn column37;
+            private global::System.Data.DataColumn takeUpAllowanceColumn;
 
-            private global::System.Data.DataColumn column38;
+            private global::System.Data.DataColumn actualHPColumn;
 
-            private global::System.Data.DataColumn column39;
+            private global::System.Data.DataColumn adjustedDriveHPColumn;
 
-            private global::System.Data.DataColumn column40;
+            private global::System.Data.DataColumn sfUsedColumn;
 
-            private global::System.Data.DataColumn column41;
+            private global::System.Data.DataColumn sfAddedSpeedupColumn;
 
-            private global::System.Data.DataColumn column42;
+            private global::System.Data.DataColumn sfAddedLowspeedColumn;
 
-            private global::System.Data.DataColumn column43;
+            private global::System.Data.DataColumn overDesignRatioColumn;
 
-            private global::System.Data.DataColumn column44;
+            private global::System.Data.DataColumn newMinStaticBeltPullColumn;
 
-            private global::System.Data.DataColumn column45;
+            private global::System.Data.DataColumn newMaxStaticBeltPullColumn;
 
-            private global::System.Data.DataColumn column46;
+            private global::System.Data.DataColumn usedMinStaticBeltPullColumn;
 
-            private global::System.Data.DataColumn column47;
+            private global::System.Data.DataColumn usedMaxStaticBeltPullColumn;
 
-            private global::System.Data.DataColumn column48;
+            private global::System.Data.DataColumn staticTensionColumn;
 
-            private global::System.Data.DataColumn column49;
+            private global::System.Data.DataColumn newMinInstallTensionColumn;
 
-            private global::System.Data.DataColumn column50;
+            private global::System.Data.DataColumn newMaxInstallTensionColumn;
 
-            private global::System.Data.DataColumn column51;
+            private global::System.Data.DataColumn usedMinInstallTensionColumn;
 
-            private global::System.Data.DataColumn column52;
+            private global::System.Data.DataColumn usedMaxInstallTensionColumn;
 
-            private global::System.Data.DataColumn column53;
+            private global::System.Data.DataColumn newMinInstDeflForceColumn;
 
-            private global::System.Data.DataColumn column54;
+            private global::System.Data.DataColumn newMaxInstDeflForceColumn;
 
-            private global::System.Data.DataColumn column55;
+            private global::System.Data.DataColumn usedMinInstDeflForceColumn;
 
-            private global::System.Data.DataColumn column56;
+            private global::System.Data.DataColumn usedMaxInstDeflForceColumn;
 
-            private global::System.Data.DataColumn column57;
+            private global::System.Data.DataColumn deflectionDistanceColumn;
 
-            private global::System.Data.DataColumn column58;
+            private global::System.Data.DataColumn beltPullColumn;
 
-            private global::System.Data.DataColumn column59;
+            private global::System.Data.DataColumn beltSpeedColumn;
 
-            private global::System.Data.DataColumn column60;
+            private global::System.Data.DataColumn beltRPMColumn;
 
-            private global::System.Data.DataColumn column61;
+            private global::System.Data.DataColumn newMinPBMultColumn;
 
-            private global::System.Data.DataColumn column62;
+            private global::System.Data.DataColumn newMaxPBMultColumn;
 
-            private global::System.Data.DataColumn column63;
+            private global::System.Data.DataColumn usedMinPBMultColumn;
 
-            private global::System.Data.DataColumn column64;
+            private global::System.Data.DataColumn usedMaxPBMultColumn;
 
-            private global::System.Data.DataColumn column65;
+            private global::System.Data.DataColumn noiseColumn;
 
-            private global::System.Data.DataColumn column66;
+            private global::System.Data.DataColumn noiseFrequencyColumn;
 
-            private global::System.Data.DataColumn column67;
+            private global::System.Data.DataColumn noiseQualityColumn;
 
-            private global::System.Data.DataColumn column68;
+            private global::System.Data.DataColumn stm1NewMinNewtonsColumn;
 
-            private global::System.Data.DataColumn column69;
+            private global::System.Data.DataColumn stm1NewMaxNewtonsColumn;
 
-            private global::System.Data.DataColumn column70;
+            private global::System.Data.DataColumn stm1NewMinHzColumn;
 
-            private global::System.Data.DataColumn column71;
+            private global::System.Data.DataColumn stm1NewMaxHzColumn;
 
-            private global::System.Data.DataColumn column72;
+            private global::System.Data.DataColumn stm1UsedMinNewtonsColumn;
 
-            private global::System.Data.DataColumn column73;
+            private global::System.Data.DataColumn stm1UsedMaxNewtonsColumn;
 
-            private global::System.Data.DataColumn column74;
+            private global::System.Data.DataColumn stm1UsedMinHzColumn;
 
-            private global::System.Data.DataColumn column75;
+            private global::System.Data.DataColumn stm1UsedMaxHzColumn;
 
-            private global::System.Data.DataColumn column76;
+            private global::System.Data.DataColumn stm1SColumn;
 
-            private global::System.Data.DataColumn column77;
+            private global::System.Data.DataColumn stm2NewMinNewtonsColumn;
 
-            private global::System.Data.DataColumn column78;
+            private global::System.Data.DataColumn stm2NewMaxNewtonsColumn;
 
-            private global::System.Data.DataColumn column79;
+            private global::System.Data.DataColumn stm2NewMinHzColumn;
 
-            private global::System.Data.DataColumn column80;
+            private global::System.Data.DataColumn stm2NewMaxHzColumn;
 
-            private global::System.Data.DataColumn column81;
+            private global::System.Data.DataColumn stm2UsedMinNewtonsColumn;
 
-            private global::System.Data.DataColumn column82;
+            private global::System.Data.DataColumn stm2UsedMaxNewtonsColumn;
 
-            private global::System.Data.DataColumn column83;
+            private global::System.Data.DataColumn stm2UsedMinHzColumn;
 
-            private global::System.Data.DataColumn column84;
+            private global::System.Data.DataColumn stm2UsedMaxHzColumn;
 
-            private global::System.Data.DataColumn column85;
+            private global::System.Data.DataColumn stm2SColumn;
 
-            private global::System.Data.DataColumn column86;
+            private global::System.Data.DataColumn stm1MColumn;
 
-            private global::System.Data.DataColumn column87;
+            private global::System.Data.DataColumn stm1WColumn;
 
-            private global::System.Data.DataColumn column88;
+            private global::System.Data.DataColumn stm2MColumn;
 
-            private global::System.Data.DataColumn column89;
+            private global::System.Data.DataColumn stm2WColumn;
 
-            private global::System.Data.DataColumn column90;
+            private global::System.Data.DataColumn estimatedBeltLengthColumn;
 
-            private global::System.Data.DataColumn column91;
+            private global::System.Data.DataColumn beltLengthColumn;
 
-            private global::System.Data.DataColumn column92;
+            private global::System.Data.DataColumn drDdiaColumn;
 
-            private global::System.Data.DataColumn column93;
+            private global::System.Data.DataColumn drPdiaColumn;
 
-            private global::System.Data.DataColumn column94;
+            private global::System.Data.DataColumn drOdiaColumn;
 
-            private global::System.Data.DataColumn column95;
+            private global::System.Data.DataColumn dnDdiaColumn;
 
-            private global::System.Data.DataColumn column96;
+            private global::System.Data.DataColumn dnPdiaColumn;
 
-            private global::System.Data.DataColumn column97;
+            private global::System.Data.DataColumn dnOdiaColumn;
 
-            private global::System.Data.DataColumn column98;
+            private global::System.Data.DataColumn dMinusdColumn;
 
-            private global::System.Data.DataColumn column99;
+            private global::System.Data.DataColumn dPlusdColumn;
 
-            private global::System.Data.DataColumn column100;
+            private global::System.Data.DataColumn drSizeColumn;
 
-            private global::System.Data.DataColumn column101;
+            private global::System.Data.DataColumn dnSizeColumn;
 
-            private global::System.Data.DataColumn column102;
+            private global::System.Data.DataColumn drRimSpeedColumn;
 
-            private global::System.Data.DataColumn column103;
+            private global::System.Data.DataColumn dnRimSpeedColumn;
 
-            private global::System.Data.DataColumn column104;
+            private global::System.Data.DataColumn criticalFlagsColumn;
 
-            private global::System.Data.DataColumn column105;
+            private global::System.Data.DataColumn driveProblemFlagsColumn;
 
-            private global::System.Data.DataColumn column106;
+            private global::System.Data.DataColumn driveNotesColumn;
 
-            private global::System.Data.DataColumn column107;
+            private global::System.Data.DataColumn drProblemFlagsColumn;
 
-            private global::System.Data.DataColumn column108;
+            private global::System.Data.DataColumn drNotesColumn;
 
-            private global::System.Data.DataColumn column109;
+            private global::System.Data.DataColumn dnProblemFlagsColumn;
 
-            private global::System.Data.DataColumn column110;
+            private global::System.Data.DataColumn dnNotesColumn;
 
-            private global::System.Data.DataColumn column111;
+            private global::System.Data.DataColumn drBadBushColumn;
 
-            private global::System.Data.DataColumn column112;
+            private global::System.Data.DataColumn dnBadBushColumn;
 
-            private global::System.Data.DataColumn column113;
+            private global::System.Data.DataColumn mgbInertiaColumn;
 
-            private global::System.Data.DataColumn column114;
+            private global::System.Data.DataColumn loadInertiaColumn;
 
-            private global::System.Data.DataColumn column115;
+            private global::System.Data.DataColumn beltStiffnessColumn;
 
-            private global::System.Data.DataColumn column116;
+            private global::System.Data.DataColumn correctedTorsionalStiffnessColumn;
 
-            private global::System.Data.DataColumn column117;
+            private global::System.Data.DataColumn resonantFrequencyColumn;
 
-            private global::System.Data.DataColumn column118;
+            private global::System.Data.DataColumn velLoopToFreqColumn;
 
             public event DriveSolutionsRowChangeEventHandler DriveSolutionsRowChanging;
 

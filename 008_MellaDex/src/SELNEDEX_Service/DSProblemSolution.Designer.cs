@@ -57,7 +57,7 @@ namespace MellaDex {
                     base(info, context) {
                 bool isConstrained = false;
                 try {
-                    this.InitVars();
+                    this.InitializeColumns();
                     isConstrained = true;
                 }
                 finally {
@@ -98,7 +98,7 @@ namespace MellaDex {
                 try {
                     this.TableName = "DriveSolutions";
                     this.BeginInit();
-                    this.InitClass();
+                    this.InitializeColumns2();
                     this.EndInit();
                     isConstrained = true;
                 }
@@ -112,826 +112,826 @@ namespace MellaDex {
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn sNickNameColumn {
                 get {
-                    return this.bjs;
+                    return this.nickNameColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn sTabNameColumn {
                 get {
-                    return this.bjt;
+                    return this.tabNameColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iProblemNumberColumn {
                 get {
-                    return this.c;
+                    return this.problemNumberColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSolutionNumberColumn {
                 get {
-                    return this.d;
+                    return this.solutionNumberColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn sProductLineColumn {
                 get {
-                    return this.e;
+                    return this.productLineColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn sCrossSectionColumn {
                 get {
-                    return this.f;
+                    return this.crossSectionColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn sProductMarketColumn {
                 get {
-                    return this.g;
+                    return this.productMarketColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn bIsSynchColumn {
                 get {
-                    return this.h;
+                    return this.isSynchColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn sSelectedBeltOneColumn {
                 get {
-                    return this.i;
+                    return this.selectedBeltOneColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn sSelectedBeltTwoColumn {
                 get {
-                    return this.j;
+                    return this.selectedBeltTwoColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn sSelectedDRPulleyColumn {
                 get {
-                    return this.k;
+                    return this.selectedDRPulleyColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn sSelectedDNPulleyColumn {
                 get {
-                    return this.l;
+                    return this.selectedDNPulleyColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn sSelectedDRBushingColumn {
                 get {
-                    return this.m;
+                    return this.selectedDRBushingColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn sSelectedDNBushingColumn {
                 get {
-                    return this.n;
+                    return this.selectedDNBushingColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iNumberOfStrandsColumn {
                 get {
-                    return this.o;
+                    return this.numberOfStrandsColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iNumberofBeltsOneColumn {
                 get {
-                    return this.p;
+                    return this.numberOfBeltsOneColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iNumberOfBeltsTwoColumn {
                 get {
-                    return this.q;
+                    return this.numberOfBeltsTwoColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dNEMADiameterColumn {
                 get {
-                    return this.r;
+                    return this.nemaDiameterColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dBeltWidthColumn {
                 get {
-                    return this.s;
+                    return this.beltWidthColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dTotalPriceColumn {
                 get {
-                    return this.t;
+                    return this.totalPriceColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dTotalOEMPriceColumn {
                 get {
-                    return this.u;
+                    return this.totalOEMPriceColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dEnergyUsedNormalColumn {
                 get {
-                    return this.v;
+                    return this.energyUsedNormalColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dEnergyUsedHighColumn {
                 get {
-                    return this.w;
+                    return this.energyUsedHighColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dEnergySavingsNormalColumn {
                 get {
-                    return this.x;
+                    return this.energySavingsNormalColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dEnergySavingsHighColumn {
                 get {
-                    return this.y;
+                    return this.energySavingsHighColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dMotorHighEfficiencyColumn {
                 get {
-                    return this.z;
+                    return this.motorHighEfficiencyColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dMotorNormalEfficiencyColumn {
                 get {
-                    return this.A;
+                    return this.motorNormalEfficiencyColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dEnergySavingsDollarsNormalColumn {
                 get {
-                    return this.B;
+                    return this.energySavingsDollarsNormalColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dEnergySavingsDollarsHighColumn {
                 get {
-                    return this.C;
+                    return this.energySavingsDollarsHighColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dRollerChainSavingsColumn {
                 get {
-                    return this.D;
+                    return this.rollerChainSavingsColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dDNRPMColumn {
                 get {
-                    return this.E;
+                    return this.dnrpmColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dDriveSpeedRatioColumn {
                 get {
-                    return this.F;
+                    return this.driveSpeedRatioColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dActualCenterDistanceColumn {
                 get {
-                    return this.G;
+                    return this.actualCenterDistanceColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dInstallCenterDistanceColumn {
                 get {
-                    return this.H;
+                    return this.installCenterDistanceColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dTakeUpCenterDistanceColumn {
                 get {
-                    return this.I;
+                    return this.takeUpCenterDistanceColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dInstallAllowanceColumn {
                 get {
-                    return this.J;
+                    return this.installAllowanceColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dTakeUpAllowanceColumn {
                 get {
-                    return this.K;
+                    return this.takeUpAllowanceColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dActualHPColumn {
                 get {
-                    return this.L;
+                    return this.actualHPColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dAdjustedDriveHPColumn {
                 get {
-                    return this.M;
+                    return this.adjustedDriveHPColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dSFUsedColumn {
                 get {
-                    return this.N;
+                    return this.sfUsedColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dSFAddedSpeedupColumn {
                 get {
-                    return this.O;
+                    return this.sfAddedSpeedupColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dSFAddedLowspeedColumn {
                 get {
-                    return this.P;
+                    return this.sfAddedLowspeedColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dOverDesignRatioColumn {
                 get {
-                    return this.Q;
+                    return this.overDesignRatioColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dNewMinStaticBeltPullColumn {
                 get {
-                    return this.R;
+                    return this.newMinStaticBeltPullColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dNewMaxStaticBeltPullColumn {
                 get {
-                    return this.S;
+                    return this.newMaxStaticBeltPullColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dUsedMinStaticBeltPullColumn {
                 get {
-                    return this.T;
+                    return this.usedMinStaticBeltPullColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dUsedMaxStaticBeltPullColumn {
                 get {
-                    return this.U;
+                    return this.usedMaxStaticBeltPullColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dStaticTensionColumn {
                 get {
-                    return this.V;
+                    return this.staticTensionColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dNewMinInstallTensionColumn {
                 get {
-                    return this.W;
+                    return this.newMinInstallTensionColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dNewMaxInstallTensionColumn {
                 get {
-                    return this.X;
+                    return this.newMaxInstallTensionColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dUsedMinInstallTensionColumn {
                 get {
-                    return this.Y;
+                    return this.usedMinInstallTensionColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dUsedMaxInstallTensionColumn {
                 get {
-                    return this.Z;
+                    return this.usedMaxInstallTensionColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dNewMinInstDeflForceColumn {
                 get {
-                    return this.aa;
+                    return this.newMinInstDeflForceColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dNewMaxInstDeflForceColumn {
                 get {
-                    return this.ab;
+                    return this.newMaxInstDeflForceColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dUsedMinInstDeflForceColumn {
                 get {
-                    return this.ac;
+                    return this.usedMinInstDeflForceColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dUsedMaxInstDeflForceColumn {
                 get {
-                    return this.ad;
+                    return this.usedMaxInstDeflForceColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dDeflectionDistanceColumn {
                 get {
-                    return this.ae;
+                    return this.deflectionDistanceColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dBeltPullColumn {
                 get {
-                    return this.af;
+                    return this.beltPullColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dBeltSpeedColumn {
                 get {
-                    return this.ag;
+                    return this.beltSpeedColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dBeltRPMColumn {
                 get {
-                    return this.ah;
+                    return this.beltRPMColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dNewMinPBMultColumn {
                 get {
-                    return this.ai;
+                    return this.newMinPBMultColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dNewMaxPBMultColumn {
                 get {
-                    return this.aj;
+                    return this.newMaxPBMultColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dUsedMinPBMultColumn {
                 get {
-                    return this.ak;
+                    return this.usedMinPBMultColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dUsedMaxPBMultColumn {
                 get {
-                    return this.al;
+                    return this.usedMaxPBMultColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dNoiseColumn {
                 get {
-                    return this.am;
+                    return this.noiseColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dNoiseFrequencyColumn {
                 get {
-                    return this.an;
+                    return this.noiseFrequencyColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dNoiseQualityColumn {
                 get {
-                    return this.ao;
+                    return this.noiseQualityColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM1NewMinNewtonsColumn {
                 get {
-                    return this.ap;
+                    return this.stm1NewMinNewtonsColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM1NewMaxNewtonsColumn {
                 get {
-                    return this.aq;
+                    return this.stm1NewMaxNewtonsColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM1NewMinHzColumn {
                 get {
-                    return this.ar;
+                    return this.stm1NewMinHzColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM1NewMaxHzColumn {
                 get {
-                    return this.@as;
+                    return this.stm1NewMaxHzColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM1UsedMinNewtonsColumn {
                 get {
-                    return this.at;
+                    return this.stm1UsedMinNewtonsColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM1UsedMaxNewtonsColumn {
                 get {
-                    return this.au;
+                    return this.stm1UsedMaxNewtonsColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM1UsedMinHzColumn {
                 get {
-                    return this.av;
+                    return this.stm1UsedMinHzColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM1UsedMaxHzColumn {
                 get {
-                    return this.aw;
+                    return this.stm1UsedMaxHzColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM1SColumn {
                 get {
-                    return this.ax;
+                    return this.stm1SColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM2NewMinNewtonsColumn {
                 get {
-                    return this.ay;
+                    return this.stm2NewMinNewtonsColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM2NewMaxNewtonsColumn {
                 get {
-                    return this.az;
+                    return this.stm2NewMaxNewtonsColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM2NewMinHzColumn {
                 get {
-                    return this.aA;
+                    return this.stm2NewMinHzColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM2NewMaxHzColumn {
                 get {
-                    return this.aB;
+                    return this.stm2NewMaxHzColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM2UsedMinNewtonsColumn {
                 get {
-                    return this.aC;
+                    return this.stm2UsedMinNewtonsColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM2UsedMaxNewtonsColumn {
                 get {
-                    return this.aD;
+                    return this.stm2UsedMaxNewtonsColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM2UsedMinHzColumn {
                 get {
-                    return this.aE;
+                    return this.stm2UsedMinHzColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM2UsedMaxHzColumn {
                 get {
-                    return this.aF;
+                    return this.stm2UsedMaxHzColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn iSTM2SColumn {
                 get {
-                    return this.aG;
+                    return this.stm2SColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dSTM1MColumn {
                 get {
-                    return this.aH;
+                    return this.stm1MColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dSTM1WColumn {
                 get {
-                    return this.aI;
+                    return this.stm1WColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dSTM2MColumn {
                 get {
-                    return this.aJ;
+                    return this.stm2MColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dSTM2WColumn {
                 get {
-                    return this.aK;
+                    return this.stm2WColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dEstimatedBeltLengthColumn {
                 get {
-                    return this.aL;
+                    return this.estimatedBeltLengthColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dBeltLengthColumn {
                 get {
-                    return this.aM;
+                    return this.beltLengthColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dDRddiaColumn {
                 get {
-                    return this.aN;
+                    return this.drDdiaColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dDRpdiaColumn {
                 get {
-                    return this.aO;
+                    return this.drPdiaColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dDRodiaColumn {
                 get {
-                    return this.aP;
+                    return this.drOdiaColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dDNddiaColumn {
                 get {
-                    return this.aQ;
+                    return this.dnDdiaColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dDNpdiaColumn {
                 get {
-                    return this.aR;
+                    return this.dnPdiaColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dDNodiaColumn {
                 get {
-                    return this.aS;
+                    return this.dnOdiaColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dDminusdColumn {
                 get {
-                    return this.aT;
+                    return this.dMinusdColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dDplusdColumn {
                 get {
-                    return this.aU;
+                    return this.dPlusdColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dDRsizeColumn {
                 get {
-                    return this.aV;
+                    return this.drSizeColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dDNsizeColumn {
                 get {
-                    return this.aW;
+                    return this.dnSizeColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dDRRimSpeedColumn {
                 get {
-                    return this.aX;
+                    return this.drRimSpeedColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dDNRimSpeedColumn {
                 get {
-                    return this.aY;
+                    return this.dnRimSpeedColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn uiCriticalFlagsColumn {
                 get {
-                    return this.aZ;
+                    return this.criticalFlagsColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn uiDriveProblemFlagsColumn {
                 get {
-                    return this.ba;
+                    return this.driveProblemFlagsColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn uiDriveNotesColumn {
                 get {
-                    return this.bb;
+                    return this.driveNotesColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn uiDRProblemFlagsColumn {
                 get {
-                    return this.bc;
+                    return this.drProblemFlagsColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn uiDRNotesColumn {
                 get {
-                    return this.bd;
+                    return this.drNotesColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn uiDNProblemFlagsColumn {
                 get {
-                    return this.be;
+                    return this.dnProblemFlagsColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn uiDNNotesColumn {
                 get {
-                    return this.bf;
+                    return this.dnNotesColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn bDRBadBushColumn {
                 get {
-                    return this.bg;
+                    return this.drBadBushColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn bDNBadBushColumn {
                 get {
-                    return this.bh;
+                    return this.dnBadBushColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dMGBInertiaColumn {
                 get {
-                    return this.bi;
+                    return this.mgbInertiaColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dLoadInertiaColumn {
                 get {
-                    return this.bj;
+                    return this.loadInertiaColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dBeltStiffnessColumn {
                 get {
-                    return this.bk;
+                    return this.beltStiffnessColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dCorrectedTorsionalStiffnessColumn {
                 get {
-                    return this.bl;
+                    return this.correctedTorsionalStiffnessColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dResonantFrequencyColumn {
                 get {
-                    return this.bm;
+                    return this.resonantFrequencyColumn;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public global::System.Data.DataColumn dVelLoopToFreqColumn {
                 get {
-                    return this.bn;
+                    return this.velLoopToFreqColumn;
                 }
             }
 

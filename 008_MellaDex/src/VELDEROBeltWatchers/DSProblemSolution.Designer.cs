@@ -108,6 +108,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iProblemNumber {
+                get { return ((int)(this[this.tableDriveSolutions.iProblemNumberColumn])); }
                 set {
                     this[this.tableDriveSolutions.iProblemNumberColumn] = value;
                 }
@@ -115,6 +116,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iSolutionNumber {
+                get { return ((int)(this[this.tableDriveSolutions.iSolutionNumberColumn])); }
                 set {
                     this[this.tableDriveSolutions.iSolutionNumberColumn] = value;
                 }
@@ -167,6 +169,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool bIsSynch {
+                get { return ((bool)(this[this.tableDriveSolutions.bIsSynchColumn])); }
                 set {
                     this[this.tableDriveSolutions.bIsSynchColumn] = value;
                 }
@@ -264,6 +267,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iNumberOfStrands {
+                get { return ((int)(this[this.tableDriveSolutions.iNumberOfStrandsColumn])); }
                 set {
                     this[this.tableDriveSolutions.iNumberOfStrandsColumn] = value;
                 }
@@ -271,6 +275,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iNumberofBeltsOne {
+                get { return ((int)(this[this.tableDriveSolutions.iNumberofBeltsOneColumn])); }
                 set {
                     this[this.tableDriveSolutions.iNumberofBeltsOneColumn] = value;
                 }
@@ -278,6 +283,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iNumberOfBeltsTwo {
+                get { return ((int)(this[this.tableDriveSolutions.iNumberOfBeltsTwoColumn])); }
                 set {
                     this[this.tableDriveSolutions.iNumberOfBeltsTwoColumn] = value;
                 }
@@ -306,6 +312,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dTotalOEMPrice {
+                get { return ((double)(this[this.tableDriveSolutions.dTotalOEMPriceColumn])); }
                 set {
                     this[this.tableDriveSolutions.dTotalOEMPriceColumn] = value;
                 }
@@ -376,6 +383,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dDNRPM {
+                get { return ((double)(this[this.tableDriveSolutions.dDNRPMColumn])); }
                 set {
                     this[this.tableDriveSolutions.dDNRPMColumn] = value;
                 }
@@ -383,6 +391,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dDriveSpeedRatio {
+                get { return ((double)(this[this.tableDriveSolutions.dDriveSpeedRatioColumn])); }
                 set {
                     this[this.tableDriveSolutions.dDriveSpeedRatioColumn] = value;
                 }
@@ -390,6 +399,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dActualCenterDistance {
+                get { return ((double)(this[this.tableDriveSolutions.dActualCenterDistanceColumn])); }
                 set {
                     this[this.tableDriveSolutions.dActualCenterDistanceColumn] = value;
                 }
@@ -397,6 +407,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dInstallCenterDistance {
+                get { return ((double)(this[this.tableDriveSolutions.dInstallCenterDistanceColumn])); }
                 set {
                     this[this.tableDriveSolutions.dInstallCenterDistanceColumn] = value;
                 }
@@ -404,6 +415,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dTakeUpCenterDistance {
+                get { return ((double)(this[this.tableDriveSolutions.dTakeUpCenterDistanceColumn])); }
                 set {
                     this[this.tableDriveSolutions.dTakeUpCenterDistanceColumn] = value;
                 }
@@ -425,6 +437,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dActualHP {
+                get { return ((double)(this[this.tableDriveSolutions.dActualHPColumn])); }
                 set {
                     this[this.tableDriveSolutions.dActualHPColumn] = value;
                 }
@@ -432,6 +445,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dAdjustedDriveHP {
+                get { return ((double)(this[this.tableDriveSolutions.dAdjustedDriveHPColumn])); }
                 set {
                     this[this.tableDriveSolutions.dAdjustedDriveHPColumn] = value;
                 }
@@ -439,6 +453,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dSFUsed {
+                get { return ((double)(this[this.tableDriveSolutions.dSFUsedColumn])); }
                 set {
                     this[this.tableDriveSolutions.dSFUsedColumn] = value;
                 }
@@ -446,6 +461,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dSFAddedSpeedup {
+                get { return ((double)(this[this.tableDriveSolutions.dSFAddedSpeedupColumn])); }
                 set {
                     this[this.tableDriveSolutions.dSFAddedSpeedupColumn] = value;
                 }
@@ -453,6 +469,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dSFAddedLowspeed {
+                get { return ((double)(this[this.tableDriveSolutions.dSFAddedLowspeedColumn])); }
                 set {
                     this[this.tableDriveSolutions.dSFAddedLowspeedColumn] = value;
                 }
@@ -460,6 +477,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dOverDesignRatio {
+                get { return ((double)(this[this.tableDriveSolutions.dOverDesignRatioColumn])); }
                 set {
                     this[this.tableDriveSolutions.dOverDesignRatioColumn] = value;
                 }
@@ -467,6 +485,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dNewMinStaticBeltPull {
+                get { return ((double)(this[this.tableDriveSolutions.dNewMinStaticBeltPullColumn])); }
                 set {
                     this[this.tableDriveSolutions.dNewMinStaticBeltPullColumn] = value;
                 }
@@ -474,6 +493,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dNewMaxStaticBeltPull {
+                get { return ((double)(this[this.tableDriveSolutions.dNewMaxStaticBeltPullColumn])); }
                 set {
                     this[this.tableDriveSolutions.dNewMaxStaticBeltPullColumn] = value;
                 }
@@ -481,6 +501,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dUsedMinStaticBeltPull {
+                get { return ((double)(this[this.tableDriveSolutions.dUsedMinStaticBeltPullColumn])); }
                 set {
                     this[this.tableDriveSolutions.dUsedMinStaticBeltPullColumn] = value;
                 }
@@ -488,6 +509,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dUsedMaxStaticBeltPull {
+                get { return ((double)(this[this.tableDriveSolutions.dUsedMaxStaticBeltPullColumn])); }
                 set {
                     this[this.tableDriveSolutions.dUsedMaxStaticBeltPullColumn] = value;
                 }
@@ -502,6 +524,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dNewMinInstallTension {
+                get { return ((double)(this[this.tableDriveSolutions.dNewMinInstallTensionColumn])); }
                 set {
                     this[this.tableDriveSolutions.dNewMinInstallTensionColumn] = value;
                 }
@@ -509,6 +532,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dNewMaxInstallTension {
+                get { return ((double)(this[this.tableDriveSolutions.dNewMaxInstallTensionColumn])); }
                 set {
                     this[this.tableDriveSolutions.dNewMaxInstallTensionColumn] = value;
                 }
@@ -516,6 +540,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dUsedMinInstallTension {
+                get { return ((double)(this[this.tableDriveSolutions.dUsedMinInstallTensionColumn])); }
                 set {
                     this[this.tableDriveSolutions.dUsedMinInstallTensionColumn] = value;
                 }
@@ -523,6 +548,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dUsedMaxInstallTension {
+                get { return ((double)(this[this.tableDriveSolutions.dUsedMaxInstallTensionColumn])); }
                 set {
                     this[this.tableDriveSolutions.dUsedMaxInstallTensionColumn] = value;
                 }
@@ -530,6 +556,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dNewMinInstDeflForce {
+                get { return ((double)(this[this.tableDriveSolutions.dNewMinInstDeflForceColumn])); }
                 set {
                     this[this.tableDriveSolutions.dNewMinInstDeflForceColumn] = value;
                 }
@@ -537,6 +564,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dNewMaxInstDeflForce {
+                get { return ((double)(this[this.tableDriveSolutions.dNewMaxInstDeflForceColumn])); }
                 set {
                     this[this.tableDriveSolutions.dNewMaxInstDeflForceColumn] = value;
                 }
@@ -544,6 +572,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dUsedMinInstDeflForce {
+                get { return ((double)(this[this.tableDriveSolutions.dUsedMinInstDeflForceColumn])); }
                 set {
                     this[this.tableDriveSolutions.dUsedMinInstDeflForceColumn] = value;
                 }
@@ -551,6 +580,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dUsedMaxInstDeflForce {
+                get { return ((double)(this[this.tableDriveSolutions.dUsedMaxInstDeflForceColumn])); }
                 set {
                     this[this.tableDriveSolutions.dUsedMaxInstDeflForceColumn] = value;
                 }
@@ -558,6 +588,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dDeflectionDistance {
+                get { return ((double)(this[this.tableDriveSolutions.dDeflectionDistanceColumn])); }
                 set {
                     this[this.tableDriveSolutions.dDeflectionDistanceColumn] = value;
                 }
@@ -565,6 +596,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dBeltPull {
+                get { return ((double)(this[this.tableDriveSolutions.dBeltPullColumn])); }
                 set {
                     this[this.tableDriveSolutions.dBeltPullColumn] = value;
                 }
@@ -572,6 +604,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dBeltSpeed {
+                get { return ((double)(this[this.tableDriveSolutions.dBeltSpeedColumn])); }
                 set {
                     this[this.tableDriveSolutions.dBeltSpeedColumn] = value;
                 }
@@ -579,6 +612,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dBeltRPM {
+                get { return ((double)(this[this.tableDriveSolutions.dBeltRPMColumn])); }
                 set {
                     this[this.tableDriveSolutions.dBeltRPMColumn] = value;
                 }
@@ -586,6 +620,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dNewMinPBMult {
+                get { return ((double)(this[this.tableDriveSolutions.dNewMinPBMultColumn])); }
                 set {
                     this[this.tableDriveSolutions.dNewMinPBMultColumn] = value;
                 }
@@ -593,6 +628,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dNewMaxPBMult {
+                get { return ((double)(this[this.tableDriveSolutions.dNewMaxPBMultColumn])); }
                 set {
                     this[this.tableDriveSolutions.dNewMaxPBMultColumn] = value;
                 }
@@ -600,6 +636,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dUsedMinPBMult {
+                get { return ((double)(this[this.tableDriveSolutions.dUsedMinPBMultColumn])); }
                 set {
                     this[this.tableDriveSolutions.dUsedMinPBMultColumn] = value;
                 }
@@ -607,6 +644,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dUsedMaxPBMult {
+                get { return ((double)(this[this.tableDriveSolutions.dUsedMaxPBMultColumn])); }
                 set {
                     this[this.tableDriveSolutions.dUsedMaxPBMultColumn] = value;
                 }
@@ -614,6 +652,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dNoise {
+                get { return ((double)(this[this.tableDriveSolutions.dNoiseColumn])); }
                 set {
                     this[this.tableDriveSolutions.dNoiseColumn] = value;
                 }
@@ -621,6 +660,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dNoiseFrequency {
+                get { return ((double)(this[this.tableDriveSolutions.dNoiseFrequencyColumn])); }
                 set {
                     this[this.tableDriveSolutions.dNoiseFrequencyColumn] = value;
                 }
@@ -635,6 +675,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iSTM1NewMinNewtons {
+                get { return ((int)(this[this.tableDriveSolutions.iSTM1NewMinNewtonsColumn])); }
                 set {
                     this[this.tableDriveSolutions.iSTM1NewMinNewtonsColumn] = value;
                 }
@@ -642,6 +683,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iSTM1NewMaxNewtons {
+                get { return ((int)(this[this.tableDriveSolutions.iSTM1NewMaxNewtonsColumn])); }
                 set {
                     this[this.tableDriveSolutions.iSTM1NewMaxNewtonsColumn] = value;
                 }
@@ -649,6 +691,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iSTM1NewMinHz {
+                get { return ((int)(this[this.tableDriveSolutions.iSTM1NewMinHzColumn])); }
                 set {
                     this[this.tableDriveSolutions.iSTM1NewMinHzColumn] = value;
                 }
@@ -656,6 +699,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iSTM1NewMaxHz {
+                get { return ((int)(this[this.tableDriveSolutions.iSTM1NewMaxHzColumn])); }
                 set {
                     this[this.tableDriveSolutions.iSTM1NewMaxHzColumn] = value;
                 }
@@ -663,6 +707,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iSTM1UsedMinNewtons {
+                get { return ((int)(this[this.tableDriveSolutions.iSTM1UsedMinNewtonsColumn])); }
                 set {
                     this[this.tableDriveSolutions.iSTM1UsedMinNewtonsColumn] = value;
                 }
@@ -670,6 +715,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iSTM1UsedMaxNewtons {
+                get { return ((int)(this[this.tableDriveSolutions.iSTM1UsedMaxNewtonsColumn])); }
                 set {
                     this[this.tableDriveSolutions.iSTM1UsedMaxNewtonsColumn] = value;
                 }
@@ -677,6 +723,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iSTM1UsedMinHz {
+                get { return ((int)(this[this.tableDriveSolutions.iSTM1UsedMinHzColumn])); }
                 set {
                     this[this.tableDriveSolutions.iSTM1UsedMinHzColumn] = value;
                 }
@@ -684,6 +731,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iSTM1UsedMaxHz {
+                get { return ((int)(this[this.tableDriveSolutions.iSTM1UsedMaxHzColumn])); }
                 set {
                     this[this.tableDriveSolutions.iSTM1UsedMaxHzColumn] = value;
                 }
@@ -691,6 +739,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iSTM1S {
+                get { return ((int)(this[this.tableDriveSolutions.iSTM1SColumn])); }
                 set {
                     this[this.tableDriveSolutions.iSTM1SColumn] = value;
                 }
@@ -698,6 +747,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iSTM2NewMinNewtons {
+                get { return ((int)(this[this.tableDriveSolutions.iSTM2NewMinNewtonsColumn])); }
                 set {
                     this[this.tableDriveSolutions.iSTM2NewMinNewtonsColumn] = value;
                 }
@@ -705,6 +755,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iSTM2NewMaxNewtons {
+                get { return ((int)(this[this.tableDriveSolutions.iSTM2NewMaxNewtonsColumn])); }
                 set {
                     this[this.tableDriveSolutions.iSTM2NewMaxNewtonsColumn] = value;
                 }
@@ -726,6 +777,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iSTM2UsedMinNewtons {
+                get { return ((int)(this[this.tableDriveSolutions.iSTM2UsedMinNewtonsColumn])); }
                 set {
                     this[this.tableDriveSolutions.iSTM2UsedMinNewtonsColumn] = value;
                 }
@@ -733,6 +785,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iSTM2UsedMaxNewtons {
+                get { return ((int)(this[this.tableDriveSolutions.iSTM2UsedMaxNewtonsColumn])); }
                 set {
                     this[this.tableDriveSolutions.iSTM2UsedMaxNewtonsColumn] = value;
                 }
@@ -761,6 +814,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dSTM1M {
+                get { return ((double)(this[this.tableDriveSolutions.dSTM1MColumn])); }
                 set {
                     this[this.tableDriveSolutions.dSTM1MColumn] = value;
                 }
@@ -768,6 +822,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dSTM1W {
+                get { return ((double)(this[this.tableDriveSolutions.dSTM1WColumn])); }
                 set {
                     this[this.tableDriveSolutions.dSTM1WColumn] = value;
                 }
@@ -775,6 +830,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dSTM2M {
+                get { return ((double)(this[this.tableDriveSolutions.dSTM2MColumn])); }
                 set {
                     this[this.tableDriveSolutions.dSTM2MColumn] = value;
                 }
@@ -782,6 +838,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dSTM2W {
+                get { return ((double)(this[this.tableDriveSolutions.dSTM2WColumn])); }
                 set {
                     this[this.tableDriveSolutions.dSTM2WColumn] = value;
                 }
@@ -803,6 +860,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dDRddia {
+                get { return ((double)(this[this.tableDriveSolutions.dDRddiaColumn])); }
                 set {
                     this[this.tableDriveSolutions.dDRddiaColumn] = value;
                 }
@@ -810,6 +868,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dDRpdia {
+                get { return ((double)(this[this.tableDriveSolutions.dDRpdiaColumn])); }
                 set {
                     this[this.tableDriveSolutions.dDRpdiaColumn] = value;
                 }
@@ -824,6 +883,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dDNddia {
+                get { return ((double)(this[this.tableDriveSolutions.dDNddiaColumn])); }
                 set {
                     this[this.tableDriveSolutions.dDNddiaColumn] = value;
                 }
@@ -831,6 +891,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dDNpdia {
+                get { return ((double)(this[this.tableDriveSolutions.dDNpdiaColumn])); }
                 set {
                     this[this.tableDriveSolutions.dDNpdiaColumn] = value;
                 }
@@ -859,6 +920,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dDRsize {
+                get { return ((double)(this[this.tableDriveSolutions.dDRsizeColumn])); }
                 set {
                     this[this.tableDriveSolutions.dDRsizeColumn] = value;
                 }
@@ -866,6 +928,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dDNsize {
+                get { return ((double)(this[this.tableDriveSolutions.dDNsizeColumn])); }
                 set {
                     this[this.tableDriveSolutions.dDNsizeColumn] = value;
                 }
@@ -873,6 +936,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dDRRimSpeed {
+                get { return ((double)(this[this.tableDriveSolutions.dDRRimSpeedColumn])); }
                 set {
                     this[this.tableDriveSolutions.dDRRimSpeedColumn] = value;
                 }
@@ -880,6 +944,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dDNRimSpeed {
+                get { return ((double)(this[this.tableDriveSolutions.dDNRimSpeedColumn])); }
                 set {
                     this[this.tableDriveSolutions.dDNRimSpeedColumn] = value;
                 }
@@ -887,6 +952,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public ulong uiCriticalFlags {
+                get { return ((ulong)(this[this.tableDriveSolutions.uiCriticalFlagsColumn])); }
                 set {
                     this[this.tableDriveSolutions.uiCriticalFlagsColumn] = value;
                 }
@@ -894,6 +960,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public ulong uiDriveProblemFlags {
+                get { return ((ulong)(this[this.tableDriveSolutions.uiDriveProblemFlagsColumn])); }
                 set {
                     this[this.tableDriveSolutions.uiDriveProblemFlagsColumn] = value;
                 }
@@ -901,6 +968,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public ulong uiDriveNotes {
+                get { return ((ulong)(this[this.tableDriveSolutions.uiDriveNotesColumn])); }
                 set {
                     this[this.tableDriveSolutions.uiDriveNotesColumn] = value;
                 }
@@ -908,6 +976,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public ulong uiDRProblemFlags {
+                get { return ((ulong)(this[this.tableDriveSolutions.uiDRProblemFlagsColumn])); }
                 set {
                     this[this.tableDriveSolutions.uiDRProblemFlagsColumn] = value;
                 }
@@ -915,6 +984,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public ulong uiDRNotes {
+                get { return ((ulong)(this[this.tableDriveSolutions.uiDRNotesColumn])); }
                 set {
                     this[this.tableDriveSolutions.uiDRNotesColumn] = value;
                 }
@@ -922,6 +992,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public ulong uiDNProblemFlags {
+                get { return ((ulong)(this[this.tableDriveSolutions.uiDNProblemFlagsColumn])); }
                 set {
                     this[this.tableDriveSolutions.uiDNProblemFlagsColumn] = value;
                 }
@@ -929,6 +1000,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public ulong uiDNNotes {
+                get { return ((ulong)(this[this.tableDriveSolutions.uiDNNotesColumn])); }
                 set {
                     this[this.tableDriveSolutions.uiDNNotesColumn] = value;
                 }
@@ -936,6 +1008,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool bDRBadBush {
+                get { return ((bool)(this[this.tableDriveSolutions.bDRBadBushColumn])); }
                 set {
                     this[this.tableDriveSolutions.bDRBadBushColumn] = value;
                 }
@@ -943,6 +1016,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool bDNBadBush {
+                get { return ((bool)(this[this.tableDriveSolutions.bDNBadBushColumn])); }
                 set {
                     this[this.tableDriveSolutions.bDNBadBushColumn] = value;
                 }
@@ -971,6 +1045,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dCorrectedTorsionalStiffness {
+                get { return ((double)(this[this.tableDriveSolutions.dCorrectedTorsionalStiffnessColumn])); }
                 set {
                     this[this.tableDriveSolutions.dCorrectedTorsionalStiffnessColumn] = value;
                 }
@@ -978,6 +1053,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dResonantFrequency {
+                get { return ((double)(this[this.tableDriveSolutions.dResonantFrequencyColumn])); }
                 set {
                     this[this.tableDriveSolutions.dResonantFrequencyColumn] = value;
                 }
@@ -985,6 +1061,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dVelLoopToFreq {
+                get { return ((double)(this[this.tableDriveSolutions.dVelLoopToFreqColumn])); }
                 set {
                     this[this.tableDriveSolutions.dVelLoopToFreqColumn] = value;
                 }

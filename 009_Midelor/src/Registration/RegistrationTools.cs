@@ -4,6 +4,7 @@ namespace Midelor.Registration {
   using System.Net;
 
   using Midelor.Users.WSDalveLin;
+  using Shared = Midelor.DFShared;
 
   /// <summary>
   /// Raised on a 407 reply, so callers can ask for proxy credentials instead of treating the

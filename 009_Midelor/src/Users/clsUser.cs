@@ -4,7 +4,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Net;
 using System.ComponentModel;
-using RendaLor;
+using Midelor.DFShared;
 using Midelor.Registration;
 
 namespace Midelor.Users
@@ -15,7 +15,7 @@ namespace Midelor.Users
 		private bool isRegistered = false;
 		private string userID;
 		private Contact contactInfo;
-		private NewProxyInformation proxyInfo;
+		private ProxyInfo proxyInfo;
 		private double energyUsage;
 		private string multiplierTable;
 		private string customerNum;
@@ -44,7 +44,7 @@ namespace Midelor.Users
 			}
 		}
 
-		public NewProxyInformation ProxyInfo
+		public ProxyInfo ProxyInfo
 		{
 			get { return proxyInfo; }
 			set 
@@ -206,7 +206,7 @@ namespace Midelor.Users
 		public clsUser()
 		{
 			contactInfo = new Contact();
-			proxyInfo = new NewProxyInformation();
+			proxyInfo = new ProxyInfo();
 		}
 
 		internal clsUser(XmlNode node)
@@ -244,7 +244,7 @@ namespace Midelor.Users
 				}
 				if (n.Name == "proxyinfo")
 				{
-					proxyInfo = new NewProxyInformation(n);
+					proxyInfo = new ProxyInfo(n);
 				}
 			}
 			//This line remains for backward compatability.

@@ -4,8 +4,8 @@ using System.Xml;
 using System.IO;
 using System.Windows.Forms;
 using System.Diagnostics;
-using RendaLor;
-using RendaLor.Encryption;
+using Midelor.DFShared;
+using Midelor.DFShared.Encryption;
 
 namespace Midelor.Users {
   /// <summary>
@@ -24,7 +24,7 @@ namespace Midelor.Users {
       LoadUsers(path);
     }
 
-    public clsUserCollection(string path, Shared.ProxyInformation oldpi)
+    public clsUserCollection(string path, ProxyInfo oldpi)
     {
       // The old proxy settings are copied only when they used a proxy. Otherwise the file is
       // neither changed nor saved again.
@@ -39,7 +39,7 @@ namespace Midelor.Users {
             if (!usr.ProxyInfo.ProxyIsSet())
             {
               //If the user has no proxy set, give old proxy settings to the user.
-              usr.ProxyInfo = new NewProxyInformation(oldpi);
+              usr.ProxyInfo = new ProxyInfo(oldpi);
               //make sure that the UserInternet option is set to true for the next startup
               usr.ProxyInfo.UseInternet = true;
             }
@@ -48,7 +48,7 @@ namespace Midelor.Users {
           {
             //If this is an old user settings set, then all these users have
             //the default proxy settings, so give old settings to the user.
-            usr.ProxyInfo = new NewProxyInformation(oldpi);
+            usr.ProxyInfo = new ProxyInfo(oldpi);
           }
         }
         SaveUsers(path);

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using System.Globalization;
-using RendaLor;
-using RendaLor.Address;
-using RendaLor.Pricing;
+using Midelor.DFShared;
+using Midelor.DFShared.Region;
+using Midelor.DFShared.Pricing;
 
 namespace Midelor.Users {
     public partial class frmUserEdit : Form {
@@ -273,13 +273,13 @@ namespace Midelor.Users {
         private void cboProductMarket_SelectedIndexChanged(object sender, EventArgs e) {
             ProductMarkets market = (ProductMarkets)cboProductMarket.GetSelectedValue;
             string currency;
-            // Any market other than EMEA shows "$", so the label reads "$/KWh" or "€/KWh".
+            // Any market other than Europe shows "$", so the label reads "$/KWh" or "€/KWh".
             switch (market) {
-                case ProductMarkets.America:
+                case ProductMarkets.NorthAmerica:
                     currency = "$";
                     break;
 
-                case ProductMarkets.EMEA:
+                case ProductMarkets.Europe:
                     currency = "€";
                     break;
 

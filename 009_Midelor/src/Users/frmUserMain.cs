@@ -3,8 +3,8 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using RendaLor;
-using RendaLor.Pricing;
+using Midelor.DFShared;
+using Midelor.DFShared.Pricing;
 namespace Midelor.Users
 {
 	/// <summary>

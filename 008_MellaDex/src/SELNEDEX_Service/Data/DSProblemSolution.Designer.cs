@@ -138,6 +138,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dTotalWeight {
+                get { return ((double)(this[this.tableCatalogHeader.dTotalWeightColumn])); }
                 set {
                     this[this.tableCatalogHeader.dTotalWeightColumn] = value;
                 }
@@ -152,6 +153,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dListPrice {
+                get { return ((double)(this[this.tableCatalogHeader.dListPriceColumn])); }
                 set {
                     this[this.tableCatalogHeader.dListPriceColumn] = value;
                 }
@@ -159,6 +161,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dOEMPrice {
+                get { return ((double)(this[this.tableCatalogHeader.dOEMPriceColumn])); }
                 set {
                     this[this.tableCatalogHeader.dOEMPriceColumn] = value;
                 }
@@ -549,6 +552,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dMinBore {
+                get { return ((double)(this[this.tablePulleysTable.dMinBoreColumn])); }
                 set {
                     this[this.tablePulleysTable.dMinBoreColumn] = value;
                 }
@@ -556,6 +560,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dMaxBore {
+                get { return ((double)(this[this.tablePulleysTable.dMaxBoreColumn])); }
                 set {
                     this[this.tablePulleysTable.dMaxBoreColumn] = value;
                 }
@@ -577,6 +582,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dMaxTopWidth {
+                get { return ((double)(this[this.tablePulleysTable.dMaxTopWidthColumn])); }
                 set {
                     this[this.tablePulleysTable.dMaxTopWidthColumn] = value;
                 }
@@ -658,6 +664,7 @@ namespace MellaDex {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public double dWR2 {
+                get { return ((double)(this[this.tablePulleysTable.dWR2Column])); }
                 set {
                     this[this.tablePulleysTable.dWR2Column] = value;
                 }

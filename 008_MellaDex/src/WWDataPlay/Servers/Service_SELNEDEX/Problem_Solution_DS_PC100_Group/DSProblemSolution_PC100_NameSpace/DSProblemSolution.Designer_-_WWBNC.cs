@@ -336,6 +336,7 @@ namespace MellaDex {
 			#region Public member properties
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			public int iProblemNumber {
+				get { return ((int)(this[this.tableDriveProblems.iProblemNumberColumn])); }
 				set {
 					this[this.tableDriveProblems.iProblemNumberColumn] = value;
 				}
@@ -646,6 +647,7 @@ namespace MellaDex {
 			
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			public double dCenterDistance {
+				get { return ((double)(this[this.tableDriveProblems.dCenterDistanceColumn])); }
 				set {
 					this[this.tableDriveProblems.dCenterDistanceColumn] = value;
 				}

@@ -1,0 +1,1 @@
+internal class DriveCalculator { internal void a(MellaDex.DSProblemSolution p, ProductLineSeeder s) {} }
