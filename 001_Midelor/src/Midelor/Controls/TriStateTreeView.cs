@@ -35,6 +35,12 @@ namespace Midelor.Controls
         /// </summary>
         public SelectionMode SelectionMode { get; set; }
 
+        /// <summary>
+        /// Kept but not passed on: the tree draws its nodes and state images itself, which Mono
+        /// does not do in the owner-draw modes.
+        /// </summary>
+        public new TreeViewDrawMode DrawMode { get; set; }
+
         public TreeNode AddNode(string text, TreeNode parent, CheckState state)
         {
             TreeNode node = (parent == null ? Nodes : parent.Nodes).Add(text);
@@ -116,12 +122,6 @@ namespace Midelor.Controls
                 e.Handled = true;
             }
             base.OnKeyDown(e);
-        }
-
-        protected override void OnDrawNode(DrawTreeNodeEventArgs e)
-        {
-            e.DrawDefault = true;
-            base.OnDrawNode(e);
         }
     }
 }

@@ -1,1 +1,0 @@
-internal class DriveCalculator { internal void a(MellaDex.DSProblemSolution p, ProductLineSeeder s) {} }
