@@ -10,6 +10,8 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml;
 using MellaDex;
+using Belt = ProductLineSeeder.Belt;
+using Sheave = ProductLineSeeder.Sheave;
 
 internal unsafe partial class NativeDataAccess
 {
@@ -55,11 +57,11 @@ internal unsafe partial class Module1
 	internal static char* ajb(NativeCharBuffer* text) => (char*)*(IntPtr*)text;
 }
 
-internal struct Sheave { public XmlElement X; public string Pn; public double Pd, Od; public int Teeth; }
-internal struct Belt { public string Pn, Short; public double Len, Width, Price, Weight; }
-
 internal partial class ProductLineSeeder
 {
+	internal struct Sheave { public XmlElement X; public string Pn; public double Pd, Od; public int Teeth; }
+	internal struct Belt { public string Pn, Short; public double Len, Width, Price, Weight; }
+
 	private XmlElement catalogue;
 
 	internal XmlElement Load(string path)
@@ -168,9 +170,9 @@ internal class DriveCalculator
 	private static double D(DataRow row, string column) => row.IsNull(column) ? 0 : Convert.ToDouble(row[column]);
 
 	// Open-belt pitch length for centre distance c and pitch diameters d1, d2.
-	internal static double BeltLength(double c, double d1, double d2) => 2 * c + Math.PI * (d1 + d2) / 2 + (d2 - d1) * (d2 - d1) / (4 * c);
+	private static double BeltLength(double c, double d1, double d2) => 2 * c + Math.PI * (d1 + d2) / 2 + (d2 - d1) * (d2 - d1) / (4 * c);
 
-	internal static double CenterDistance(double length, double d1, double d2)
+	private static double CenterDistance(double length, double d1, double d2)
 	{
 		double b = 4 * length - 2 * Math.PI * (d1 + d2);
 		return (b + Math.Sqrt(b * b - 32 * (d2 - d1) * (d2 - d1))) / 16;
@@ -187,7 +189,7 @@ internal class DriveCalculator
 			foreach (DSProblemSolution.ProblemProductLinesRow pl in p.GetProblemProductLinesRows())
 			{
 				XmlElement line = seeder.Line(pl.sProductLine, pl.sCrossSection);
-				if (line != null) Solve(ds, p, line, seeder, found);
+				if (line != null) Solve(ds, p, line, found);
 			}
 			int n = 0;
 			foreach (DSProblemSolution.DriveSolutionsRow s in found.OrderBy(s => (double)s["dTotalPrice"]))
@@ -198,7 +200,7 @@ internal class DriveCalculator
 		}
 	}
 
-	private static void Solve(DSProblemSolution ds, DSProblemSolution.DriveProblemsRow p, XmlElement line, ProductLineSeeder seeder, List<DSProblemSolution.DriveSolutionsRow> found)
+	private static void Solve(DSProblemSolution ds, DSProblemSolution.DriveProblemsRow p, XmlElement line, List<DSProblemSolution.DriveSolutionsRow> found)
 	{
 		bool synch = ProductLineSeeder.IsSynch(line);
 		double rpm = D(p, "dDRRPM"), cdMin = D(p, "dMinCenterDistance"), cdMax = D(p, "dMaxCenterDistance"), rim = D(p, "dMaxRimSpeedFPM");

@@ -16,7 +16,7 @@ namespace MellaDex {
 
         public class CountriesDataTable : DataTable, IEnumerable {
             public CountriesDataTable() : base("Countries") {
-                foreach (string c in new[] { "CountryCode", "EnglishName", "LocalName", "Market" }) Columns.Add(c).DefaultValue = "";
+                foreach (string c in new[] { "CountryCode", "EnglishName", "LocalName", "Market" }) Columns.Add(c).ColumnMapping = MappingType.Attribute;
             }
             public CountriesRow this[int index] => (CountriesRow)Rows[index];
             public IEnumerator GetEnumerator() => Rows.GetEnumerator();
@@ -36,7 +36,7 @@ namespace MellaDex {
 
         public class StatesDataTable : DataTable, IEnumerable {
             public StatesDataTable() : base("States") {
-                foreach (string c in new[] { "CountryCode", "StateCode", "LocalName" }) Columns.Add(c).DefaultValue = "";
+                foreach (string c in new[] { "CountryCode", "StateCode", "LocalName" }) Columns.Add(c).ColumnMapping = MappingType.Attribute;
             }
             public StatesRow this[int index] => (StatesRow)Rows[index];
             public IEnumerator GetEnumerator() => Rows.GetEnumerator();
