@@ -24,7 +24,7 @@ namespace Midelor.DF
 		    ProductLine pl = new ProductLine();
 		    pl.Name = "Polychain GT";
 		    pl.Type = BeltType.Sync;
-		    pl.Units = LengthUnitType.Millimeters;
+		    pl.Units = LengthUnitType.mm;
 
 		    CrossSect cs = new CrossSect();
 		    cs.Name = "8M";
@@ -200,7 +200,7 @@ namespace Midelor.DF
 
                 // Rows marked PA only are dropped unless the user flags include Show_PACs; a null
                 // flag counts as not PA only.
-                if( !row.IsIsPAOnlyNull() && row.IsPAOnly && (userType & UserFlags.Show_PACs) != UserFlags.Show_PACs )
+                if( !row.IsIsPAOnlyNull() && row.IsPAOnly && (userType & UserFlags.PA) != UserFlags.PA )
                     skipProductLine = true;
 
 				if( !skipProductLine )
@@ -212,8 +212,8 @@ namespace Midelor.DF
                         pl = new ProductLine( row.ProductLine );
 						// Chain market wins over the sync flag; anything neither chain nor sync is
 						// treated as a V belt.
-						pl.Type = (row.ProductMarket.Equals( "Chain" )) ? BeltType.Chain : row.IsSynch ? BeltType.Sync : BeltType.V;
-						pl.Units = row.IsMetric ? LengthUnitType.Millimeters : LengthUnitType.Inches;
+						pl.Type = (row.ProductMarket.Equals( "Chain" )) ? BeltType.RollerChain : row.IsSynch ? BeltType.Sync : BeltType.V;
+						pl.Units = row.IsMetric ? LengthUnitType.mm : LengthUnitType.inch;
                         pl.ProductMarket = row.ProductMarket;
                         pl.ImageFile = row.ImageFile;
                         pl.WebSite = row.WebSite;
@@ -431,10 +431,10 @@ namespace Midelor.DF
 					{
 						// The first pulley gives the diameter conversion constants of the cross section
 						xsect.DiaConstants = new DiameterConversionConstants();
-						xsect.DiaConstants.PDDD = new Length( pitch - datum, LengthUnitType.Inches );
-						xsect.DiaConstants.PDOD = new Length( pitch - outside, LengthUnitType.Inches );
+						xsect.DiaConstants.PDDD = new Length( pitch - datum, LengthUnitType.inch );
+						xsect.DiaConstants.PDOD = new Length( pitch - outside, LengthUnitType.inch );
 						if( newPulley.Teeth > 0 )
-							xsect.DiaConstants.BeltPitch = new Length( pitch * Math.PI / teeth, LengthUnitType.Inches );
+							xsect.DiaConstants.BeltPitch = new Length( pitch * Math.PI / teeth, LengthUnitType.inch );
 						pulleyList = new List<PulleyDia>();
 					}
 					pulleyList.Add( newPulley );
@@ -477,7 +477,7 @@ namespace Midelor.DF
             {
                 List<BeltWidth> chainWidths = new List<BeltWidth>();
                 for( int i = 1; i < 6; i++ )
-                    chainWidths.Add( new BeltWidth( i.ToString(), new Length( i, LengthUnitType.Inches ) ) );
+                    chainWidths.Add( new BeltWidth( i.ToString(), new Length( i, LengthUnitType.inch ) ) );
                 return chainWidths;
             }
 
@@ -552,7 +552,7 @@ namespace Midelor.DF
 					{
 						// Sync widths arrive in inches and are shown in the product line's units;
 						// the text of the converted length is the key for uniqueness.
-						Length localLen = new Length( row.Width, LengthUnitType.Inches );
+						Length localLen = new Length( row.Width, LengthUnitType.inch );
 						localLen.SetUnitsTo( pl.Units );
 						InsertUniqueWidth( bl, new BeltWidth( localLen.ToString(), localLen ) );
 					}
@@ -573,7 +573,7 @@ namespace Midelor.DF
 						// this loop.
 						while( curWidth <= xsect.MaxGrooves )
 						{
-							Length beltWidthVal = new Length( curWidth, LengthUnitType.Inches );
+							Length beltWidthVal = new Length( curWidth, LengthUnitType.inch );
 							InsertUniqueWidth( bl, new BeltWidth( Convert.ToString( curWidth ), beltWidthVal ) );
 							for( int widthi = 0; widthi < bl.WidthList.Count; widthi++ )
 							{
@@ -582,7 +582,7 @@ namespace Midelor.DF
 								// if the val just read is wider than the cur width
 								if( val > curWidth && ( val + curWidth ) <= xsect.MaxGrooves )
 								{
-									beltWidthVal = new Length( ( val + curWidth ), LengthUnitType.Inches );
+									beltWidthVal = new Length( ( val + curWidth ), LengthUnitType.inch );
 									InsertUniqueWidth( bl, new BeltWidth( Convert.ToString( ( val + curWidth ) ), beltWidthVal ) );
 								}
 							}
@@ -782,7 +782,7 @@ namespace Midelor.DF
 
 						case "Units":
 						{
-							LengthUnitType units = LengthUnitType.Inches;
+							LengthUnitType units = LengthUnitType.inch;
 							if( rdr.Read() )
 							{
 								if( rdr.NodeType == XmlNodeType.Text )
@@ -790,11 +790,11 @@ namespace Midelor.DF
 									switch( rdr.Value )
 									{
 										case "mm":
-										units = LengthUnitType.Millimeters;
+										units = LengthUnitType.mm;
 										break;
 
 										case "inch":
-										units = LengthUnitType.Inches;
+										units = LengthUnitType.inch;
 										break;
 									}
 								}

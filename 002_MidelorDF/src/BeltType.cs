@@ -33,6 +33,9 @@ namespace Midelor.DF {
         /// Unknown takes the next implicit value, 5, not 0, so a default-initialized BeltType reads
         /// as Sync, not Unknown.
         /// </summary>
-        Unknown
+        Unknown,
+        Flat,
+        HTD,
+        GripBelt
     } 
 }

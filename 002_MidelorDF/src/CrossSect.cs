@@ -21,7 +21,7 @@ namespace Midelor.DF
 			this.Name = strName;
             this.LengthList = new List<BeltLen>();
             this.WidthList = new List<BeltWidth>();
-			this.Pitch = new Length(0, LengthUnitType.Inch);
+			this.Pitch = new Length(0, LengthUnitType.inch);
 		}
 		/// <summary>
 		/// Copies the flags, counts, name, pitch and product line only; LengthList and WidthList
@@ -208,7 +208,7 @@ namespace Midelor.DF
         public BeltLen(string strDescription)
         {
             Description = strDescription;
-            Len = new Length(0, LengthUnitType.Inch);
+            Len = new Length(0, LengthUnitType.inch);
             WidthList = new List<BeltWidth>();
         }
         /// <summary>
@@ -274,7 +274,7 @@ namespace Midelor.DF
 		public BeltWidth(string strDescription)
 		{
 			Description = strDescription;
-			Width = new Length(0, LengthUnitType.Inch);
+			Width = new Length(0, LengthUnitType.inch);
 		}
 		/// <summary>
 		/// The given Length is stored by reference and replaces the zero-inch default.

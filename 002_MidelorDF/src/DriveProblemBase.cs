@@ -773,7 +773,7 @@ namespace Midelor.DF
 				// The getter lazily creates a zero inertia when the field is null. That object is
 				// not subscribed to ChildModified.
 				if (Util.IsNull(myMotorInertia))
-					myMotorInertia = new Inertia(0, InertiaUnitType.LbForceFtSec2);
+					myMotorInertia = new Inertia(0, InertiaUnitType.lbinss);
 				return myMotorInertia;
 
 			}
@@ -799,7 +799,7 @@ namespace Midelor.DF
 			get
 			{
 				if (Util.IsNull(myGBInertia))
-					myGBInertia = new Inertia(0, InertiaUnitType.LbForceFtSec2);
+					myGBInertia = new Inertia(0, InertiaUnitType.lbinss);
 				return myGBInertia;
 
 			}
@@ -822,7 +822,7 @@ namespace Midelor.DF
 			get
 			{
 				if (Util.IsNull(myLoadInertia))
-					myLoadInertia = new Inertia(0, InertiaUnitType.LbForceFtSec2);
+					myLoadInertia = new Inertia(0, InertiaUnitType.lbinss);
 				return myLoadInertia;
 			}
 			set
@@ -844,7 +844,7 @@ namespace Midelor.DF
 			get
 			{
 				if (Util.IsNull(myHPNominal))
-					myHPNominal = new Power(0, PowerUnitType.HP);
+					myHPNominal = new Power(0, PowerUnitType.hp);
 				return myHPNominal;
 			}
 			set
@@ -885,7 +885,7 @@ namespace Midelor.DF
 			get
 			{
 				if (Util.IsNull(myHPPeak))
-					myHPPeak = new Power(0, PowerUnitType.HP);
+					myHPPeak = new Power(0, PowerUnitType.hp);
 				return myHPPeak;
 			}
 			set
@@ -1005,7 +1005,7 @@ namespace Midelor.DF
 
 			// A frame lookup happens only for NEMA motors using the default frame with power in
 			// HP. Any other case clears the frame data and turns off the default-frame flag.
-			if (Nema && mybDefaultFrameSize && myHPNominal.Units == PowerUnitType.HP)
+			if (Nema && mybDefaultFrameSize && myHPNominal.Units == PowerUnitType.hp)
 			{
 				Length shaftDia = null;
 				Length shaftLen = null;
@@ -1040,8 +1040,8 @@ namespace Midelor.DF
 			{
 				mybDefaultFrameSize = false;
 				mycsNemaFrame = "";
-				mydNemaShaftDia = new Length(0.0, LengthUnitType.Inches);
-				mydNemaShaftLen = new Length(0.0, LengthUnitType.Inches);
+				mydNemaShaftDia = new Length(0.0, LengthUnitType.inch);
+				mydNemaShaftLen = new Length(0.0, LengthUnitType.inch);
 			}
 		}    // end UpdateNemaFrame
 
@@ -1305,7 +1305,7 @@ namespace Midelor.DF
 			get
 			{
 				if (Util.IsNull(mydRShaftDia))
-					mydRShaftDia = new Length(0, LengthUnitType.Inches);
+					mydRShaftDia = new Length(0, LengthUnitType.inch);
 				return mydRShaftDia;
 			}
 			set
@@ -1811,7 +1811,7 @@ namespace Midelor.DF
 			get
 			{
 				if (Util.IsNull(myCD))
-					myCD = new Length(0.0, LengthUnitType.Inches);
+					myCD = new Length(0.0, LengthUnitType.inch);
 				return myCD;
 			}
 			set
@@ -2336,9 +2336,9 @@ namespace Midelor.DF
 				}
 				// Metric bore flags need a positive shaft diameter actually stored in millimetres.
 				// The same size held in inches does not set them.
-				if (DRShaftDia.Value > 0.0 && DRShaftDia.Units == LengthUnitType.Millimeters)
+				if (DRShaftDia.Value > 0.0 && DRShaftDia.Units == LengthUnitType.mm)
 					ulRetVal |= DriveProblemFlags.BushDRMetric;
-				if (DNShaftDia.Value > 0.0 && DNShaftDia.Units == LengthUnitType.Millimeters)
+				if (DNShaftDia.Value > 0.0 && DNShaftDia.Units == LengthUnitType.mm)
 					ulRetVal |= DriveProblemFlags.BushDNMetric;
 				#endregion
 
@@ -2924,7 +2924,7 @@ namespace Midelor.DF
 			myGBShaftDia.ModifiedChanged += new EventHandler(ChildModified);
 			// Defaults depend on the power unit. HP designs get 10 nominal, 15 peak and 1750 rpm.
 			// Any other unit gets 11 nominal, 15 peak and 1500 rpm.
-			if (DisplayUnits.DesignPowerUnits == PowerUnitType.HP)
+			if (DisplayUnits.DesignPowerUnits == PowerUnitType.hp)
 			{
 				myHPNominal = new Power(10.0, DisplayUnits.DesignPowerUnits);
 				myHPPeak = new Power(15.0, DisplayUnits.DesignPowerUnits);
@@ -2962,7 +2962,7 @@ namespace Midelor.DF
 			mydRWidth = new Length(0.0, DisplayUnits.TWUnits);
 			mydRWidth.ModifiedChanged += new EventHandler(ChildModified);
 			mydRSize = new Diameter(new Length(0.0, DisplayUnits.PitchDiameterUnits),
-				0, DiameterType.PitchDiameter);
+				0, DiameterType.pitch);
 			mydRSize.ModifiedChanged += new EventHandler(ChildModified);
 			mydRMaxDia = new Length(0.0, DisplayUnits.PitchDiameterUnits);
 			mydRMaxDia.ModifiedChanged += new EventHandler(ChildModified);
@@ -2976,7 +2976,7 @@ namespace Midelor.DF
 			mydNWidth = new Length(0.0, DisplayUnits.TWUnits);
 			mydNWidth.ModifiedChanged += new EventHandler(ChildModified);
 			mydNSize = new Diameter(new Length(0.0, DisplayUnits.PitchDiameterUnits),
-				0, DiameterType.PitchDiameter);
+				0, DiameterType.pitch);
 			mydNSize.ModifiedChanged += new EventHandler(ChildModified);
 
 			myCD = new Length(0.0, DisplayUnits.CDUnits);
@@ -3027,7 +3027,7 @@ namespace Midelor.DF
 			myKnownBeltLength = new BeltLen();
 			myKnownBeltWidth = new BeltWidth();
 			myiKnownBeltCategory = BeltType.Unknown;
-			myKnownBeltPitch = new Length(0.0, LengthUnitType.Inches);
+			myKnownBeltPitch = new Length(0.0, LengthUnitType.inch);
 
 			myPulleyMaterialsToConsider = (PulleyFlags.Standard | PulleyFlags.VBMultiDuty);
 			myBushingsToConsider = BushingTypeFlags.Unspecified;
@@ -3037,14 +3037,14 @@ namespace Midelor.DF
 			// This overwrites the Standard | VBMultiDuty value assigned a few lines above, so only
 			// VBMultiDuty is in effect after a clear.
 			myPulleyMaterialsToConsider = PulleyFlags.VBMultiDuty;
-			if (DisplayUnits.CDUnits == LengthUnitType.Inches)
-				myMaxRimSpeed = new Speed(6500.0, SpeedUnitType.FtMin);
+			if (DisplayUnits.CDUnits == LengthUnitType.inch)
+				myMaxRimSpeed = new Speed(6500.0, SpeedUnitType.FeetPerMin);
 			else
-				myMaxRimSpeed = new Speed(33.0, SpeedUnitType.MSec);
+				myMaxRimSpeed = new Speed(33.0, SpeedUnitType.MetersPerSec);
 			// The NEMA default applies only when the thread culture is exactly "en-US" and design
 			// power is in HP. Any other culture, including other English ones, leaves the motor
 			// standard as Unknown.
-			if (Thread.CurrentThread.CurrentCulture.Name.Equals("en-US") && DisplayUnits.DesignPowerUnits == PowerUnitType.HP)
+			if (Thread.CurrentThread.CurrentCulture.Name.Equals("en-US") && DisplayUnits.DesignPowerUnits == PowerUnitType.hp)
 			{
 				myMotorStandards = ElectricMotorStandardType.Nema;
 				mybDefaultFrameSize = false;
@@ -3268,8 +3268,8 @@ namespace Midelor.DF
 		{
 			// Power is normalised to HP first, so the 10000 limit means HP in any unit. The RPM is
 			// passed along for conversions that need speed.
-			double dHP = HP.ConvertTo(PowerUnitType.HP, MotorRPM);
-			double dHPP = HPPeak.ConvertTo(PowerUnitType.HP, MotorRPMPeak);
+			double dHP = HP.ConvertTo(PowerUnitType.hp, MotorRPM);
+			double dHPP = HPPeak.ConvertTo(PowerUnitType.hp, MotorRPMPeak);
 			// Peak power is checked only for mechatronic drives.
 			if (UseMechatronics)
 				return dHP > 0.00001 && dHP < 10000.0 &&
@@ -3333,9 +3333,9 @@ namespace Midelor.DF
 		{
 			// All values are compared in inches. Max must exceed min and stay under 330 in, and
 			// the nominal must lie inside the range. For example, min 20, CD 30 and max 40 pass.
-			double dCD = myCD.ConvertTo(LengthUnitType.Inches);
-			double dCDMax = myCDMax.ConvertTo(LengthUnitType.Inches);
-			double dCDMin = myCDMin.ConvertTo(LengthUnitType.Inches);
+			double dCD = myCD.ConvertTo(LengthUnitType.inch);
+			double dCDMax = myCDMax.ConvertTo(LengthUnitType.inch);
+			double dCDMin = myCDMin.ConvertTo(LengthUnitType.inch);
 			return dCDMin >= 0.0 && dCD >= dCDMin && dCDMax >= dCD && dCDMax > dCDMin && dCDMax < 330.0;
 		} // End of ValidCD() function
 

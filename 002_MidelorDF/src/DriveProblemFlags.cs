@@ -6,6 +6,7 @@ namespace Midelor.DF {
     /// </summary>
     [Serializable, Flags]
     public enum DriveProblemFlags : ulong {
+        None = 0,
         BushDontCare = 0x0400,
         BushTL = 0x0800,
         BushQD = 0x1000,

@@ -1696,8 +1696,8 @@ namespace Midelor.DF
     public void SetLengthValueRounded(Length len, string strVal, DriveChangeCategory propertyCategory)
     {
       double sf;
-      if (len.Units == LengthUnitType.Millimeters) sf = 1.0;
-      else if (len.Units == LengthUnitType.Inches) sf = 1.0 / 16.0;
+      if (len.Units == LengthUnitType.mm) sf = 1.0;
+      else if (len.Units == LengthUnitType.inch) sf = 1.0 / 16.0;
       else sf = 0.0001;
 
       double val = ConverterTools.ToDouble(strVal, sf);
@@ -2709,7 +2709,7 @@ namespace Midelor.DF
       Diameter kDriver = myDrive.DNSize;
       double sr = 1.0;
 
-      if (kDriven.DiaType == DiameterType.Teeth && kDriver.DiaType == DiameterType.Teeth)
+      if (kDriven.DiaType == DiameterType.teeth && kDriver.DiaType == DiameterType.teeth)
       {
         if (kDriver.Teeth > 0 && kDriven.Teeth > 0)
         {
@@ -2920,7 +2920,7 @@ namespace Midelor.DF
       // Chain.
       myDrive.SFTable.UseLowSpd = myDrive.SFTable.UseLowSpd && IsLowSpeedPcDrive;
       aProblem.bUseNEMA = (myDrive.MotorStandards == ElectricMotorStandardType.Nema);
-      aProblem.dCenterDistance = myDrive.CD.ConvertTo(LengthUnitType.Inches);
+      aProblem.dCenterDistance = myDrive.CD.ConvertTo(LengthUnitType.inch);
       aProblem.dCenterCenterDistance = aProblem.dCenterDistance;
       aProblem.dCenterDistanceVariation = 0.0;
       aProblem.dCenterSpeedRatio = myDrive.SpeedRatio;
@@ -2937,24 +2937,24 @@ namespace Midelor.DF
         aProblem.dDNMinRPM = myDrive.DrivenRpmMin;
       }
       aProblem.dDNCenterRPM = myDrive.DrivenRPM;
-      aProblem.dDNMaxWidth = myDrive.DNWidth.ConvertTo(LengthUnitType.Inches);
-      aProblem.dDNMaxDia = myDrive.DNMaxDia.ConvertTo(LengthUnitType.Inches);
+      aProblem.dDNMaxWidth = myDrive.DNWidth.ConvertTo(LengthUnitType.inch);
+      aProblem.dDNMaxDia = myDrive.DNMaxDia.ConvertTo(LengthUnitType.inch);
       aProblem.dDNRPMVariation = 0.0;
-      aProblem.dDNShaftLength = myDrive.DNShaftLen.ConvertTo(LengthUnitType.Inches);
-      aProblem.dDNShaftSize = myDrive.DNShaftDia.ConvertTo(LengthUnitType.Inches);
+      aProblem.dDNShaftLength = myDrive.DNShaftLen.ConvertTo(LengthUnitType.inch);
+      aProblem.dDNShaftSize = myDrive.DNShaftDia.ConvertTo(LengthUnitType.inch);
       // Conversion to horsepower takes the matching motor speed, nominal or peak.
-      aProblem.dDRHP = myDrive.HP.ConvertTo(PowerUnitType.Horsepower, myDrive.MotorRPM);
-      aProblem.dDRHPPeak = myDrive.HPPeak.ConvertTo(PowerUnitType.Horsepower, myDrive.MotorRPMPeak);
+      aProblem.dDRHP = myDrive.HP.ConvertTo(PowerUnitType.hp, myDrive.MotorRPM);
+      aProblem.dDRHPPeak = myDrive.HPPeak.ConvertTo(PowerUnitType.hp, myDrive.MotorRPMPeak);
       aProblem.dVelLoopBW = myDrive.VelLoopBW; // must be non-zero if positive drive
-      aProblem.dDRMaxDia = myDrive.DRMaxDia.ConvertTo(LengthUnitType.Inches);
-      aProblem.dDRMaxWidth = myDrive.DRWidth.ConvertTo(LengthUnitType.Inches);
+      aProblem.dDRMaxDia = myDrive.DRMaxDia.ConvertTo(LengthUnitType.inch);
+      aProblem.dDRMaxWidth = myDrive.DRWidth.ConvertTo(LengthUnitType.inch);
       aProblem.dDRRPM = myDrive.DriverRPM;
-      aProblem.dDRShaftLength = myDrive.DRShaftLen.ConvertTo(LengthUnitType.Inches);
-      aProblem.dDRShaftSize = myDrive.DRShaftDia.ConvertTo(LengthUnitType.Inches);
+      aProblem.dDRShaftLength = myDrive.DRShaftLen.ConvertTo(LengthUnitType.inch);
+      aProblem.dDRShaftSize = myDrive.DRShaftDia.ConvertTo(LengthUnitType.inch);
       aProblem.dESCostPerKilowatt = myDrive.myDEN.dPowerCost;
       aProblem.dGearBoxRatio = myDrive.GBRatio;
       aProblem.dGearBoxTorque = 0.0;
-      aProblem.dMaxRimSpeedFPM = myDrive.MaxRimSpeed.ConvertTo(SpeedUnitType.FeetPerMinute);
+      aProblem.dMaxRimSpeedFPM = myDrive.MaxRimSpeed.ConvertTo(SpeedUnitType.FeetPerMin);
       aProblem.dKnownDNDiaOrTeeth = 0.0;
       aProblem.sKnownDNType = "";
       aProblem.dKnownDRDiaOrTeeth = 0.0;
@@ -2963,13 +2963,13 @@ namespace Midelor.DF
       aProblem.iDnPulleyCatNumber = (short)myDrive.iDnPulleyCatNumber;
       if (myDrive.KnownDnSize)
       {
-        if (myDrive.DNSize.DiaType == DiameterType.Teeth)
+        if (myDrive.DNSize.DiaType == DiameterType.teeth)
         {
           aProblem.dKnownDNDiaOrTeeth = (double)myDrive.DNSize.Teeth;
         }
         else
         {
-          aProblem.dKnownDNDiaOrTeeth = myDrive.DNSize.Dia.ConvertTo(LengthUnitType.Inches);
+          aProblem.dKnownDNDiaOrTeeth = myDrive.DNSize.Dia.ConvertTo(LengthUnitType.inch);
         }
         aProblem.sKnownDNType = myDrive.DNSize.DiaType.ToString();
         // The known driven size here reassigns the driver pulley catalog number, and the known
@@ -2977,21 +2977,21 @@ namespace Midelor.DF
         // lines above.
         aProblem.iDrPulleyCatNumber = (short)myDrive.iDrPulleyCatNumber;
       }
-      aProblem.dKnownDNWidth = myDrive.KnownBeltWidth.Width.ConvertTo(LengthUnitType.Inches);
+      aProblem.dKnownDNWidth = myDrive.KnownBeltWidth.Width.ConvertTo(LengthUnitType.inch);
       if (myDrive.KnownDrSize)
       {
-        if (myDrive.DRSize.DiaType == DiameterType.Teeth)
+        if (myDrive.DRSize.DiaType == DiameterType.teeth)
         {
           aProblem.dKnownDRDiaOrTeeth = (double)myDrive.DRSize.Teeth;
         }
         else
         {
-          aProblem.dKnownDRDiaOrTeeth = myDrive.DRSize.Dia.ConvertTo(LengthUnitType.Inches);
+          aProblem.dKnownDRDiaOrTeeth = myDrive.DRSize.Dia.ConvertTo(LengthUnitType.inch);
         }
         aProblem.sKnownDRType = myDrive.DRSize.DiaType.ToString();
         aProblem.iDnPulleyCatNumber = (short)myDrive.iDnPulleyCatNumber;
       }
-      aProblem.dKnownDRWidth = myDrive.KnownBeltWidth.Width.ConvertTo(LengthUnitType.Inches);
+      aProblem.dKnownDRWidth = myDrive.KnownBeltWidth.Width.ConvertTo(LengthUnitType.inch);
       aProblem.dLSSBSF = myDrive.LowSpd_SF.SF;
       // The maximum ratio comes from the minimum driven speed, and the minimum ratio from the
       // maximum driven speed. A DrivenRpmMin or DrivenRpmMax of 0 gives infinity in double
@@ -3006,13 +3006,13 @@ namespace Midelor.DF
       }
       else
       {
-        aProblem.dMaxCenterDistance = myDrive.CDMax.ConvertTo(LengthUnitType.Inches);
-        aProblem.dMinCenterDistance = myDrive.CDMin.ConvertTo(LengthUnitType.Inches);
+        aProblem.dMaxCenterDistance = myDrive.CDMax.ConvertTo(LengthUnitType.inch);
+        aProblem.dMinCenterDistance = myDrive.CDMin.ConvertTo(LengthUnitType.inch);
       }
       aProblem.dMinSpeedRatio = myDrive.DriverRPM / myDrive.DrivenRpmMax;
       aProblem.dMotorRPM = myDrive.MotorRPM;
       aProblem.dMotorRPMPeak = myDrive.MotorRPMPeak;
-      aProblem.dNEMAShaftLength = myDrive.NemaShaftLen.ConvertTo(LengthUnitType.Inches);
+      aProblem.dNEMAShaftLength = myDrive.NemaShaftLen.ConvertTo(LengthUnitType.inch);
       aProblem.dRCMaintCostPerHour = 0.0;
       aProblem.dRCMaintHoursPerYear = 0.0;
       aProblem.dRCMaintLostProductivityCost = 0;
@@ -3049,9 +3049,9 @@ namespace Midelor.DF
       myDrive.DesignType = designType;
       aProblem.uiProblemFlags = myDrive.ProblemFlags;
       aProblem.sKnownBeltCrossSection = myDrive.KnownBelt && Util.IsNotNull(myDrive.KnownXSect) ? myDrive.KnownXSect.Name : "";
-      aProblem.dMotorInertia = InertiaConverter.Convert(myDrive.MotorInertia, InertiaUnitType.PsiSquareFootPounds);
-      aProblem.dGBInertia = InertiaConverter.Convert(myDrive.GBInertia, InertiaUnitType.PsiSquareFootPounds);
-      aProblem.dLoadInertia = InertiaConverter.Convert(myDrive.LoadInertia, InertiaUnitType.PsiSquareFootPounds);
+      aProblem.dMotorInertia = InertiaConverter.Convert(myDrive.MotorInertia, InertiaUnitType.lbinss);
+      aProblem.dGBInertia = InertiaConverter.Convert(myDrive.GBInertia, InertiaUnitType.lbinss);
+      aProblem.dLoadInertia = InertiaConverter.Convert(myDrive.LoadInertia, InertiaUnitType.lbinss);
       if (myDrive.KnownBelt && !object.ReferenceEquals(null, myDrive.KnownXSect) && myDrive.KnownXSect.Name.Length > 0)
       {
         aProblem.sKnownBeltPartNo = myDrive.KnownBeltLength.Description;
@@ -3071,8 +3071,8 @@ namespace Midelor.DF
         }
         else
           AddCrossSectionToProblem(myDrive.KnownXSect, aProblem, prodLineTable);
-        aProblem.dKnownBeltLength = LengthConverter.Convert(myDrive.KnownBeltLength.Len, LengthUnitType.Inches);
-        aProblem.dKnownBeltWidthOrRibs = LengthConverter.Convert(myDrive.KnownBeltWidth.Width, LengthUnitType.Inches);
+        aProblem.dKnownBeltLength = LengthConverter.Convert(myDrive.KnownBeltLength.Len, LengthUnitType.inch);
+        aProblem.dKnownBeltWidthOrRibs = LengthConverter.Convert(myDrive.KnownBeltWidth.Width, LengthUnitType.inch);
       }
       else
       {

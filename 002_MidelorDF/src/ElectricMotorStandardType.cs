@@ -24,5 +24,8 @@ namespace Midelor.DF {
         /// Din42 = 4 is a plain value that follows 3, not a bit meant for combining.
         /// </summary>
         Din42 = 4,
+        Standard = 5,
+        NonCatalog = 6,
+        PremiumEff = 7,
     }
 }

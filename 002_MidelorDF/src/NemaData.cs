@@ -123,83 +123,83 @@ namespace Midelor.DF
 
 			// NEMA frames
 
-			NemaFrames.Add(new FrameType(0.5,  870, 0.875, 2.25, "NEMA 143T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
+			NemaFrames.Add(new FrameType(0.5,  870, 0.875, 2.25, "NEMA 143T", PowerUnitType.hp,  LengthUnitType.inch));
 			// Rows give power in hp, speed in rpm, shaft diameter and length in inches, and the
 			// frame name. Several powers repeat at different speeds, so power together with speed
 			// picks a row.
-			NemaFrames.Add(new FrameType(0.75, 1160, 0.875, 2.25, "NEMA 143T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(0.75, 870,  0.875, 2.25, "NEMA 145T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(1,    1750, 0.875, 2.25, "NEMA 143T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(1,    1160, 0.875, 2.25, "NEMA 145T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(1,    870,  1.125, 2.75, "NEMA 182T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(1.5,  3450, 0.875, 2.25, "NEMA 143T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(1.5,  1750, 0.875, 2.25, "NEMA 145T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(1.5,  1160, 1.125, 2.75, "NEMA 182T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(1.5,  870,  1.125, 2.75, "NEMA 184T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(2,    3450, 0.875, 2.25, "NEMA 145T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(2,    1750, 0.875, 2.25, "NEMA 145T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(2,    1160, 1.125, 2.75, "NEMA 184T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(2,    870,  1.375, 3.38, "NEMA 213T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(3,    3450, 0.875, 2.25, "NEMA 145T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(3,    1750, 1.125, 2.75, "NEMA 182T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(3,    1160, 1.375, 3.38, "NEMA 213T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(3,    870,  1.375, 3.38, "NEMA 215T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(5,    3450, 1.125, 2.75, "NEMA 182T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(5,    1750, 1.125, 2.75, "NEMA 184T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(5,    1160, 1.375, 3.38, "NEMA 215T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(5,    870,  1.625, 4.00, "NEMA 254T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(7.5,  3450, 1.125, 2.75, "NEMA 184T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(7.5,  1750, 1.375, 3.38, "NEMA 213T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(7.5,  1160, 1.625, 4.00, "NEMA 254T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(7.5,  870,  1.625, 4.00, "NEMA 256T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(10,   3450, 1.375, 3.38, "NEMA 213T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(10,   1750, 1.375, 3.38, "NEMA 215T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(10,   1160, 1.625, 4.00, "NEMA 256T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(10,   870,  1.875, 4.62, "NEMA 284T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(15,   3450, 1.375, 3.38, "NEMA 215T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(15,   1750, 1.625, 4.00, "NEMA 254T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(15,   1160, 1.875, 4.62, "NEMA 284T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(15,   870,  1.875, 4.62, "NEMA 286T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(20,   3450, 1.625, 4.00, "NEMA 254T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(20,   1750, 1.625, 4.00, "NEMA 256T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(20,   1160, 1.875, 4.62, "NEMA 286T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(20,   870,  2.125, 5.25, "NEMA 324T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(25,   3450, 1.625, 4.00, "NEMA 256T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(25,   1750, 1.875, 4.62, "NEMA 284T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(25,   1160, 2.125, 5.25, "NEMA 324T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(25,   870,  2.125, 5.25, "NEMA 326T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(30,   3450, 1.875, 4.62, "NEMA 284T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(30,   1750, 1.875, 4.62, "NEMA 286T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(30,   1160, 2.125, 5.25, "NEMA 326T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(30,   870,  2.375, 5.88, "NEMA 364T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(40,   3450, 1.875, 4.62, "NEMA 286T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(40,   1750, 2.125, 5.25, "NEMA 324T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(40,   1160, 2.375, 5.88, "NEMA 364T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(40,   870,  2.375, 5.88, "NEMA 365T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(50,   3450, 2.125, 5.25, "NEMA 324T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(50,   1750, 2.125, 5.25, "NEMA 326T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(50,   1160, 2.375, 5.88, "NEMA 365T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(50,   870,  2.875, 7.25, "NEMA 404T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(60,   3450, 2.125, 5.25, "NEMA 326T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(60,   1750, 2.375, 5.88, "NEMA 364T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(60,   1160, 2.875, 7.25, "NEMA 404T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(60,   870,  2.875, 7.25, "NEMA 405T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(75,   3450, 2.375, 5.88, "NEMA 364T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(75,   1750, 2.375, 5.88, "NEMA 365T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(75,   1160, 2.875, 7.25, "NEMA 405T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(75,   870,  3.375, 8.50, "NEMA 444T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(100,  3450, 2.375, 5.88, "NEMA 365T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(100,  1750, 2.875, 7.25, "NEMA 404T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(100,  1160, 3.375, 8.50, "NEMA 444T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(100,  870,  3.375, 8.50, "NEMA 445T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(125,  3450, 2.875, 7.25, "NEMA 404T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(125,  1750, 2.875, 7.25, "NEMA 405T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(125,  1160, 3.375, 8.50, "NEMA 445T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(150,  3450, 2.875, 7.25, "NEMA 405T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(150,  1750, 3.375, 8.50, "NEMA 444T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(200,  3450, 3.375, 8.50, "NEMA 444T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(200,  1750, 3.375, 8.50, "NEMA 445T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
-			NemaFrames.Add(new FrameType(250,  3450, 3.375, 8.50, "NEMA 445T", PowerUnitType.HorsePower,  LengthUnitType.Inches));
+			NemaFrames.Add(new FrameType(0.75, 1160, 0.875, 2.25, "NEMA 143T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(0.75, 870,  0.875, 2.25, "NEMA 145T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(1,    1750, 0.875, 2.25, "NEMA 143T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(1,    1160, 0.875, 2.25, "NEMA 145T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(1,    870,  1.125, 2.75, "NEMA 182T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(1.5,  3450, 0.875, 2.25, "NEMA 143T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(1.5,  1750, 0.875, 2.25, "NEMA 145T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(1.5,  1160, 1.125, 2.75, "NEMA 182T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(1.5,  870,  1.125, 2.75, "NEMA 184T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(2,    3450, 0.875, 2.25, "NEMA 145T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(2,    1750, 0.875, 2.25, "NEMA 145T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(2,    1160, 1.125, 2.75, "NEMA 184T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(2,    870,  1.375, 3.38, "NEMA 213T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(3,    3450, 0.875, 2.25, "NEMA 145T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(3,    1750, 1.125, 2.75, "NEMA 182T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(3,    1160, 1.375, 3.38, "NEMA 213T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(3,    870,  1.375, 3.38, "NEMA 215T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(5,    3450, 1.125, 2.75, "NEMA 182T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(5,    1750, 1.125, 2.75, "NEMA 184T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(5,    1160, 1.375, 3.38, "NEMA 215T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(5,    870,  1.625, 4.00, "NEMA 254T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(7.5,  3450, 1.125, 2.75, "NEMA 184T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(7.5,  1750, 1.375, 3.38, "NEMA 213T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(7.5,  1160, 1.625, 4.00, "NEMA 254T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(7.5,  870,  1.625, 4.00, "NEMA 256T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(10,   3450, 1.375, 3.38, "NEMA 213T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(10,   1750, 1.375, 3.38, "NEMA 215T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(10,   1160, 1.625, 4.00, "NEMA 256T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(10,   870,  1.875, 4.62, "NEMA 284T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(15,   3450, 1.375, 3.38, "NEMA 215T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(15,   1750, 1.625, 4.00, "NEMA 254T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(15,   1160, 1.875, 4.62, "NEMA 284T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(15,   870,  1.875, 4.62, "NEMA 286T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(20,   3450, 1.625, 4.00, "NEMA 254T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(20,   1750, 1.625, 4.00, "NEMA 256T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(20,   1160, 1.875, 4.62, "NEMA 286T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(20,   870,  2.125, 5.25, "NEMA 324T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(25,   3450, 1.625, 4.00, "NEMA 256T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(25,   1750, 1.875, 4.62, "NEMA 284T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(25,   1160, 2.125, 5.25, "NEMA 324T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(25,   870,  2.125, 5.25, "NEMA 326T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(30,   3450, 1.875, 4.62, "NEMA 284T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(30,   1750, 1.875, 4.62, "NEMA 286T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(30,   1160, 2.125, 5.25, "NEMA 326T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(30,   870,  2.375, 5.88, "NEMA 364T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(40,   3450, 1.875, 4.62, "NEMA 286T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(40,   1750, 2.125, 5.25, "NEMA 324T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(40,   1160, 2.375, 5.88, "NEMA 364T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(40,   870,  2.375, 5.88, "NEMA 365T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(50,   3450, 2.125, 5.25, "NEMA 324T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(50,   1750, 2.125, 5.25, "NEMA 326T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(50,   1160, 2.375, 5.88, "NEMA 365T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(50,   870,  2.875, 7.25, "NEMA 404T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(60,   3450, 2.125, 5.25, "NEMA 326T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(60,   1750, 2.375, 5.88, "NEMA 364T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(60,   1160, 2.875, 7.25, "NEMA 404T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(60,   870,  2.875, 7.25, "NEMA 405T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(75,   3450, 2.375, 5.88, "NEMA 364T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(75,   1750, 2.375, 5.88, "NEMA 365T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(75,   1160, 2.875, 7.25, "NEMA 405T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(75,   870,  3.375, 8.50, "NEMA 444T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(100,  3450, 2.375, 5.88, "NEMA 365T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(100,  1750, 2.875, 7.25, "NEMA 404T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(100,  1160, 3.375, 8.50, "NEMA 444T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(100,  870,  3.375, 8.50, "NEMA 445T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(125,  3450, 2.875, 7.25, "NEMA 404T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(125,  1750, 2.875, 7.25, "NEMA 405T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(125,  1160, 3.375, 8.50, "NEMA 445T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(150,  3450, 2.875, 7.25, "NEMA 405T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(150,  1750, 3.375, 8.50, "NEMA 444T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(200,  3450, 3.375, 8.50, "NEMA 444T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(200,  1750, 3.375, 8.50, "NEMA 445T", PowerUnitType.hp,  LengthUnitType.inch));
+			NemaFrames.Add(new FrameType(250,  3450, 3.375, 8.50, "NEMA 445T", PowerUnitType.hp,  LengthUnitType.inch));
 
 			// Nema efficiencies
 			Nema_Efficiency.Add(new NEMA_EFFICIENCY_TYPE(0.5, 0.79, 0.73));
@@ -229,195 +229,195 @@ namespace Midelor.DF
 			
 			// DIN Cooling frames
 			// Euro frame sizes
-			Din1Frames.Add(new FrameType(0.75,  3000, 19,  40, "DIN 80",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(0.75,  3000, 19,  40, "DIN 80",PowerUnitType.kw,LengthUnitType.mm));
 			// DIN rows use kW and millimetres. Rows are grouped loosely by frame size and not
 			// sorted, and GetFrame returns the first row that matches.
-			Din1Frames.Add(new FrameType(1.1,   3000, 19,  40, "DIN 80",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(0.55,  1500, 19,  40, "DIN 80",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(0.75,  1500, 19,  40, "DIN 80",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(0.37,  1000, 19,  40, "DIN 80",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(0.55,  1000, 19,  40, "DIN 80",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(1.1,   1500, 24,  50, "DIN 90 S",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(0.75,  1000, 24,  50, "DIN 90 S",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(1.1,   3000, 19,  40, "DIN 80",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(0.55,  1500, 19,  40, "DIN 80",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(0.75,  1500, 19,  40, "DIN 80",PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(0.37,  1000, 19,  40, "DIN 80",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(0.55,  1000, 19,  40, "DIN 80",PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(1.1,   1500, 24,  50, "DIN 90 S",PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(0.75,  1000, 24,  50, "DIN 90 S",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(2.2,   3000, 24,  50, "DIN 90 L", PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(1.5,   1500, 24,  50, "DIN 90 L", PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(1.1,   1000, 24,  50, "DIN 90 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(2.2,   3000, 24,  50, "DIN 90 L", PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(1.5,   1500, 24,  50, "DIN 90 L", PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(1.1,   1000, 24,  50, "DIN 90 L",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(3,     3000, 28,  60,  "DIN 100 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(2.2,   1500, 28,  60, "DIN 100 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(0.75,   750, 28,  60, "DIN 100 L", PowerUnitType.Kilowatts , LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(3,     3000, 28,  60,  "DIN 100 L",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(2.2,   1500, 28,  60, "DIN 100 L",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(0.75,   750, 28,  60, "DIN 100 L", PowerUnitType.kw , LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(3,     1500, 28,  60, "DIN 100 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(1.1,    750, 28,  60, "DIN 100 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(1.5,   1000, 28,  60, "DIN 100 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(3,     1500, 28,  60, "DIN 100 L",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(1.1,    750, 28,  60, "DIN 100 L",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(1.5,   1000, 28,  60, "DIN 100 L",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(4,     3000, 28,  60, "DIN 112 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(4,     1500, 28,  60, "DIN 112 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(2.2,   1000, 28,  60, "DIN 112 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(1.5,   750,  28,  60, "DIN 112 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(4,     3000, 28,  60, "DIN 112 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(4,     1500, 28,  60, "DIN 112 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(2.2,   1000, 28,  60, "DIN 112 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(1.5,   750,  28,  60, "DIN 112 M",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(5.5,   3000, 38,  80, "DIN 132 S",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(7.5,   3000, 38,  80, "DIN 132 S",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(5.5,   1500, 38,  80, "DIN 132 S",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(3,     1000, 38,  80, "DIN 132 S",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(2.2,    750, 38,  80, "DIN 132 S",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(7.5,   1500, 38,  80, "DIN 132 M",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(4,     1000, 38,  80, "DIN 132 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(5.5,   1000, 38,  80, "DIN 132 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(3,      750, 38,  80, "DIN 132 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(5.5,   3000, 38,  80, "DIN 132 S",PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(7.5,   3000, 38,  80, "DIN 132 S",PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(5.5,   1500, 38,  80, "DIN 132 S",PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(3,     1000, 38,  80, "DIN 132 S",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(2.2,    750, 38,  80, "DIN 132 S",PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(7.5,   1500, 38,  80, "DIN 132 M",PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(4,     1000, 38,  80, "DIN 132 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(5.5,   1000, 38,  80, "DIN 132 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(3,      750, 38,  80, "DIN 132 M",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(11,    3000, 42,  110, "DIN 160 M",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(11,    1500, 42,  110, "DIN 160 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(7.5,   1000, 42,  110, "DIN 160 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(4,      750, 42,  110, "DIN 160 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(5.5,    750,  42,  110, "DIN 160 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(11,    3000, 42,  110, "DIN 160 M",PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(11,    1500, 42,  110, "DIN 160 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(7.5,   1000, 42,  110, "DIN 160 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(4,      750, 42,  110, "DIN 160 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(5.5,    750,  42,  110, "DIN 160 M",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(15,    1500, 42,  110, "DIN 160 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(11,    1000, 42,  110, "DIN 160 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(7.5,    750, 42,  110, "DIN 160 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(15,    1500, 42,  110, "DIN 160 L",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(11,    1000, 42,  110, "DIN 160 L",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(7.5,    750, 42,  110, "DIN 160 L",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(22,    3000, 48,  110, "DIN 180 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(18.5,  1500, 48,  110, "DIN 180 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(22,     1500, 48,  110, "DIN 180 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(15,    1000, 48,  110, "DIN 180 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(11,     750, 48,  110, "DIN 180 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(22,    3000, 48,  110, "DIN 180 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(18.5,  1500, 48,  110, "DIN 180 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(22,     1500, 48,  110, "DIN 180 L",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(15,    1000, 48,  110, "DIN 180 L",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(11,     750, 48,  110, "DIN 180 L",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(15,     750, 55,  110, "DIN 200 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(15,     750, 55,  110, "DIN 200 L",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(18.5,   750, 60,  140, "DIN 225 S",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(45,    1500, 60,  140, "DIN 225 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(22,     750, 60,  140, "DIN 225 M",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(18.5,   750, 60,  140, "DIN 225 S",PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(45,    1500, 60,  140, "DIN 225 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(22,     750, 60,  140, "DIN 225 M",PowerUnitType.kw,LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(55,    1500, 65,  140, "DIN 250 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(37,    1000, 65,  140, "DIN 250 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(30,     750, 65,  140, "DIN 250 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(55,    1500, 65,  140, "DIN 250 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(37,    1000, 65,  140, "DIN 250 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(30,     750, 65,  140, "DIN 250 M",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(1.5,   3000, 24,  50, "DIN 90 S",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(1.5,   3000, 24,  50, "DIN 90 S",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(15,    3000, 42,  110, "DIN 160 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(18.5,  3000, 42,  110, "DIN 160 L",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(30,   3000, 55,  110, "DIN 200 L",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(15,    3000, 42,  110, "DIN 160 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(18.5,  3000, 42,  110, "DIN 160 L",PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(30,   3000, 55,  110, "DIN 200 L",PowerUnitType.kw,LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(37,   3000, 55,  110, "DIN 200 L",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(18.5,  1000, 55,  110, "DIN 200 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(22,     1000, 55,  110, "DIN 200 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(37,   3000, 55,  110, "DIN 200 L",PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(18.5,  1000, 55,  110, "DIN 200 L",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(22,     1000, 55,  110, "DIN 200 L",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(45,    3000, 55,  110, "DIN 225 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(37,    1500, 60,  140, "DIN 225 S",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(30,     1500, 60,  140, "DIN 225 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(45,    3000, 55,  110, "DIN 225 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(37,    1500, 60,  140, "DIN 225 S",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(30,     1500, 60,  140, "DIN 225 M",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(55,    3000, 65,  140, "DIN 250 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(45,    1000, 75,  140, "DIN 280 S",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(37,     750, 75,  140, "DIN 280 S",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(55,    3000, 65,  140, "DIN 250 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(45,    1000, 75,  140, "DIN 280 S",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(37,     750, 75,  140, "DIN 280 S",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(90,    1500, 75,  140, "DIN 280 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(55,    1000, 75,  140, "DIN 280 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(45,     750, 75,  140, "DIN 280 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(90,    1500, 75,  140, "DIN 280 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(55,    1000, 75,  140, "DIN 280 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(45,     750, 75,  140, "DIN 280 M",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(90,    3000, 65,  140, "DIN 280 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(90,    3000, 65,  140, "DIN 280 M",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(110,   1500, 80,  170, "DIN 315 S",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(75,    1000, 80,  170, "DIN 315 S",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(55,     750, 80,  170, "DIN 315 S",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(110,   1500, 80,  170, "DIN 315 S",PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(75,    1000, 80,  170, "DIN 315 S",PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(55,     750, 80,  170, "DIN 315 S",PowerUnitType.kw,LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(110,   3000, 65,  140, "DIN 315 S",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(110,   3000, 65,  140, "DIN 315 S",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(132,   1500, 80,  170, "DIN 315 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(90,    1000, 80,  170, "DIN 315 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(75,     750, 80,  170,"DIN 315 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(132,   1500, 80,  170, "DIN 315 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(90,    1000, 80,  170, "DIN 315 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(75,     750, 80,  170,"DIN 315 M",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(132,  3000, 65,  140, "DIN 315 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(132,  3000, 65,  140, "DIN 315 M",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(75,    3000, 65,  140, "DIN 280 S",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(75,    1500, 75,  140, "DIN 280 S",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(75,    3000, 65,  140, "DIN 280 S",PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(75,    1500, 75,  140, "DIN 280 S",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(0.09, 3000, 9,  20,"DIN 56", PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(0.12, 3000, 9,  20,"DIN 56", PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(0.06, 1500, 9,  20, "DIN 56",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(0.09, 1500, 9,  20,"DIN 56", PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(0.09, 3000, 9,  20,"DIN 56", PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(0.12, 3000, 9,  20,"DIN 56", PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(0.06, 1500, 9,  20, "DIN 56",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(0.09, 1500, 9,  20,"DIN 56", PowerUnitType.kw,LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(0.18, 3000, 11,  23, "DIN 63",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(0.25, 3000, 11,  23, "DIN 63",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(0.12, 1500, 11,  23, "DIN 63",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(0.18, 1500, 11,  23, "DIN 63",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(0.18, 3000, 11,  23, "DIN 63",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(0.25, 3000, 11,  23, "DIN 63",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(0.12, 1500, 11,  23, "DIN 63",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(0.18, 1500, 11,  23, "DIN 63",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din1Frames.Add(new FrameType(0.37, 3000, 14,  30, "DIN 71",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(0.5,  3000, 14,  30,"DIN 71", PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(0.25, 1500, 14,  30, "DIN 71",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din1Frames.Add(new FrameType(0.37, 1500, 14,  30, "DIN 71",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din1Frames.Add(new FrameType(0.37, 3000, 14,  30, "DIN 71",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(0.5,  3000, 14,  30,"DIN 71", PowerUnitType.kw,LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(0.25, 1500, 14,  30, "DIN 71",PowerUnitType.kw, LengthUnitType.mm));
+			Din1Frames.Add(new FrameType(0.37, 1500, 14,  30, "DIN 71",PowerUnitType.kw, LengthUnitType.mm));
 
 			// This second DIN table overlaps the first in power and speed but gives different
 			// frames. GetFrameList picks which table applies, based on the cooling type.
-			Din2Frames.Add(new FrameType(5.5,   750, 48,  110,"DIN 160 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(7.5,   750, 48,  110, "DIN 160 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(15,   1500, 48,  110,"DIN 160 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din2Frames.Add(new FrameType(5.5,   750, 48,  110,"DIN 160 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(7.5,   750, 48,  110, "DIN 160 L",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(15,   1500, 48,  110,"DIN 160 L",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din2Frames.Add(new FrameType(22,    1500, 55,  110,"DIN 180 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(15,   1000, 55,  110,"DIN 180 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(30,   3000, 55,  110,"DIN 180 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din2Frames.Add(new FrameType(22,    1500, 55,  110,"DIN 180 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(15,   1000, 55,  110,"DIN 180 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(30,   3000, 55,  110,"DIN 180 M",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din2Frames.Add(new FrameType(45,   3000, 60,  140, "DIN 200 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(45,   1500, 60,  140, "DIN 200 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(30,    1000, 60,  140, "DIN 200 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(22,     750, 60,  140,"DIN 200 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din2Frames.Add(new FrameType(45,   3000, 60,  140, "DIN 200 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(45,   1500, 60,  140, "DIN 200 L",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(30,    1000, 60,  140, "DIN 200 L",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(22,     750, 60,  140,"DIN 200 L",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din2Frames.Add(new FrameType(55,    3000, 60,  140, "DIN 200 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(55,    1500, 65,  140,"DIN 225 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(30,     750, 65,  140, "DIN 225 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din2Frames.Add(new FrameType(55,    3000, 60,  140, "DIN 200 L",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(55,    1500, 65,  140,"DIN 225 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(30,     750, 65,  140, "DIN 225 M",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din2Frames.Add(new FrameType(7.5,  1000, 48,  110, "DIN 160 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(11,    1500, 48,  110, "DIN 160 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(15,    3000, 48,  110, "DIN 160 M",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
+			Din2Frames.Add(new FrameType(7.5,  1000, 48,  110, "DIN 160 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(11,    1500, 48,  110, "DIN 160 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(15,    3000, 48,  110, "DIN 160 M",PowerUnitType.kw,LengthUnitType.mm));
 
-			Din2Frames.Add(new FrameType(11,    1000, 48,  110, "DIN 160 L",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(22,    3000, 48,  110, "DIN 160 L",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(18.5,  3000, 48,  110,"DIN 160 L",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(18.5,  1500, 48,  110,"DIN 160 L",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(37,    3000, 55,  110,"DIN 180 L",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
+			Din2Frames.Add(new FrameType(11,    1000, 48,  110, "DIN 160 L",PowerUnitType.kw,LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(22,    3000, 48,  110, "DIN 160 L",PowerUnitType.kw,LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(18.5,  3000, 48,  110,"DIN 160 L",PowerUnitType.kw,LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(18.5,  1500, 48,  110,"DIN 160 L",PowerUnitType.kw,LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(37,    3000, 55,  110,"DIN 180 L",PowerUnitType.kw,LengthUnitType.mm));
 
-			Din2Frames.Add(new FrameType(45,    3000, 60,  140,"DIN 200 M",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(18.5,   750, 60,  140, "DIN 200 M",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(11,     750, 55,  110, "DIN 180 M",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(30,    1500, 55,  110, "DIN 180 L",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(18.5,  1000, 55,  110, "DIN 180 L",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(15,     750, 55,  110, "DIN 180 L",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
+			Din2Frames.Add(new FrameType(45,    3000, 60,  140,"DIN 200 M",PowerUnitType.kw,LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(18.5,   750, 60,  140, "DIN 200 M",PowerUnitType.kw,LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(11,     750, 55,  110, "DIN 180 M",PowerUnitType.kw,LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(30,    1500, 55,  110, "DIN 180 L",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(18.5,  1000, 55,  110, "DIN 180 L",PowerUnitType.kw,LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(15,     750, 55,  110, "DIN 180 L",PowerUnitType.kw,LengthUnitType.mm));
 
-			Din2Frames.Add(new FrameType(37,    1500, 60,  140, "DIN 200 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(22,    1000, 60,  140, "DIN 200 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(37,    1000, 65,  140, "DIN 225 M",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(75,    3000, 60,  140, "DIN 225 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din2Frames.Add(new FrameType(37,    1500, 60,  140, "DIN 200 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(22,    1000, 60,  140, "DIN 200 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(37,    1000, 65,  140, "DIN 225 M",PowerUnitType.kw,LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(75,    3000, 60,  140, "DIN 225 M",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din2Frames.Add(new FrameType(90,    3000, 65,  140, "DIN 250 S",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(75,    1500, 75,  140, "DIN 250 S",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(45,    1000, 75,  140, "DIN 250 S",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(37,     750, 75,  140, "DIN 250 S",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
+			Din2Frames.Add(new FrameType(90,    3000, 65,  140, "DIN 250 S",PowerUnitType.kw,LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(75,    1500, 75,  140, "DIN 250 S",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(45,    1000, 75,  140, "DIN 250 S",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(37,     750, 75,  140, "DIN 250 S",PowerUnitType.kw,LengthUnitType.mm));
 
-			Din2Frames.Add(new FrameType(110,   3000, 65,  140, "DIN 250 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(90,    1500, 75,  140, "DIN 250 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(55,    1000, 75,  140, "DIN 250 M",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(45,     750, 75,  140,"DIN 250 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din2Frames.Add(new FrameType(110,   3000, 65,  140, "DIN 250 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(90,    1500, 75,  140, "DIN 250 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(55,    1000, 75,  140, "DIN 250 M",PowerUnitType.kw,LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(45,     750, 75,  140,"DIN 250 M",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din2Frames.Add(new FrameType(110,   1500, 80,  170, "DIN 280 S",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(75,    1000, 80,  170,"DIN 280 S",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(55,     750, 80,  170, "DIN 280 S",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din2Frames.Add(new FrameType(110,   1500, 80,  170, "DIN 280 S",PowerUnitType.kw,LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(75,    1000, 80,  170,"DIN 280 S",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(55,     750, 80,  170, "DIN 280 S",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din2Frames.Add(new FrameType(132,   1500, 80,  170, "DIN 280 M",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(90,    1000, 80,  170,"DIN 280 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(75,     750, 80,  170, "DIN 280 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(132,   3000, 65,  140,"DIN 280 M",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
+			Din2Frames.Add(new FrameType(132,   1500, 80,  170, "DIN 280 M",PowerUnitType.kw,LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(90,    1000, 80,  170,"DIN 280 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(75,     750, 80,  170, "DIN 280 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(132,   3000, 65,  140,"DIN 280 M",PowerUnitType.kw,LengthUnitType.mm));
 
-			Din2Frames.Add(new FrameType(160,   1500, 90,  170, "DIN 315 S",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(110,   1000, 90,  170, "DIN 315 S",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(90,     750, 90,  170, "DIN 315 S",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
+			Din2Frames.Add(new FrameType(160,   1500, 90,  170, "DIN 315 S",PowerUnitType.kw,LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(110,   1000, 90,  170, "DIN 315 S",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(90,     750, 90,  170, "DIN 315 S",PowerUnitType.kw,LengthUnitType.mm));
 			// The pair at 160 kW and 3000 rpm appears twice, here and under 315 M. GetFrame always
 			// returns this earlier 315 S row.
-			Din2Frames.Add(new FrameType(160,   3000, 70,  140,"DIN 315 S",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din2Frames.Add(new FrameType(160,   3000, 70,  140,"DIN 315 S",PowerUnitType.kw, LengthUnitType.mm));
 
-			Din2Frames.Add(new FrameType(200,   1500, 90,  170,"DIN 315 M",PowerUnitType.Kilowatts,LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(132,   1000, 90,  170, "DIN 315 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(110,    750, 90,  170,"DIN 315 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
-			Din2Frames.Add(new FrameType(160,   3000, 70,  140,"DIN 315 M",PowerUnitType.Kilowatts, LengthUnitType.Millimeters));
+			Din2Frames.Add(new FrameType(200,   1500, 90,  170,"DIN 315 M",PowerUnitType.kw,LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(132,   1000, 90,  170, "DIN 315 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(110,    750, 90,  170,"DIN 315 M",PowerUnitType.kw, LengthUnitType.mm));
+			Din2Frames.Add(new FrameType(160,   3000, 70,  140,"DIN 315 M",PowerUnitType.kw, LengthUnitType.mm));
 
 			// This horsepower list matches the efficiency table row for row, from 0.5 to 300 hp.
 			// The NEMA frame table stops at 250 hp, so 300 hp has an efficiency but no frame.
@@ -466,7 +466,7 @@ namespace Midelor.DF
 				p = new Power(ft.Power);
 				// The speed is passed in with the unit conversion, so the converted value may
 				// depend on the frame speed as well as the unit.
-				p.SetUnitsTo(PowerUnitType.HorsePower, ft.RPM);
+				p.SetUnitsTo(PowerUnitType.hp, ft.RPM);
 				p.ShowUnits = false;
 
 				if (m_PowerList.Contains(p) == false)
@@ -483,7 +483,7 @@ namespace Midelor.DF
 				AllFrames.Add(ft);
 
 				p = new Power(ft.Power);
-				p.SetUnitsTo(PowerUnitType.HorsePower, ft.RPM);
+				p.SetUnitsTo(PowerUnitType.hp, ft.RPM);
 				p.ShowUnits = false;
 
 				if (m_PowerList.Contains(p) == false)
@@ -502,7 +502,7 @@ namespace Midelor.DF
 				AllFrames.Add(ft);
 
 				p = new Power(ft.Power);
-				p.SetUnitsTo(PowerUnitType.HorsePower, ft.RPM);
+				p.SetUnitsTo(PowerUnitType.hp, ft.RPM);
 				p.ShowUnits = false;
 
 				if (m_PowerList.Contains(p) == false)

@@ -22,7 +22,7 @@ namespace Midelor.DF
 			Type = BeltType.Unknown;
 			Name = "";
 			ProductMarket = "";
-			Units = LengthUnitType.Inches;
+			Units = LengthUnitType.inch;
 			XSectList = new List<CrossSect>();
 			WebSite = "";
 			ImageFile = "";

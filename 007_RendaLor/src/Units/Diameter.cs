@@ -27,5 +27,6 @@ public enum DiameterType
         pitch = 0x0004,
         [ListAttribute("Sync")]
         teeth = 0x0008,
+        CentertoCenter = 0x0010,
     }
 }

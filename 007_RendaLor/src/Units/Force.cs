@@ -301,6 +301,12 @@ namespace Midelor.DFShared.Units
                 case ForceUnitType.kg:
                     lbf = forceValue / lbfToKg;
                     break;
+                case ForceUnitType.kN:
+                    lbf = forceValue * 1000 / lbfToN;
+                    break;
+                case ForceUnitType.Decanewtons:
+                    lbf = forceValue * 10 / lbfToN;
+                    break;
                 default:
                     // Unknown input or output units throw.
                     throw new Exception("Unrecognized ForceUnitType: " + SharedResources.GetEnumString(inputUnits));
@@ -318,6 +324,12 @@ namespace Midelor.DFShared.Units
                     break;
                 case ForceUnitType.kg:
                     outputForce = lbf * lbfToKg;
+                    break;
+                case ForceUnitType.kN:
+                    outputForce = lbf * lbfToN / 1000;
+                    break;
+                case ForceUnitType.Decanewtons:
+                    outputForce = lbf * lbfToN / 10;
                     break;
                 default:
                     throw new Exception("Unrecognized ForceUnitType: " + SharedResources.GetEnumString(outputUnits));

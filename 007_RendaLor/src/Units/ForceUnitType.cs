@@ -15,6 +15,8 @@ namespace Midelor.DFShared.Units
         [ListAttribute("ShortForceList")]
         N = 0x0001,
         [ListAttribute("ShortForceList")]
-        kg = 0x0002
+        kg = 0x0002,
+        kN = 0x0003,
+        Decanewtons = 0x0004
     }
 }

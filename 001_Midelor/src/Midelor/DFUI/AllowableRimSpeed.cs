@@ -31,10 +31,10 @@ namespace Midelor.DFUI
             driveMgr = drive;
             
             // show warning message with different value for each unit type
-            SpeedUnitType surt = driveMgr.MaxRimSpeed.Units == SpeedUnitType.m_s ? SpeedUnitType.m_s : SpeedUnitType.fpm;
+            SpeedUnitType surt = driveMgr.MaxRimSpeed.Units == SpeedUnitType.MetersPerSec ? SpeedUnitType.MetersPerSec : SpeedUnitType.FeetPerMin;
             // The warning limit is 33 when the units are m/s and 6500 otherwise. Any unit other
             // than m_s is shown as fpm.
-            double dSpeedWarning = driveMgr.MaxRimSpeed.Units == SpeedUnitType.m_s ? 33.0 : 6500;
+            double dSpeedWarning = driveMgr.MaxRimSpeed.Units == SpeedUnitType.MetersPerSec ? 33.0 : 6500;
             Speed s = new Speed(dSpeedWarning, surt);
             
             this.Text = SharedResources.AllowableRimSpeed_this;

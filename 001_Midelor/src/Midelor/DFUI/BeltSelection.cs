@@ -149,7 +149,7 @@ namespace Midelor.DFUI {
         // No selected item means the user typed a width; the text is read as inches.
         if(comboBeltWidth.SelectedIndex < 0) {
           Length belWid = new Length(
-            ConverterTools.ToDouble(comboBeltWidth.Text), LengthUnitType.Inches
+            ConverterTools.ToDouble(comboBeltWidth.Text), LengthUnitType.inch
             );
           currentBeltWidth = new BeltWidth(comboBeltWidth.Text, belWid);
         } else {
@@ -260,7 +260,7 @@ namespace Midelor.DFUI {
     private void SetKnownBeltline(ProductLine pl) {
       // Paired with the resume at the end, so the many driveMgr writes between them do not each
       // raise a change notification.
-      driveMgr.SuspendChangeNotifications(DriveChangeCaller.Dialog);
+      driveMgr.SuspendChangeNotifications(DriveChangeCaller.CNBelt);
       // Reset first, so a stale section does not survive when FillDriveManager finds no single
       // section.
       driveMgr.KnownXSect = new Midelor.DF.CrossSect();
@@ -303,7 +303,7 @@ namespace Midelor.DFUI {
       // notify the main form of change to belt selection
       BeltEventArgs be = new BeltEventArgs(isKnownDrive, true, pl);
       OnBeltLineChanged(be);
-      driveMgr.ResumeChangeNotifications(DriveChangeCaller.Dialog);
+      driveMgr.ResumeChangeNotifications(DriveChangeCaller.CNBelt);
     }
 
     private void treeProdLines_AfterCheck(object sender, TreeViewEventArgs e) {
@@ -496,7 +496,7 @@ namespace Midelor.DFUI {
                 driveMgr.DesiredCrossSections.Add(temp);
               }
             }
-            driveMgr.MotorStandards = ElectricMotorStandardType.None;
+            driveMgr.MotorStandards = ElectricMotorStandardType.Unknown;
           }
         }
         return true;
@@ -550,10 +550,10 @@ namespace Midelor.DFUI {
         } else if(pl.IsTensionOnly() == true && tensiononly == true) {
           RootNode = toRoot;
         } else if((pl.IsProduction() == false) && ((pl.Type == BeltType.V && vbelt == true) ||
-          (pl.Type == BeltType.PTSync && sbelt == true)
+          (pl.Type == BeltType.Sync && sbelt == true)
           )) { //check if new type of belt is one that we are looking for
           RootNode = nProdRoot;
-        } else if(pl.Type == BeltType.PTSync && sbelt == true) {
+        } else if(pl.Type == BeltType.Sync && sbelt == true) {
           RootNode = syncRoot;
         } else if(pl.Type == BeltType.V && vbelt == true) {
           RootNode = vRoot;

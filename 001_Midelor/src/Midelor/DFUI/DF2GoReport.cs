@@ -211,8 +211,8 @@ namespace Midelor.DFUI
                         note.NoteID.Equals(DnNonCriticalFlag.DnRecomendation) ||
                         note.NoteID.Equals(DriveNoteFlag.SsrSfAdjusted))
                     {
-                        bool isEnglish = (dpProblem.DisplayUnits.InstallWeightUnits == ForceUnitType.Pounds);
-                        Force TWGap = isEnglish ? new Force(50, ForceUnitType.Pounds) : new Force(20, ForceUnitType.Decanewtons);
+                        bool isEnglish = (dpProblem.DisplayUnits.InstallWeightUnits == ForceUnitType.lbf);
+                        Force TWGap = isEnglish ? new Force(50, ForceUnitType.lbf) : new Force(20, ForceUnitType.Decanewtons);
                         noteText = String.Format(noteText, TWGap.ToString());
 
                     }
@@ -243,8 +243,8 @@ namespace Midelor.DFUI
                         note.NoteID.Equals(DnNonCriticalFlag.DnRecomendation) ||
                         note.NoteID.Equals(DriveNoteFlag.SsrSfAdjusted))
                     {
-                        bool isEnglish = (dpProblem.DisplayUnits.InstallWeightUnits == ForceUnitType.Pounds);
-                        Force TWGap = isEnglish ? new Force(50, ForceUnitType.Pounds) : new Force(20, ForceUnitType.Decanewtons);
+                        bool isEnglish = (dpProblem.DisplayUnits.InstallWeightUnits == ForceUnitType.lbf);
+                        Force TWGap = isEnglish ? new Force(50, ForceUnitType.lbf) : new Force(20, ForceUnitType.Decanewtons);
                         noteText = String.Format(noteText, TWGap.ToString());
 
                     }
@@ -1021,7 +1021,7 @@ namespace Midelor.DFUI
                 {
                     // Without a solution, the first applicable factor times the motor power in HP
                     // is used. When no factor applies, 1 is used instead.
-                    str = Units.FormatDesignPower(((sfList.Count > 0 ? sfList[0] : 1) * (drive.HP.ConvertTo(PowerUnitType.HP, drive.DriverRPM))), drive.DriverRPM) + alternateString;
+                    str = Units.FormatDesignPower(((sfList.Count > 0 ? sfList[0] : 1) * (drive.HP.ConvertTo(PowerUnitType.hp, drive.DriverRPM))), drive.DriverRPM) + alternateString;
                 }
                 _input.AddObject(ObjectTextNoClip(str,
                     colStarts[1], dy, colWidth[1], stdRowHeight, fntContent, TextColor, sfLeft));
@@ -1643,7 +1643,7 @@ namespace Midelor.DFUI
                 if (solution.bIsSynch)
                     PartNoDR = new Diameter((int)solution.dDRsize);
                 else
-                    PartNoDR = new Diameter(new Length(solution.dDRddia, LengthUnitType.Inches), DiameterType.ODDia);
+                    PartNoDR = new Diameter(new Length(solution.dDRddia, LengthUnitType.inch), DiameterType.outside);
                 str = PartNoDR.ToString(Units.PitchDiameterUnits, true);
             }
             else
@@ -1659,7 +1659,7 @@ namespace Midelor.DFUI
                 if (solution.bIsSynch)
                     PartNoDR = new Diameter((int)solution.dDNsize);
                 else
-                    PartNoDR = new Diameter(new Length(solution.dDNddia, LengthUnitType.Inches), DiameterType.ODDia);
+                    PartNoDR = new Diameter(new Length(solution.dDNddia, LengthUnitType.inch), DiameterType.outside);
                 str = PartNoDR.ToString(Units.PitchDiameterUnits, true);
             }
             else
@@ -2671,7 +2671,7 @@ namespace Midelor.DFUI
                 case SolutionGridColumn.BeltPulls: sortColumn = "dBeltPull"; break;
                 case SolutionGridColumn.DeltaCD:
                     sortColumn = "deltaCD";
-                    double temp = drive.CD.ConvertTo(Midelor.DFShared.Units.LengthUnitType.Inches);
+                    double temp = drive.CD.ConvertTo(Midelor.DFShared.Units.LengthUnitType.inch);
                     string idealCD = temp.ToString(CultureInfo.InvariantCulture);
                     if (!drive.DSProblemSolution.DriveSolutions.Columns.Contains("deltaCD"))
                         drive.DSProblemSolution.DriveSolutions.Columns.Add("deltaCD", typeof(double));
@@ -2762,7 +2762,7 @@ namespace Midelor.DFUI
         private string convertPower(double dblIn, Midelor.DFShared.Units.PowerUnitType displayUnits, bool appendUnits, bool showZeroAsUnspecified)
         {
             // The value passed in is taken as HP.
-            Midelor.DFShared.Units.Power powerOut = new Midelor.DFShared.Units.Power(dblIn, Midelor.DFShared.Units.PowerUnitType.HP);
+            Midelor.DFShared.Units.Power powerOut = new Midelor.DFShared.Units.Power(dblIn, Midelor.DFShared.Units.PowerUnitType.hp);
 
             return powerOut.ToString(displayUnits, 0.0, 1, appendUnits, showZeroAsUnspecified);
         }
@@ -2801,7 +2801,7 @@ namespace Midelor.DFUI
         private string convertLength(Midelor.DFShared.Units.LengthUnitType OutputUnits, double dblIn, bool appendUnits, bool showZeroAsUnspecified, bool showTrailingZeroes)
         {
             // Values passed in are taken as inches.
-            Midelor.DFShared.Units.Length lenOut = new Midelor.DFShared.Units.Length(dblIn, Midelor.DFShared.Units.LengthUnitType.Inches);
+            Midelor.DFShared.Units.Length lenOut = new Midelor.DFShared.Units.Length(dblIn, Midelor.DFShared.Units.LengthUnitType.inch);
             return lenOut.ToString(OutputUnits, appendUnits, showZeroAsUnspecified, showTrailingZeroes);
         }
 
@@ -2818,7 +2818,7 @@ namespace Midelor.DFUI
             // A unit template with no positive value falls back to pounds.
             if (copyUnitsFrom.Value <= 0)
             {
-                return convertForce(ForceUnitType.Pounds, dblIn, appendUnits, showZeroAsUnspecified, showTrailingZeroes);
+                return convertForce(ForceUnitType.lbf, dblIn, appendUnits, showZeroAsUnspecified, showTrailingZeroes);
             }
             else
             {
@@ -2829,7 +2829,7 @@ namespace Midelor.DFUI
         private string convertForce(ForceUnitType Units, double dblIn, bool appendUnits, bool showZeroAsUnspecified, bool showTrailingZeroes)
         {
             // Values passed in are taken as pounds.
-            Force forceOut = new Force(dblIn, ForceUnitType.Pounds);
+            Force forceOut = new Force(dblIn, ForceUnitType.lbf);
             return forceOut.ToString(Units, -1, appendUnits, showZeroAsUnspecified, showTrailingZeroes);
         }
         #endregion
@@ -2840,7 +2840,7 @@ namespace Midelor.DFUI
             // standards and a positive hours, days and weeks schedule. A zero in any of the three
             // hides the row and leaves the drive out of the survey total.
             return solution.bIsSynch &&
-                   drive.MotorStandards == Midelor.DF.ElectricMotorStandardType.NEMA &&
+                   drive.MotorStandards == Midelor.DF.ElectricMotorStandardType.Nema &&
                    drive.EnergySavingsInput.DaysPerWk > 0 &&
                    drive.EnergySavingsInput.WksPerYr > 0 &&
                    drive.EnergySavingsInput.HrsPerDay > 0;
@@ -2851,8 +2851,8 @@ namespace Midelor.DFUI
             string output = "";
             if (ShowEnergySavings(drive, solution))
             {
-                double HpValue = drive.HP.ConvertTo(Midelor.DFShared.Units.PowerUnitType.HP, 0);
-                double kWValue = drive.HP.ConvertTo(Midelor.DFShared.Units.PowerUnitType.kW, 0);
+                double HpValue = drive.HP.ConvertTo(Midelor.DFShared.Units.PowerUnitType.hp, 0);
+                double kWValue = drive.HP.ConvertTo(Midelor.DFShared.Units.PowerUnitType.kw, 0);
                 double nEValue = NemaData.NemaEfficiencyHigh(HpValue);
                 double nEStdVal = NemaData.NemaEfficiencyStd(HpValue);
                 // A zero efficiency from the table would make the division below fail. It is
@@ -2898,8 +2898,8 @@ namespace Midelor.DFUI
                 if (ShowEnergySavings(drive, solution))
                 {
                     n++;
-                    double HpValue = drive.HP.ConvertTo(PowerUnitType.HP, 0);
-                    double kWValue = drive.HP.ConvertTo(PowerUnitType.kW, 0);
+                    double HpValue = drive.HP.ConvertTo(PowerUnitType.hp, 0);
+                    double kWValue = drive.HP.ConvertTo(PowerUnitType.kw, 0);
                     double nEValue = NemaData.NemaEfficiencyHigh(HpValue);
                     double nEStdVal = NemaData.NemaEfficiencyStd(HpValue);
                     if (nEValue == 0) nEValue = 1;

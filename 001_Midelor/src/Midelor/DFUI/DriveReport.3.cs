@@ -221,12 +221,12 @@ namespace Midelor.DFUI
 
                         // Converting to HP takes an RPM, so the value is converted at motor RPM
                         // and then formatted in design power units at driver RPM.
-                        Power tempPow = new Power(dpProblem.HP.ConvertTo(PowerUnitType.HP, dpProblem.MotorRPM), PowerUnitType.HP);
+                        Power tempPow = new Power(dpProblem.HP.ConvertTo(PowerUnitType.hp, dpProblem.MotorRPM), PowerUnitType.hp);
                         gb += tempPow.ToString(Units.DesignPowerUnits, dpProblem.DriverRPM, 2, !dpProblem.UseMechatronics);
                         if (dpProblem.UseMechatronics)
                         {
                             gb += " / ";
-                            tempPow = new Power(dpProblem.HPPeak.ConvertTo(PowerUnitType.HP, dpProblem.MotorRPMPeak), PowerUnitType.HP);
+                            tempPow = new Power(dpProblem.HPPeak.ConvertTo(PowerUnitType.hp, dpProblem.MotorRPMPeak), PowerUnitType.hp);
                             gb += tempPow.ToString(Units.DesignPowerUnits, dpProblem.DriverRPMPeak, 2);
                         }
 
@@ -312,7 +312,7 @@ namespace Midelor.DFUI
                     // the gearbox ratio. For example, with HP.Value 5, SB_SF 1.5 and GBRatio 3,
                     // those other units give 22.5, while HP gives 7.5.
                     double dGBRatio = Problem.GBRatio;
-                    if (Problem.HP.Units == PowerUnitType.HP || Problem.HP.Units == PowerUnitType.kW || Problem.HP.Units == PowerUnitType.Torque || Problem.HP.Units == PowerUnitType.TorqMetric)
+                    if (Problem.HP.Units == PowerUnitType.hp || Problem.HP.Units == PowerUnitType.kw || Problem.HP.Units == PowerUnitType.LbIn || Problem.HP.Units == PowerUnitType.Nm)
                           dGBRatio = 1;
                      // DF-2389 - need the GBRatio for stuff we pass UL rule #5...
                     tempString = Units.FormatDesignPower(Problem.HP.Value * Problem.SB_SF.SF * dGBRatio, Problem.HP.Units, Problem.DriverRPM);
@@ -328,9 +328,9 @@ namespace Midelor.DFUI
 
                     tempString = "";
                     if (solnRow.bIsSynch)
-                        tempString = Units.FormatDesignPower(solnRow.dAdjustedDriveHP, PowerUnitType.HP, Problem.DriverRPM);
+                        tempString = Units.FormatDesignPower(solnRow.dAdjustedDriveHP, PowerUnitType.hp, Problem.DriverRPM);
                     else
-                        tempString = Units.FormatDesignPower(solnRow.dAdjustedDriveHP, PowerUnitType.HP, Problem.DriverRPM);
+                        tempString = Units.FormatDesignPower(solnRow.dAdjustedDriveHP, PowerUnitType.hp, Problem.DriverRPM);
                     inputGroup.AddObject(ObjectTextNoClip(tempString + dpltxt, iPartColPositions[1], yPos, iPartColWidths[1], stdRowHeight, fntContent, TextColor, sfLeft));
                 }
                 else
@@ -502,8 +502,8 @@ namespace Midelor.DFUI
                     yPos += stdRowHeight;
 
                     // pulley WR^2 of the selected pulleys converted to inertia
-                    Inertia drPulleyInertia = new Inertia(solnRow.CatalogHeaderRowBySelectedDRPulley.PulleysTableRow.dWR2 * 12 / 32.2, InertiaUnitType.LbInSec2);
-                    Inertia dnPulleyInertia = new Inertia(solnRow.CatalogHeaderRowBySelectedDNPulley.PulleysTableRow.dWR2 * 12 / 32.2, InertiaUnitType.LbInSec2);
+                    Inertia drPulleyInertia = new Inertia(solnRow.CatalogHeaderRowBySelectedDRPulley.PulleysTableRow.dWR2 * 12 / 32.2, InertiaUnitType.lbinss);
+                    Inertia dnPulleyInertia = new Inertia(solnRow.CatalogHeaderRowBySelectedDNPulley.PulleysTableRow.dWR2 * 12 / 32.2, InertiaUnitType.lbinss);
                     inputGroup.AddObject(ObjectTextNoClip(SharedResources.DriveReport_PulleyInertia + ":", iPartColPositions[2], yPos, iPartColWidths[2], stdRowHeight, fntContent, TextColor, sfRight));
                     inputGroup.AddObject(ObjectTextNoClip(drPulleyInertia.ToString(Units.InertiaUnits, 2), iPartColPositions[3], yPos, iPartColWidths[3], stdRowHeight, fntContent, TextColor, sfCenter));
                     inputGroup.AddObject(ObjectTextNoClip(dnPulleyInertia.ToString(Units.InertiaUnits, 2), iPartColPositions[4], yPos, iPartColWidths[4], stdRowHeight, fntContent, TextColor, sfCenter));

@@ -316,7 +316,7 @@ namespace Midelor.DFUI
 
                 // The stored stiffness is in in-lbf/deg and is converted to the user's units for
                 // display.
-                Midelor.DFShared.Units.TorsionalStiffness torsionalStiffness = new Midelor.DFShared.Units.TorsionalStiffness(solution.dCorrectedTorsionalStiffness, Midelor.DFShared.Units.TorsionalStiffnessUnitType.in_lbf_deg);
+                Midelor.DFShared.Units.TorsionalStiffness torsionalStiffness = new Midelor.DFShared.Units.TorsionalStiffness(solution.dCorrectedTorsionalStiffness, Midelor.DFShared.Units.TorsionalStiffnessUnitType.inlbperrad);
 
                 txt = torsionalStiffness.ToString(Units.TorsionalStiffnessUnits, 2, true) + ", " + strFromDbl(solution.dResonantFrequency) + " " + Midelor.DFShared.SharedResources.Frequency_Hz;
                 objGroup.AddObject(ObjectTextNoClip(txt, col_xStarts[1], Y, col_widths[1], stdRowHeight, fntBoldContent, TextColor, sfLeft));
@@ -358,16 +358,16 @@ namespace Midelor.DFUI
                 // From here to 325 the code writes into dpProblem and its myDEN, so building this
                 // section changes the problem's motor power and efficiency values. These writes
                 // come before SavingsYearTwo and ESCostsSaved are read at 329.
-                dpProblem.myDEN.mtrpwr = dpProblem.HP.ConvertTo(Midelor.DFShared.Units.PowerUnitType.kW, dpProblem.DriverRPM);
+                dpProblem.myDEN.mtrpwr = dpProblem.HP.ConvertTo(Midelor.DFShared.Units.PowerUnitType.kw, dpProblem.DriverRPM);
             }
             else
             {
-                dpProblem.myDEN.mtrpwr = dpProblem.HP.ConvertTo(Midelor.DFShared.Units.PowerUnitType.kW, dpProblem.DriverRPMPeak);
+                dpProblem.myDEN.mtrpwr = dpProblem.HP.ConvertTo(Midelor.DFShared.Units.PowerUnitType.kw, dpProblem.DriverRPMPeak);
             }
             dpProblem.myDEN.MaxDriveEfficiency = dpProblem.MotorEff;
             dpProblem.myDEN.MinDriveEfficiency = dpProblem.MotorEff;
 
-            if ((dpProblem.MotorStandards == Midelor.DF.ElectricMotorStandardType.NEMA) && (dpProblem.HP.Units == Midelor.DFShared.Units.PowerUnitType.HP))
+            if ((dpProblem.MotorStandards == Midelor.DF.ElectricMotorStandardType.Nema) && (dpProblem.HP.Units == Midelor.DFShared.Units.PowerUnitType.hp))
             {
                 // A NEMA efficiency of 0 or less is treated as no table entry. Max and min drive
                 // efficiency then both keep MotorEff.

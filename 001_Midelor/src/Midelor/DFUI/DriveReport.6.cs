@@ -635,11 +635,11 @@ namespace Midelor.DFUI
         /// </summary>
         private string convertDatumDia(double datumDiaInInches, CrossSect section,bool showUnits)
         {
-            Diameter convertedDia = new Diameter(new Length(datumDiaInInches,LengthUnitType.Inch),DiameterType.Datum);
+            Diameter convertedDia = new Diameter(new Length(datumDiaInInches,LengthUnitType.inch),DiameterType.datum);
             if (Util.IsNotNull(section))
             {
-                DiameterType toType = section.UseDatumDiameters ? DiameterType.Datum :
-                   (section.UsePitchAsPreferredDiameter ? DiameterType.Pitch : DiameterType.Effective);
+                DiameterType toType = section.UseDatumDiameters ? DiameterType.datum :
+                   (section.UsePitchAsPreferredDiameter ? DiameterType.pitch : DiameterType.datum);
 
                 double newVal = convertedDia.ConvertTo(Units.PitchDiameterUnits,toType,section.DiaConstants);
                 convertedDia = new Diameter(new Length(newVal,Units.PitchDiameterUnits),toType);
@@ -673,7 +673,7 @@ namespace Midelor.DFUI
 		{
 			// Power is stored in horsepower and shown in the units the problem's HP value uses, to
 			// one decimal place.
-			Power power = new Power(dblIn, PowerUnitType.HorsePower);
+			Power power = new Power(dblIn, PowerUnitType.hp);
 			return power.ToString(dpProblem.HP.Units,
 				0,
 				1,

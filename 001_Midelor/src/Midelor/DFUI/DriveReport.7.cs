@@ -45,7 +45,7 @@ namespace Midelor.DFUI
 		{
 			// dblIn is always read as inches, and only the output unit changes. So 12 is taken as
 			// 12 inches whatever OutputUnits is.
-			Units.Length lenTemp = new Units.Length(dblIn, Units.LengthUnitType.Inches);
+			Units.Length lenTemp = new Units.Length(dblIn, Units.LengthUnitType.inch);
 			return lenTemp.ToString(OutputUnits, appendUnits, showZeroAsUnspecified, showTrailingZeroes);
 		}
 		private string convertForce(double dblIn)
@@ -66,7 +66,7 @@ namespace Midelor.DFUI
 			// pound-force.
 			if (copyUnitsFrom.Value <= 0)
 			{
-				return convertForce(Units.ForceUnitType.PoundForce, dblIn, appendUnits, showZeroAsUnspecified, showTrailingZeroes);
+				return convertForce(Units.ForceUnitType.lbf, dblIn, appendUnits, showZeroAsUnspecified, showTrailingZeroes);
 			}
 			else
 			{
@@ -78,7 +78,7 @@ namespace Midelor.DFUI
 		{
 			// The parameter named Units hides the Units class inside this method, so the Force
 			// type has to be written with its full namespace here.
-			Midelor.DFShared.Units.Force ftyTemp = new Midelor.DFShared.Units.Force(dblIn, Midelor.DFShared.Units.ForceUnitType.PoundForce);
+			Midelor.DFShared.Units.Force ftyTemp = new Midelor.DFShared.Units.Force(dblIn, Midelor.DFShared.Units.ForceUnitType.lbf);
 			return ftyTemp.ToString(Units, -1, appendUnits, showZeroAsUnspecified, showTrailingZeroes);
 		}
 

@@ -3,7 +3,6 @@ using System;
 using Midelor.DFShared;
 using Midelor.DFShared.Units;
 
-using SourceLibrary.Steel;
 
 namespace Midelor.DFUI{
 	internal partial class DriveReport : ReportBase {
@@ -37,9 +36,9 @@ namespace Midelor.DFUI{
          if (IsPeakProblem) {
             // Stores the drive power in HP, converted at the driver RPM, on myDEN before the
             // figures below are printed.
-            dpProblem.myDEN.mtrpwr = dpProblem.HP.ConvertTo(PowerUnitType.HP, dpProblem.DriverRPM);
+            dpProblem.myDEN.mtrpwr = dpProblem.HP.ConvertTo(PowerUnitType.hp, dpProblem.DriverRPM);
          } else {
-            dpProblem.myDEN.mtrpwr = dpProblem.HP.ConvertTo(PowerUnitType.HP, dpProblem.DriverRPM);
+            dpProblem.myDEN.mtrpwr = dpProblem.HP.ConvertTo(PowerUnitType.hp, dpProblem.DriverRPM);
          }
 
          // Energy rows print only for an electric motor that is not a roller chain.

@@ -478,7 +478,7 @@ namespace Midelor.DFUI
 				if (dpProblem.isElectricMotor && dpProblem.myDEN.HrsPerDay > 0.0 && dpProblem.myDEN.DaysPerWk > 0.0 && dpProblem.myDEN.WksPerYr > 0.0)
 				{
 					double dYrlyHrs = dpProblem.myDEN.HrsPerDay * dpProblem.myDEN.DaysPerWk * dpProblem.myDEN.WksPerYr;
-					double dDriveHP = dpProblem.HP.ConvertTo(PowerUnitType.kW, dpProblem.DriverRPM) / dpProblem.MotorEff;
+					double dDriveHP = dpProblem.HP.ConvertTo(PowerUnitType.kw, dpProblem.DriverRPM) / dpProblem.MotorEff;
 					// Example: 8 h x 5 days x 50 wks = 2000 h. 7.5 kW / 0.9 efficiency = 8.33 kW,
 					// so the savings are 8.33 x 2000 x 0.05 = 833 kWh, then multiplied by CDRate.
 					double dSaveKWHrs = dDriveHP * dYrlyHrs * 0.05;
@@ -576,8 +576,8 @@ namespace Midelor.DFUI
 						// other unit.
 						if (((note.NoteID.Equals(DrNonCriticalFlag.MotorIOK)) || (note.NoteID.Equals(DnNonCriticalFlag.MakeLowInstallWeightNote)) || (note.NoteID.Equals(DriveNoteFlag.MakeMaxIWNote))))
 						{
-							bool EnglishUnits = (Units.InstallWeightUnits == ForceUnitType.lbs);
-							Force InstallWeightUnits = (EnglishUnits ? new Force(50, ForceUnitType.lbs) : new Force(20, ForceUnitType.kN));
+							bool EnglishUnits = (Units.InstallWeightUnits == ForceUnitType.lbf);
+							Force InstallWeightUnits = (EnglishUnits ? new Force(50, ForceUnitType.lbf) : new Force(20, ForceUnitType.kN));
 							msg = String.Format(msg, InstallWeightUnits.ToString());
 						}
 
@@ -642,8 +642,8 @@ namespace Midelor.DFUI
 						string msg = note.Text;
 						if (((note.NoteID.Equals(DrNonCriticalFlag.MotorIOK)) || (note.NoteID.Equals(DnNonCriticalFlag.MakeLowInstallWeightNote)) || (note.NoteID.Equals(DriveNoteFlag.MakeMaxIWNote))))
 						{
-							bool EnglishUnits = (Units.InstallWeightUnits == ForceUnitType.lbs);
-							Force InstallWeightUnits = (EnglishUnits ? new Force(50, ForceUnitType.lbs) : new Force(20, ForceUnitType.kN));
+							bool EnglishUnits = (Units.InstallWeightUnits == ForceUnitType.lbf);
+							Force InstallWeightUnits = (EnglishUnits ? new Force(50, ForceUnitType.lbf) : new Force(20, ForceUnitType.kN));
 							msg = String.Format(msg, InstallWeightUnits.ToString());
 						}
 						bool bolded = note.isCriticalNote;

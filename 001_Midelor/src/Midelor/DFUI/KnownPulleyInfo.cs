@@ -121,7 +121,7 @@ namespace Midelor.DFUI
             // When the drive is not known, gearing stays true, so the type is Teeth and no type
             // entries are removed below.
             bool gearing = true;
-            DiameterType diatype = DiameterType.Teeth;
+            DiameterType diatype = DiameterType.teeth;
 
             if ( Util.IsNotNull( driveMgr.KnownXSect ) )
             {
@@ -145,13 +145,13 @@ namespace Midelor.DFUI
 
                 if ( gearing == true )
                 {
-                    diatype = DiameterType.Teeth;
+                    diatype = DiameterType.teeth;
                 }
                 else
                 {
-                    diatype = driveMgr.KnownXSect.UseDatumDiameters ? DiameterType.Datum :
-                        driveMgr.KnownXSect.UsePitchAsPreferredDiameter ? DiameterType.Pitch :
-                        DiameterType.Outside;
+                    diatype = driveMgr.KnownXSect.UseDatumDiameters ? DiameterType.datum :
+                        driveMgr.KnownXSect.UsePitchAsPreferredDiameter ? DiameterType.pitch :
+                        DiameterType.outside;
                 }
 
                 Array pulleypackages;
@@ -284,7 +284,7 @@ namespace Midelor.DFUI
 
             // Notifications are suspended and bnocall is set only after the early returns, and
             // both are undone at the end. bnocall is cleared there unconditionally.
-            driveMgr.SuspendChangeNotifications( DriveChangeCaller.Pulley );
+            driveMgr.SuspendChangeNotifications( DriveChangeCaller.CNPulley );
             bnocall = true;
 
             bool gearing = true;
@@ -462,7 +462,7 @@ namespace Midelor.DFUI
                 comboDia.SelectedIndex = 0;
             }
 
-            driveMgr.ResumeChangeNotifications( DriveChangeCaller.Pulley );
+            driveMgr.ResumeChangeNotifications( DriveChangeCaller.CNPulley );
             bnocall = false;
         }
 
@@ -528,7 +528,7 @@ namespace Midelor.DFUI
                     if (bmyVPcheck && (ComboPulleyTypes.SelectedIndex > 0))
                     {
                         comboDiaType.Enabled = false;
-                        comboDiaType.SelectedItem = DiameterType.Pitch;
+                        comboDiaType.SelectedItem = DiameterType.pitch;
                         comboDiaType.SelectedIndex = 2;
                     }
 
@@ -596,19 +596,19 @@ namespace Midelor.DFUI
 
                             switch (diatype)
                             {
-                                case DiameterType.Datum:
+                                case DiameterType.datum:
                                     testvalue = pulleydia.DD;
                                     break;
 
-                                case DiameterType.Outside:
+                                case DiameterType.outside:
                                     testvalue = pulleydia.OD;
                                     break;
 
-                                case DiameterType.Pitch:
+                                case DiameterType.pitch:
                                     testvalue = pulleydia.PD;
                                     break;
 
-                                case DiameterType.Teeth:
+                                case DiameterType.teeth:
                                     sValue = pulleydia.Teeth.ToString();
                                     testvalue = pulleydia.Teeth;
                                     islisttype = true;
@@ -629,11 +629,11 @@ namespace Midelor.DFUI
                             if (Util.IsNull(sValue))
                             {
                                 Length templength;
-                                templength = new Length(testvalue, LengthUnitType.Millimeters);
+                                templength = new Length(testvalue, LengthUnitType.mm);
                                 templength.SetUnitsTo(units);
                                 testvalue = templength.Value;
                                 sValue = templength.ToString(templength.Units,
-                                                (units == LengthUnitType.Millimeters) ? 2 : 0, false, false, true);
+                                                (units == LengthUnitType.mm) ? 2 : 0, false, false, true);
                             }
 
                             comboDia.Items.Add(sValue);
@@ -653,11 +653,11 @@ namespace Midelor.DFUI
                     // For V-Packages the size list is left as just Unspecified, and the type is
                     // fixed to Pitch.
                     comboDiaType.Enabled = false;
-                    comboDiaType.SetSelectedValue(DiameterType.Pitch);
+                    comboDiaType.SetSelectedValue(DiameterType.pitch);
                 }
             }
 
-            DiameterInfo itemp;
+            DiameterConversionConstants itemp;
             // Copies the section's diameter constants to the drive manager, which UpdateDia uses
             // when converting between diameter types.
             itemp = driveMgr.KnownXSect.DiaConstants; // set the belt conversion factors for outer->PD conversions
@@ -705,7 +705,7 @@ namespace Midelor.DFUI
                 {
                     testvalue = templength2.Value;
                     sValue = templength2.ToString(templength2.Units,
-                                        (units == LengthUnitType.Millimeters) ? 2 : 0, false, false, true);
+                                        (units == LengthUnitType.mm) ? 2 : 0, false, false, true);
                     comboDia.Text = sValue;
                 }
             }
@@ -730,11 +730,11 @@ namespace Midelor.DFUI
             bnocall = true;
             comboDia.BeginUpdate();
 
-            bool islisttype = (type == DiameterType.Teeth);
+            bool islisttype = (type == DiameterType.teeth);
 
             double testvalue = 0.0;
 
-            driveMgr.SuspendChangeNotifications( DriveChangeCaller.Pulley );
+            driveMgr.SuspendChangeNotifications( DriveChangeCaller.CNPulley );
 
             // Index codes: -2 keeps the stored size and only relists the combo, -1 takes the typed
             // text (Enter or lost focus), 0 is the Unspecified entry and stores zero, and above 0
@@ -809,7 +809,7 @@ namespace Midelor.DFUI
             UpdateKnownPulleyFieldVisibility();
 
             comboDia.EndUpdate();
-            driveMgr.ResumeChangeNotifications( DriveChangeCaller.Pulley );
+            driveMgr.ResumeChangeNotifications( DriveChangeCaller.CNPulley );
         }             
 
         #region Events Section

@@ -697,16 +697,16 @@ namespace Midelor.DFUI
                     // Servo mode accepts only the BHP1, BHP2, kw1 and kw2 units. Any other unit is
                     // converted at the nominal RPM, to BHP2 when rated units are HP and otherwise
                     // to BHP1. Peak power then follows the nominal unit at the peak RPM.
-                    if (driveMgr.HPNominal.Units != PowerUnitType.BHP1 && driveMgr.HPNominal.Units != PowerUnitType.BHP2 &&
-                        driveMgr.HPNominal.Units != PowerUnitType.kw1 && driveMgr.HPNominal.Units != PowerUnitType.kw2)
+                    if (driveMgr.HPNominal.Units != PowerUnitType.Nm && driveMgr.HPNominal.Units != PowerUnitType.LbIn &&
+                        driveMgr.HPNominal.Units != PowerUnitType.KgM && driveMgr.HPNominal.Units != PowerUnitType.LbFt)
                     {
-                        if (driveMgr.DisplayUnits.RatedPowerUnits == PowerUnitType.HP)
+                        if (driveMgr.DisplayUnits.RatedPowerUnits == PowerUnitType.hp)
                         {
-                            driveMgr.HPNominal.SetUnitsTo(PowerUnitType.BHP2, driveMgr.MotorRPMNominal);
+                            driveMgr.HPNominal.SetUnitsTo(PowerUnitType.LbIn, driveMgr.MotorRPMNominal);
                         }
                         else
                         {
-                            driveMgr.HPNominal.SetUnitsTo(PowerUnitType.BHP1, driveMgr.MotorRPMNominal);
+                            driveMgr.HPNominal.SetUnitsTo(PowerUnitType.Nm, driveMgr.MotorRPMNominal);
                         }
                     }
                     driveMgr.HPPeak.SetUnitsTo(driveMgr.HPNominal.Units, driveMgr.MotorRPMPeak);
@@ -757,7 +757,7 @@ namespace Midelor.DFUI
                 // hidden combo cannot leave a shorter one.
                 if (!driveMgr.DriveProblem.ShowAlternateLife())
                 {
-                    driveMgr.DriveProblem.TargetLife = DesignLife.TwentyFiveThousand;
+                    driveMgr.DriveProblem.TargetLife = DesignLife.Life25K;
                 }
                 comboRequestedLife.SelectedItem = driveMgr.DriveProblem.TargetLifeString();
                 lblMC1.Visible = !driveMgr.RollerChain;
@@ -850,8 +850,8 @@ namespace Midelor.DFUI
             else
             {
                 driveMgr.MotorStandards = ElectricMotorStandardType.Standard;
-                driveMgr.NemaShaftDia = new Length(0d, LengthUnitType.Inch);
-                driveMgr.NemaShaftLen = new Length(0d, LengthUnitType.Inch);
+                driveMgr.NemaShaftDia = new Length(0d, LengthUnitType.inch);
+                driveMgr.NemaShaftLen = new Length(0d, LengthUnitType.inch);
                 driveMgr.NemaFrame = "";
                 comboFrames.SelectedIndex = 0;
             }
@@ -874,7 +874,7 @@ namespace Midelor.DFUI
 
             // Notifications stay suspended while several drive properties are written, and are
             // resumed once before exit.
-            driveMgr.SuspendChangeNotifications(DriveChangeCaller.ImplicitByMotorControl);
+            driveMgr.SuspendChangeNotifications(DriveChangeCaller.CNMotor);
 
             if(!driveMgr.UseMechatronics)
             {
@@ -912,8 +912,8 @@ namespace Midelor.DFUI
                 if (driveMgr.UseGearBox)
                 {
                     driveMgr.MotorStandards = ElectricMotorStandardType.Standard;
-                    driveMgr.NemaShaftDia = new Length(0d, LengthUnitType.Inch);
-                    driveMgr.NemaShaftLen = new Length(0d, LengthUnitType.Inch);
+                    driveMgr.NemaShaftDia = new Length(0d, LengthUnitType.inch);
+                    driveMgr.NemaShaftLen = new Length(0d, LengthUnitType.inch);
                     driveMgr.NemaFrame = "";
                     comboFrames.Visible = false;
                 }
@@ -962,7 +962,7 @@ namespace Midelor.DFUI
             driveMgr.DisplayUnits.DesignPowerUnits = driveMgr.HPNominal.Units;
             driveMgr.DisplayUnits.RatedPowerUnits = driveMgr.HPNominal.Units;
 
-            driveMgr.ResumeChangeNotifications(DriveChangeCaller.ImplicitByMotorControl);
+            driveMgr.ResumeChangeNotifications(DriveChangeCaller.CNMotor);
             if (!bnoopused)
             {
                 bnoop = false;
@@ -994,7 +994,7 @@ namespace Midelor.DFUI
             }
             bnoop = true;
 
-            driveMgr.SuspendChangeNotifications(DriveChangeCaller.ImplicitByMotorControl);
+            driveMgr.SuspendChangeNotifications(DriveChangeCaller.CNMotor);
 
             double MotorRPM = 0d;
             double ReducerRPM = 0d;
@@ -1066,8 +1066,8 @@ namespace Midelor.DFUI
             if (GbRatio > 1d)
             {
                 driveMgr.MotorStandards = ElectricMotorStandardType.Standard;
-                driveMgr.NemaShaftDia = new Length(0d, LengthUnitType.Inch);
-                driveMgr.NemaShaftLen = new Length(0d, LengthUnitType.Inch);
+                driveMgr.NemaShaftDia = new Length(0d, LengthUnitType.inch);
+                driveMgr.NemaShaftLen = new Length(0d, LengthUnitType.inch);
                 driveMgr.NemaFrame = "";
                 driveMgr.UseGearBox = true;
             }
@@ -1124,7 +1124,7 @@ namespace Midelor.DFUI
             }
             bnoop = true;
 
-            driveMgr.SuspendChangeNotifications(DriveChangeCaller.ImplicitByMotorControl);
+            driveMgr.SuspendChangeNotifications(DriveChangeCaller.CNMotor);
 
             // Any power change drops the chosen frame, since frames are listed per power.
             driveMgr.NemaFrame = "";
@@ -1158,7 +1158,7 @@ namespace Midelor.DFUI
             }
             bnoop = true;
 
-            driveMgr.SuspendChangeNotifications(DriveChangeCaller.ImplicitByMotorControl);
+            driveMgr.SuspendChangeNotifications(DriveChangeCaller.CNMotor);
 
             // A speed change drops the frame, since frames are listed by speed.
             driveMgr.NemaFrame = "";
@@ -1191,19 +1191,19 @@ namespace Midelor.DFUI
                 return;
             }
 
-            driveMgr.SuspendChangeNotifications(DriveChangeCaller.ImplicitByMotorControl);
+            driveMgr.SuspendChangeNotifications(DriveChangeCaller.CNMotor);
 
             // The frame data is reset first. Choosing the unspecified entry leaves it reset.
             driveMgr.MotorStandards = ElectricMotorStandardType.Standard;
-            driveMgr.NemaShaftDia = new Length(0d, LengthUnitType.Inch);
-            driveMgr.NemaShaftLen = new Length(0d, LengthUnitType.Inch);
+            driveMgr.NemaShaftDia = new Length(0d, LengthUnitType.inch);
+            driveMgr.NemaShaftLen = new Length(0d, LengthUnitType.inch);
             driveMgr.NemaFrame = "";
             if (comboFrames.SelectedIndex > 0)
             {
                 SetNema();
             }
 
-            driveMgr.ResumeChangeNotifications(DriveChangeCaller.ImplicitByMotorControl);
+            driveMgr.ResumeChangeNotifications(DriveChangeCaller.CNMotor);
         }
         private void SetNema()
         {
@@ -1227,11 +1227,11 @@ namespace Midelor.DFUI
                         // keeps the standard set by the caller.
                         if (ft.FrameSize.Contains(@"NEMA"))
                         {
-                            driveMgr.MotorStandards = ElectricMotorStandardType.NEMA;
+                            driveMgr.MotorStandards = ElectricMotorStandardType.Nema;
                         }
                         else if (ft.FrameSize.Contains(@"DIN"))
                         {
-                            driveMgr.MotorStandards = ElectricMotorStandardType.DIN;
+                            driveMgr.MotorStandards = ElectricMotorStandardType.DinExternallyCooled;
                         }
                         driveMgr.DRShaftDia = ft.ShaftDia;
                         driveMgr.DRShaftLen = ft.ShaftLen;
@@ -1329,17 +1329,17 @@ namespace Midelor.DFUI
             {
                 switch (driveMgr.SFTable.TypeOfService)
                 {
-                    case ServiceFactorTable.DriveServiceType.AVS:
+                    case ServiceFactorTable.DriveServiceType.Intermittent:
                         driveMgr.DriveProblem.myDEN.HrsPerDay = 5.0;
                         driveMgr.DriveProblem.myDEN.DaysPerWk = 5.0;
                         driveMgr.DriveProblem.myDEN.WksPerYr = 50.0;
                         break;
-                    case ServiceFactorTable.DriveServiceType.Condor:
+                    case ServiceFactorTable.DriveServiceType.Normal:
                         driveMgr.DriveProblem.myDEN.HrsPerDay = 10.0;
                         driveMgr.DriveProblem.myDEN.DaysPerWk = 5.0;
                         driveMgr.DriveProblem.myDEN.WksPerYr = 50.0;
                         break;
-                    case ServiceFactorTable.DriveServiceType.Maxum:
+                    case ServiceFactorTable.DriveServiceType.Continuous:
                         driveMgr.DriveProblem.myDEN.HrsPerDay = 24.0;
                         driveMgr.DriveProblem.myDEN.DaysPerWk = 7.0;
                         driveMgr.DriveProblem.myDEN.WksPerYr = 50.0;
@@ -1399,13 +1399,13 @@ namespace Midelor.DFUI
             switch ((string)comboRequestedLife.SelectedItem)
             {
                 case "6000":
-                    driveMgr.DriveProblem.TargetLife = DesignLife.Six;
+                    driveMgr.DriveProblem.TargetLife = DesignLife.Life6K;
                     break;
                 case "12000":
-                    driveMgr.DriveProblem.TargetLife = DesignLife.Twelve;
+                    driveMgr.DriveProblem.TargetLife = DesignLife.Life12K;
                     break;
                 default:
-                    driveMgr.DriveProblem.TargetLife = DesignLife.TwentyFiveThousand;
+                    driveMgr.DriveProblem.TargetLife = DesignLife.Life25K;
                     break;
             }
         }

@@ -506,16 +506,16 @@ namespace Midelor.DFUI
         {
             if (isDriver)
             {
-                // Driver-side edits are reported as BeltWidth changes and driven-side edits as
-                // Center changes; every handler in this panel follows that split.
-                driveMgr.SetLengthValueRounded(driveMgr.DRShaftDia, txtShaftDia.Text, DriveChangeCategory.BeltWidth);
+                // Driver-side edits are reported as Belt changes and driven-side edits as
+                // CD changes; every handler in this panel follows that split.
+                driveMgr.SetLengthValueRounded(driveMgr.DRShaftDia, txtShaftDia.Text, DriveChangeCategory.Belt);
                 // Reading back replaces the typed text with the stored, rounded value, so the box
                 // shows what was kept.
                 Synchronization.GetLength(driveMgr.DRShaftDia, this.txtShaftDia);
             }
             else
             {
-                driveMgr.SetLengthValueRounded(driveMgr.DNShaftDia, txtShaftDia.Text, DriveChangeCategory.Center);
+                driveMgr.SetLengthValueRounded(driveMgr.DNShaftDia, txtShaftDia.Text, DriveChangeCategory.CD);
                 Synchronization.GetLength(driveMgr.DNShaftDia, this.txtShaftDia);
             }
         }
@@ -528,12 +528,12 @@ namespace Midelor.DFUI
         {
             if (isDriver)
             {
-                driveMgr.SetLengthValueRounded(driveMgr.DRShaftLen, txtShaftLen.Text, DriveChangeCategory.BeltWidth);
+                driveMgr.SetLengthValueRounded(driveMgr.DRShaftLen, txtShaftLen.Text, DriveChangeCategory.Belt);
                 Synchronization.GetLength(driveMgr.DRShaftLen, this.txtShaftLen);
             }
             else
             {
-                driveMgr.SetLengthValueRounded(driveMgr.DNShaftLen, txtShaftLen.Text, DriveChangeCategory.Center);
+                driveMgr.SetLengthValueRounded(driveMgr.DNShaftLen, txtShaftLen.Text, DriveChangeCategory.CD);
                 Synchronization.GetLength(driveMgr.DNShaftLen, this.txtShaftLen);
             }
         }
@@ -543,9 +543,9 @@ namespace Midelor.DFUI
             // SelectedValue is unboxed to LengthUnitType, so the combo must have a selection when
             // the change is committed.
             if (isDriver)
-                driveMgr.SetLengthUnits(driveMgr.DRShaftLen, (LengthUnitType)this.comboShaftLenUnits.SelectedValue, DriveChangeCategory.BeltWidth);
+                driveMgr.SetLengthUnits(driveMgr.DRShaftLen, (LengthUnitType)this.comboShaftLenUnits.SelectedValue, DriveChangeCategory.Belt);
             else
-                driveMgr.SetLengthUnits(driveMgr.DNShaftLen, (LengthUnitType)this.comboShaftLenUnits.SelectedValue, DriveChangeCategory.Center);
+                driveMgr.SetLengthUnits(driveMgr.DNShaftLen, (LengthUnitType)this.comboShaftLenUnits.SelectedValue, DriveChangeCategory.CD);
         }
         #endregion Shaft Length
 
@@ -554,9 +554,9 @@ namespace Midelor.DFUI
         private void txtMaxDia_Leave(object sender, System.EventArgs e)
         {
             if (isDriver)
-                driveMgr.SetLengthValue(driveMgr.DRMaxDia, ConverterTools.ToDouble(txtMaxDia.Text), DriveChangeCategory.BeltWidth);
+                driveMgr.SetLengthValue(driveMgr.DRMaxDia, ConverterTools.ToDouble(txtMaxDia.Text), DriveChangeCategory.Belt);
             else
-                driveMgr.SetLengthValue(driveMgr.DNMaxDia, ConverterTools.ToDouble(txtMaxDia.Text), DriveChangeCategory.Center);
+                driveMgr.SetLengthValue(driveMgr.DNMaxDia, ConverterTools.ToDouble(txtMaxDia.Text), DriveChangeCategory.CD);
         }
         #endregion Max Diameter
 
@@ -565,9 +565,9 @@ namespace Midelor.DFUI
         private void txtMaxWidth_Leave(object sender, System.EventArgs e)
         {
             if (isDriver)
-                driveMgr.SetLengthValue(driveMgr.DRWidth, ConverterTools.ToDouble(txtMaxWidth.Text), DriveChangeCategory.BeltWidth);
+                driveMgr.SetLengthValue(driveMgr.DRWidth, ConverterTools.ToDouble(txtMaxWidth.Text), DriveChangeCategory.Belt);
             else
-                driveMgr.SetLengthValue(driveMgr.DNWidth, ConverterTools.ToDouble(txtMaxWidth.Text), DriveChangeCategory.Center);
+                driveMgr.SetLengthValue(driveMgr.DNWidth, ConverterTools.ToDouble(txtMaxWidth.Text), DriveChangeCategory.CD);
         }
 
         #endregion Max Width
@@ -578,18 +578,18 @@ namespace Midelor.DFUI
         {
             if (bnocall) return;
             if (isDriver)
-                driveMgr.SetLengthUnits(driveMgr.DRMaxDia, (LengthUnitType)this.comboMaxDiaUnits.SelectedValue, DriveChangeCategory.BeltWidth);
+                driveMgr.SetLengthUnits(driveMgr.DRMaxDia, (LengthUnitType)this.comboMaxDiaUnits.SelectedValue, DriveChangeCategory.Belt);
             else
-                driveMgr.SetLengthUnits(driveMgr.DNMaxDia, (LengthUnitType)this.comboMaxDiaUnits.SelectedValue, DriveChangeCategory.Center);
+                driveMgr.SetLengthUnits(driveMgr.DNMaxDia, (LengthUnitType)this.comboMaxDiaUnits.SelectedValue, DriveChangeCategory.CD);
         }
 
         private void comboMaxWidthUnits_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (bnocall) return;
             if (isDriver)
-                driveMgr.SetLengthUnits(driveMgr.DRWidth, (LengthUnitType)this.comboMaxWidthUnits.SelectedValue, DriveChangeCategory.BeltWidth);
+                driveMgr.SetLengthUnits(driveMgr.DRWidth, (LengthUnitType)this.comboMaxWidthUnits.SelectedValue, DriveChangeCategory.Belt);
             else
-                driveMgr.SetLengthUnits(driveMgr.DNWidth, (LengthUnitType)this.comboMaxWidthUnits.SelectedValue, DriveChangeCategory.Center);
+                driveMgr.SetLengthUnits(driveMgr.DNWidth, (LengthUnitType)this.comboMaxWidthUnits.SelectedValue, DriveChangeCategory.CD);
         }
 
         private void comboDiaUnits_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -618,9 +618,9 @@ namespace Midelor.DFUI
         private void comboShaftUnits_SelectionChangeCommitted(object sender, EventArgs e)
         {
             if (isDriver)
-                driveMgr.SetLengthUnits(driveMgr.DRShaftDia, (LengthUnitType)this.comboShaftUnits.SelectedValue, DriveChangeCategory.BeltWidth);
+                driveMgr.SetLengthUnits(driveMgr.DRShaftDia, (LengthUnitType)this.comboShaftUnits.SelectedValue, DriveChangeCategory.Belt);
             else
-                driveMgr.SetLengthUnits(driveMgr.DNShaftDia, (LengthUnitType)this.comboShaftUnits.SelectedValue, DriveChangeCategory.Center);
+                driveMgr.SetLengthUnits(driveMgr.DNShaftDia, (LengthUnitType)this.comboShaftUnits.SelectedValue, DriveChangeCategory.CD);
 
             return;
         }

@@ -362,9 +362,9 @@ namespace Midelor.DFUI
                 }
                 else
                 {
-                    DrDiameter = new Diameter(new Length(solution.dDRddia, LengthUnitType.Inch), DiameterType.Effective);
+                    DrDiameter = new Diameter(new Length(solution.dDRddia, LengthUnitType.inch), DiameterType.datum);
                 }
-                return DrDiameter.ToString(LengthUnitType.Inch, true);
+                return DrDiameter.ToString(LengthUnitType.inch, true);
             }
             return solution.CatalogHeaderRowBySelectedDRPulley.sPartNumber;
         }
@@ -381,9 +381,9 @@ namespace Midelor.DFUI
                 }
                 else
                 {
-                    DnDiameter = new Diameter(new Length(solution.dDNddia, LengthUnitType.Inch), DiameterType.Effective);
+                    DnDiameter = new Diameter(new Length(solution.dDNddia, LengthUnitType.inch), DiameterType.datum);
                 }
-                return DnDiameter.ToString(LengthUnitType.Inch, true);
+                return DnDiameter.ToString(LengthUnitType.inch, true);
             }
             return solution.CatalogHeaderRowBySelectedDNPulley.sPartNumber;
         }

@@ -73,8 +73,8 @@ namespace Midelor.DFUI
                         //New defaults are SI inertia and torsional stiffness units
                         if (u.Name == SharedResources.UnitScheme_SI)
                         {
-                            u.InertiaUnits = InertiaUnitType.KilogramSquaredMeter;
-                            u.TorsionalStiffnessUnits = TorsionalStiffnessUnitType.NewtonMeterPerRadian;
+                            u.InertiaUnits = InertiaUnitType.Kgmm;
+                            u.TorsionalStiffnessUnits = TorsionalStiffnessUnitType.Nmperrad;
                             break;
                         }
                     }
@@ -94,8 +94,8 @@ namespace Midelor.DFUI
                 }
                 else if (ProgramSettings.displayunitscheme.Name == SharedResources.UnitScheme_SI)
                 {
-                    ProgramSettings.displayunitscheme.InertiaUnits = InertiaUnitType.KilogramSquaredMeter;
-                    ProgramSettings.displayunitscheme.TorsionalStiffnessUnits = TorsionalStiffnessUnitType.NewtonMeterPerRadian;
+                    ProgramSettings.displayunitscheme.InertiaUnits = InertiaUnitType.Kgmm;
+                    ProgramSettings.displayunitscheme.TorsionalStiffnessUnits = TorsionalStiffnessUnitType.Nmperrad;
                 }
             }
             catch (FileNotFoundException)
@@ -189,7 +189,7 @@ namespace Midelor.DFUI
             {
                 // ProgramSettings is null until LoadProgramSettings runs, so this needs settings
                 // loaded.
-                return ProgramSettings.CheckUserLevel(UserFlags.AllSales);
+                return ProgramSettings.CheckUserLevel(UserFlags.PA);
             }
         }
 
@@ -392,41 +392,41 @@ namespace Midelor.DFUI
             if( Program.ProgramSettings.CheckUserLevel(UserFlags.ProductAdmin) )
             {
                 str += "TBW ";
-                str += ((userPermissions & UserFlags.AllSales) == UserFlags.AllSales) ? "PA " : "";
+                str += ((userPermissions & UserFlags.PA) == UserFlags.PA) ? "PA " : "";
             }
             if (str == "")
             {
                 // These are exact comparisons, so Sales, OEM or Interactive combined with any
                 // other bit yields no label.
-                str += ((userPermissions & UserFlags.AllSales) == UserFlags.AllSales) ? "PA " :
-                       (userPermissions == UserFlags.Sales) ? "Std " :
+                str += ((userPermissions & UserFlags.PA) == UserFlags.PA) ? "PA " :
+                       (userPermissions == UserFlags.Standard) ? "Std " :
                        (userPermissions == UserFlags.OEM) ? "OEM " :
-                       (userPermissions == UserFlags.Interactive) ? "Orig " :
+                       (userPermissions == UserFlags.DriveOriginator) ? "Orig " :
                        "";
 
                 // Feature tags are added only without the full AllSales set, in the order 65, Mch,
                 // ODR, Dyn.
-                if ((userPermissions & UserFlags.AllSales) != UserFlags.AllSales)
+                if ((userPermissions & UserFlags.PA) != UserFlags.PA)
                 {
                     str += ((userPermissions & UserFlags.SixtyFiveCatalog) != 0) ? "65 " : "";
                 }
 
-                if ((userPermissions & UserFlags.AllSales) != UserFlags.AllSales)
+                if ((userPermissions & UserFlags.PA) != UserFlags.PA)
                 {
-                    str += ((userPermissions & UserFlags.Machinery) != 0) ? "Mch " : "";
+                    str += ((userPermissions & UserFlags.Mechatronics) != 0) ? "Mch " : "";
                 }
 
-                if ((userPermissions & UserFlags.AllSales) != UserFlags.AllSales)
+                if ((userPermissions & UserFlags.PA) != UserFlags.PA)
                 {
-                    str += ((userPermissions & UserFlags.Racing) != 0) ? "ODR " : "";
+                    str += ((userPermissions & UserFlags.ODRByPass) != 0) ? "ODR " : "";
                 }
 
-                if ((userPermissions & UserFlags.AllSales) != UserFlags.AllSales)
+                if ((userPermissions & UserFlags.PA) != UserFlags.PA)
                 {
-                    str += ((userPermissions & UserFlags.NewPermission2) != 0) ? "Dyn " : "";
+                    str += ((userPermissions & UserFlags.UseDynamicBalance) != 0) ? "Dyn " : "";
                 }
 
-                if ((userPermissions & UserFlags.TekStation) != 0)
+                if ((userPermissions & UserFlags.DiagnosticMode) != 0)
                 {
                     // Added even alongside "PA "; the leading space doubles the gap after a
                     // previous tag.
@@ -596,11 +596,11 @@ namespace Midelor.DFUI
             // even if an earlier switch set it.
             foreach (Midelor.Security.Switch mySwitch in sw.Switches)
             {
-                if (mySwitch.SwitchNo == 1) userPermissions = userPermissions | UserFlags.AllSales | UserFlags.TekStation; //allsales
+                if (mySwitch.SwitchNo == 1) userPermissions = userPermissions | UserFlags.PA | UserFlags.DiagnosticMode; //allsales
                 // Same as switch 1 but without the NewPermission2 bits of AllSales.
-                if (mySwitch.SwitchNo == 2) userPermissions = userPermissions | (UserFlags.AllSales & ~UserFlags.NewPermission2) | UserFlags.TekStation;
-                if (mySwitch.SwitchNo == 3) userPermissions = userPermissions | UserFlags.AllSales;
-                if (mySwitch.SwitchNo == 4) userPermissions = userPermissions | UserFlags.Sales;
+                if (mySwitch.SwitchNo == 2) userPermissions = userPermissions | (UserFlags.PA & ~UserFlags.UseDynamicBalance) | UserFlags.DiagnosticMode;
+                if (mySwitch.SwitchNo == 3) userPermissions = userPermissions | UserFlags.PA;
+                if (mySwitch.SwitchNo == 4) userPermissions = userPermissions | UserFlags.Standard;
                 if (mySwitch.SwitchNo == 5) userPermissions = userPermissions | UserFlags.Installation;
                 if (mySwitch.SwitchNo == 30)
                 {
@@ -609,25 +609,25 @@ namespace Midelor.DFUI
                 }
                 if (mySwitch.SwitchNo == 31)
                 {
-                    if (mySwitch.Value > 0) userPermissions = userPermissions | UserFlags.Racing;
-                    else userPermissions &= ~UserFlags.Racing;
+                    if (mySwitch.Value > 0) userPermissions = userPermissions | UserFlags.ODRByPass;
+                    else userPermissions &= ~UserFlags.ODRByPass;
                 }
                 if (mySwitch.SwitchNo == 32)
                 {
-                    if (mySwitch.Value > 0) userPermissions = userPermissions | UserFlags.NewPermission2;
-                    else userPermissions &= ~UserFlags.NewPermission2;
+                    if (mySwitch.Value > 0) userPermissions = userPermissions | UserFlags.UseDynamicBalance;
+                    else userPermissions &= ~UserFlags.UseDynamicBalance;
                 }
 
                 if (mySwitch.SwitchNo == 33)
                 {
-                    if (mySwitch.Value > 0) userPermissions = userPermissions | UserFlags.TekStation;
-                    else userPermissions &= ~UserFlags.TekStation;
+                    if (mySwitch.Value > 0) userPermissions = userPermissions | UserFlags.DiagnosticMode;
+                    else userPermissions &= ~UserFlags.DiagnosticMode;
                 }
 
                 if (mySwitch.SwitchNo == 34)
                 {
-                    if (mySwitch.Value > 0) userPermissions = userPermissions | UserFlags.Machinery;
-                    else userPermissions &= ~UserFlags.Machinery;
+                    if (mySwitch.Value > 0) userPermissions = userPermissions | UserFlags.Mechatronics;
+                    else userPermissions &= ~UserFlags.Mechatronics;
                 }
             }
             // MaxUserType and UserType both get the full computed set.
@@ -795,10 +795,10 @@ namespace Midelor.DFUI
 
             // The dynamic balance equation and a 6500 ft/s rim speed limit apply only to users
             // with NewPermission2.
-            if (Program.ProgramSettings.CheckUserLevel(UserFlags.NewPermission2))
+            if (Program.ProgramSettings.CheckUserLevel(UserFlags.UseDynamicBalance))
             {
                 drive.UseDynamicBalanceEquation = true;
-                drive.MaxRimSpeed = new Speed(6500.0, SpeedUnitType.FeetPerSecond);
+                drive.MaxRimSpeed = new Speed(6500.0, SpeedUnitType.FeetPerSec);
             }
 
             oSurvey.AddDrive(drive);

@@ -6,7 +6,8 @@ namespace Midelor.DFShared {
    	public enum ProductMarkets {
 		[InvariantName("North America")]NorthAmerica,
 		[InvariantName("European")]Europe, 
-		[InvariantName("TexRope")]Texrope}
+		[InvariantName("TexRope")]Texrope,
+		Engineering, HVAC, DevelopmentStandard, DevelopmentEU_50, DevelopmentEU_15, japan, IndVEE}
 
 	public enum InheritParentBkgrnd {None, BgImage, BgColor}
 
@@ -28,6 +29,11 @@ namespace Midelor.DFShared {
 		NoSpecials = 2048,
 		UseDynamicBalance = 4096,
 		IsBrateTia = 8192,
+		SixtyFiveCatalog = 16384,
+		Installation = 32768,
+		ProductAdmin = 524288,
+		AssistantEngineer = 1048576,
+		DR_COUPLINGS = 2097152,
 		/// <summary>
 		/// Standard is 8 + 65536, so it includes ProblemDrives. Every user type built from Standard
 		/// inherits that flag.
