@@ -179,7 +179,7 @@ internal class DriveCalculator
 	}
 
 	private static bool Fits(Sheave s, double known, string type) =>
-		known <= 0 || (type == "Teeth" ? s.Teeth == (int)known : Math.Abs((type == "Outside" ? s.Od : s.Pd) - known) < 0.01);
+		known <= 0 || (type == "teeth" ? s.Teeth == (int)known : Math.Abs((type == "outside" ? s.Od : s.Pd) - known) < 0.01);
 
 	internal void a(DSProblemSolution ds, ProductLineSeeder seeder)
 	{

@@ -381,7 +381,7 @@ namespace Midelor.DF.Files
 
 				// Without branding the default is the product name under My Documents. Once a
 				// folder has been remembered, it takes precedence.
-				defaultDoc = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + defaultDoc;
+				defaultDoc = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), defaultDoc);
 				if( mostRecentDocPath.Length == 0 )
 					return defaultDoc;
 				else

@@ -26,6 +26,7 @@ namespace Midelor.DF.Notes {
         BushingLargerThanShaft = 0x100,
         PulleyFixed = 0x200,
         NonACHEPulley = 0x400,
+        MakeLowInstallWeightNote = 0x800,
         /// <summary>
         /// 0x0800 is skipped, so NonCorrosionResistant starts at bit 12. Both role enums keep the
         /// same gap.

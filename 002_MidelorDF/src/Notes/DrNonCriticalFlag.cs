@@ -25,6 +25,7 @@ namespace Midelor.DF.Notes {
         BushingLargerThanShaft = 0x100,
         PulleyFixed = 0x200,
         NonACHEPulley = 0x400,
+        MotorIOK = 0x800,
         NonCorrosionResistant = 0x1000,
         NonSS = 0x2000,
         NonNP = 0x4000,

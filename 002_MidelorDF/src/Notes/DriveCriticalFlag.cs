@@ -39,6 +39,16 @@ namespace Midelor.DF.Notes {
         /// </summary>
         BeltOverMaxSpeed = 0x100,
 
-        RimSpeedOverSpecified = 0x200
+        RimSpeedOverSpecified = 0x200,
+
+        DRUnsaturated = 0x400,
+
+        DRSlippy = 0x800,
+
+        DNSlippy = 0x1000,
+
+        CenterDistanceHigh = 0x2000,
+
+        CenterDistanceLow = 0x4000
     }
 }

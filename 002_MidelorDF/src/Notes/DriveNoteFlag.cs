@@ -30,7 +30,7 @@ namespace Midelor.DF.Notes {
     public enum DriveNoteFlag : ulong {
 
         /// <summary>
-        /// The bits run without gaps from 1 up to NoNemaInfo at 0x1000000000, which is bit 36.
+        /// The bits run without gaps from 1 up to MakeMaxIWNote at 0x2000000000, which is bit 37.
         /// Values above bit 31 need the ulong base type.
         /// </summary>
         NonNemaDrive = 1,
@@ -146,9 +146,11 @@ namespace Midelor.DF.Notes {
 
         PeakValuesUsed = 0x800000000,
 
-        /// <summary>
-        /// NoNemaInfo is the highest bit in use, 2^36. A new note would take 0x2000000000.
-        /// </summary>
         NoNemaInfo = 0x1000000000,
+
+        /// <summary>
+        /// MakeMaxIWNote is the highest bit in use, 2^37. A new note would take 0x4000000000.
+        /// </summary>
+        MakeMaxIWNote = 0x2000000000,
     }
 }

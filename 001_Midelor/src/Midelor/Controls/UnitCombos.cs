@@ -104,6 +104,8 @@ namespace Midelor.Controls
             EndUpdate();
             if (keepSelection && chosen != null)
                 SetSelectedValue(chosen.Value);
+            else
+                SelectedIndex = Items.Count > 0 ? 0 : -1;
         }
 
         public DiameterType GetSelectedValue

@@ -529,6 +529,7 @@ namespace Midelor.DFUI
             chkShowNoise.Visible = false;
             checkBoxNoteFilter.Visible = false;
             menuShowDrivePrice.Visible = true;
+            menuShowDrivePrice.Checked = !driveSurvey.ProcessingOptions.SuppressPrice;
             // Noise is shown and on by default only in the HVAC market. createReport reads
             // menuShowNoise.Checked, so noise is off elsewhere.
             bool bShowNoise = Program.ProgramSettings.ProductMarket == ProductMarkets.HVAC;
@@ -616,7 +617,9 @@ namespace Midelor.DFUI
             // as running from the first moment.
             bGeneratingDocument = true;
             rpt = new DF2GoReport(driveSurvey, menuShowNoise.Checked);
-            rpt.paperSize = Preview.Document.DefaultPageSettings.PaperSize;
+            rpt.ShowPrice = menuShowDrivePrice.Checked;
+            // Before the first report there is no document yet: a new one gives the default paper.
+            rpt.paperSize = (Preview.Document ?? new HPTPrintDocument()).DefaultPageSettings.PaperSize;
             rpt.userInputNotes = notesAndComments;
             // Make sure other threads are using the current culture
             CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
@@ -633,11 +636,11 @@ namespace Midelor.DFUI
             // decides it, and the current thread's UI culture applies only when no item is
             // checked.
             thread.CurrentUICulture = culture;
-            thread.Start();
             rpt.AfterGenerateDocument += new ReportBase.AfterGenerateDocumentHandler(rpt_AfterGenerateDocument);
             // Drops the previous document while the new one builds. rpt_AfterGenerateDocument
             // installs the new one.
             Preview.Document = null;
+            thread.Start();
         }
 
         private void button4_Click(object sender, EventArgs e)
@@ -852,7 +855,6 @@ namespace Midelor.DFUI
         private void menuShowDrivePrice_Click(object sender, EventArgs e)
         {
             menuShowDrivePrice.Checked = !menuShowDrivePrice.Checked;
-            rpt.ShowPrice = menuShowDrivePrice.Checked;
             RefreshPreview();
         }
 

@@ -1056,13 +1056,13 @@ namespace Midelor.DFUI
 
 
 
-            // Unknown-CD-only input shows the min–max range, and known shaft diameter shows the
-            // plain distance. Otherwise the tolerance is appended as in the examples below.
-            if (drive.CDInputFlags == CDInputMethod.UnknownCDOnly)
+            // Min-max input shows the range, and known drive components show the plain distance.
+            // Otherwise the tolerance is appended as in the examples below.
+            if (drive.CDInputFlags == CDInputMethod.MinMax)
                 str = string.Format(SharedResources.RangeOfValues,
                     drive.CDMin.ToString(2, false, false, false),
                     drive.CDMax.ToString(2, true, false, false));
-            else if (drive.CDInputFlags == CDInputMethod.KnownShaftDia)
+            else if (drive.CDInputFlags == CDInputMethod.KnownDriveComponents)
                 str = drive.CD.ToString(2, true, false, false);
             else
             {
@@ -1132,11 +1132,11 @@ namespace Midelor.DFUI
             {
                 // Driven speed takes the same three forms: a range, a plain value, or the value
                 // with the speed-ratio tolerance.
-                if (drive.DnSpeedInputMethod == SpeedInputMethod.JustDnRpm)
+                if (drive.DnSpeedInputMethod == SpeedInputMethod.MinMax)
                     str = String.Format(SharedResources.RangeOfValues,
                         strFromDbl(drive.DrivenRpmMin, 1, false, true),
                         strFromDbl(drive.DrivenRpmMax, 1, false, true));
-                else if (drive.DnSpeedInputMethod == SpeedInputMethod.DnRpmAndDrRpm)
+                else if (drive.DnSpeedInputMethod == SpeedInputMethod.KnownSizes)
                     str = strFromDbl(drive.DrivenRPM, 1, false, true);
                 else
                 {
@@ -2227,7 +2227,7 @@ namespace Midelor.DFUI
                     fntSmallContent, TextColor, sfCenterMiddle));
                 dx += colWidth[7];
 
-                string wholePartNoameDR = SolutionSummary.ShortBeltPartNo(row);
+                string wholePartNoameDR = GetBeltPartNo(row);
                 _results.AddObject(new ObjectText(
                     wholePartNoameDR, dx, dy, colWidth[8], stdRowHeight,
                     fntSmallContent, TextColor, sfCenterMiddle));
@@ -2661,15 +2661,13 @@ namespace Midelor.DFUI
             switch (drive.SolutionSortColumn)
             {
                 case SolutionGridColumn.BeltPull: sortColumn = "dBeltPull"; break;
-                case SolutionGridColumn.CenterDistance: sortColumn = "dActualCenterDistance"; break;
-                case SolutionGridColumn.DNRPM: sortColumn = "dDNRPM"; break;
-                case SolutionGridColumn.DNPitchDiameter: sortColumn = "dDNpdia"; break;
-                case SolutionGridColumn.DRPitchDiameter: sortColumn = "dDRpdia"; break;
-                case SolutionGridColumn.OverDesignRatio: sortColumn = "dOverDesignRatio"; break;
+                case SolutionGridColumn.CD: sortColumn = "dActualCenterDistance"; break;
+                case SolutionGridColumn.dNRPM: sortColumn = "dDNRPM"; break;
+                case SolutionGridColumn.DriveN: sortColumn = "dDNpdia"; break;
+                case SolutionGridColumn.DriveR: sortColumn = "dDRpdia"; break;
                 case SolutionGridColumn.ProdLine: sortColumn = "sProductLine"; break;
                 case SolutionGridColumn.Width: sortColumn = "dBeltWidth"; break;
-                case SolutionGridColumn.BeltPulls: sortColumn = "dBeltPull"; break;
-                case SolutionGridColumn.DeltaCD:
+                case SolutionGridColumn.deltaCD:
                     sortColumn = "deltaCD";
                     double temp = drive.CD.ConvertTo(Midelor.DFShared.Units.LengthUnitType.inch);
                     string idealCD = temp.ToString(CultureInfo.InvariantCulture);
@@ -2682,7 +2680,7 @@ namespace Midelor.DFUI
                     drive.DSProblemSolution.DriveSolutions.Columns["deltaCD"].Expression = "IIF(dActualCenterDistance > " + idealCD + ", dActualCenterDistance - " + idealCD + ", " + idealCD + " - dActualCenterDistance)";
                     break;
                     
-                case SolutionGridColumn.DeltaRPM:
+                case SolutionGridColumn.deltaRPM:
                     sortColumn = "deltaRPM";
                     double temp2 = drive.DrivenRPM;
                     string idealRPM = temp2.ToString(CultureInfo.InvariantCulture);
@@ -2694,7 +2692,7 @@ namespace Midelor.DFUI
                     break;
                     
                 case SolutionGridColumn.Noise: sortColumn = "dNoise"; break;
-                case SolutionGridColumn.NoiseFrequency: sortColumn = "dNoiseFrequency"; break;
+                case SolutionGridColumn.Freq: sortColumn = "dNoiseFrequency"; break;
                 case SolutionGridColumn.RelCost:
                     if (!drive.DSProblemSolution.DriveSolutions.Columns.Contains("dRelCost"))
                         drive.DSProblemSolution.DriveSolutions.Columns.Add("dRelCost", typeof(double));

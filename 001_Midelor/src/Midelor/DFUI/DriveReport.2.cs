@@ -78,79 +78,79 @@ namespace Midelor.DFUI
 			if (row.sPartNumber != "None")
 				price[5] = row.dOEMPrice <= 0 ? row.dListPrice : row.dOEMPrice;
 
-			_notes.AddObject(new ObjectText(SharedResources.DrivePrice, col[0], top, colSizes[0] + colSizes[1] + colSizes[2], DriveReport.stdRowHeight,
-				DriveReport.fntHead2, DriveReport.TextColor, DriveReport.sfCenter));
-			top += DriveReport.stdRowHeight * 2;
+			_notes.AddObject(new ObjectText(SharedResources.DrivePrice, col[0], top, colSizes[0] + colSizes[1] + colSizes[2], this.stdRowHeight,
+				this.fntHead2, this.TextColor, this.sfCenter));
+			top += this.stdRowHeight * 2;
 
 			ObjectText val, txt;
-			txt = new ObjectText(bIsTwoBelt ? SharedResources.Belts : SharedResources.Belt, col[0], top, colSizes[0] + colSizes[1], DriveReport.stdRowHeight,
-				DriveReport.fntLargeContent, DriveReport.TextColor, DriveReport.sfLeft);
-			val = new ObjectText(this.convertCurrency(price[0]), col[2], top, colSizes[2], DriveReport.stdRowHeight,
-				DriveReport.fntLargeContent, DriveReport.TextColor, DriveReport.sfRight);
+			txt = new ObjectText(bIsTwoBelt ? SharedResources.Belts : SharedResources.Belt, col[0], top, colSizes[0] + colSizes[1], this.stdRowHeight,
+				this.fntLargeContent, this.TextColor, this.sfLeft);
+			val = new ObjectText(this.convertCurrency(price[0]), col[2], top, colSizes[2], this.stdRowHeight,
+				this.fntLargeContent, this.TextColor, this.sfRight);
 			// A dotted leader runs from the end of the label text to the start of the
 			// right-aligned value.
 			_notes.AddObject(this.lineBetweenTexts(txt, val));
 			_notes.AddObject(txt);
 			_notes.AddObject(val);
 		
-			top += DriveReport.stdRowHeight*2;
+			top += this.stdRowHeight*2;
 			// Driver rows read slots 5 and 4, and driven rows read slots 3 and 2. Keep these in
 			// step with the slot comments above.
-			_notes.AddObject(new ObjectText(SharedResources.DriveR, col[0], top, colSizes[0] + colSizes[1], DriveReport.stdRowHeight,
-				DriveReport.fntLargeContent, DriveReport.TextColor, DriveReport.sfLeft));
+			_notes.AddObject(new ObjectText(SharedResources.DriveR, col[0], top, colSizes[0] + colSizes[1], this.stdRowHeight,
+				this.fntLargeContent, this.TextColor, this.sfLeft));
 			
-			top += DriveReport.stdRowHeight;
-			txt = new ObjectText(SharedResources.Pully, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-				DriveReport.fntLargeContent, DriveReport.TextColor, DriveReport.sfLeft);
-			val = new ObjectText(this.convertCurrency(price[5]), col[2], top, colSizes[2], DriveReport.stdRowHeight,
-				DriveReport.fntLargeContent, DriveReport.TextColor, DriveReport.sfRight);
+			top += this.stdRowHeight;
+			txt = new ObjectText(SharedResources.Pully, col[1], top, colSizes[1], this.stdRowHeight,
+				this.fntLargeContent, this.TextColor, this.sfLeft);
+			val = new ObjectText(this.convertCurrency(price[5]), col[2], top, colSizes[2], this.stdRowHeight,
+				this.fntLargeContent, this.TextColor, this.sfRight);
 			_notes.AddObject(this.lineBetweenTexts(txt, val));
 			_notes.AddObject(txt);
 			_notes.AddObject(val);
 
-			top += DriveReport.stdRowHeight;
-			txt = new ObjectText(SharedResources.Bushing, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-				DriveReport.fntLargeContent, DriveReport.TextColor, DriveReport.sfLeft);
-			val = new ObjectText(this.convertCurrency(price[4]), col[2], top, colSizes[2], DriveReport.stdRowHeight,
-				DriveReport.fntLargeContent, DriveReport.TextColor, DriveReport.sfRight);
+			top += this.stdRowHeight;
+			txt = new ObjectText(SharedResources.Bushing, col[1], top, colSizes[1], this.stdRowHeight,
+				this.fntLargeContent, this.TextColor, this.sfLeft);
+			val = new ObjectText(this.convertCurrency(price[4]), col[2], top, colSizes[2], this.stdRowHeight,
+				this.fntLargeContent, this.TextColor, this.sfRight);
 			_notes.AddObject(this.lineBetweenTexts(txt, val));
 			_notes.AddObject(txt);
 			_notes.AddObject(val);
 
-			top += DriveReport.stdRowHeight*2;
-			_notes.AddObject(new ObjectText(SharedResources.DriveN, col[0], top, colSizes[0] + colSizes[1], DriveReport.stdRowHeight,
-				DriveReport.fntLargeContent, DriveReport.TextColor, DriveReport.sfLeft));
+			top += this.stdRowHeight*2;
+			_notes.AddObject(new ObjectText(SharedResources.DriveN, col[0], top, colSizes[0] + colSizes[1], this.stdRowHeight,
+				this.fntLargeContent, this.TextColor, this.sfLeft));
 			
-			top += DriveReport.stdRowHeight;
-			txt = new ObjectText(SharedResources.Pully, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-				DriveReport.fntLargeContent, DriveReport.TextColor, DriveReport.sfLeft);
-			val = new ObjectText(this.convertCurrency(price[3]), col[2], top, colSizes[2], DriveReport.stdRowHeight,
-				DriveReport.fntLargeContent, DriveReport.TextColor, DriveReport.sfRight);
+			top += this.stdRowHeight;
+			txt = new ObjectText(SharedResources.Pully, col[1], top, colSizes[1], this.stdRowHeight,
+				this.fntLargeContent, this.TextColor, this.sfLeft);
+			val = new ObjectText(this.convertCurrency(price[3]), col[2], top, colSizes[2], this.stdRowHeight,
+				this.fntLargeContent, this.TextColor, this.sfRight);
 			_notes.AddObject(this.lineBetweenTexts(txt, val));
 			_notes.AddObject(txt);
 			_notes.AddObject(val);
 
-			top += DriveReport.stdRowHeight;
-			txt = new ObjectText(SharedResources.Bushing, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-				DriveReport.fntLargeContent, DriveReport.TextColor, DriveReport.sfLeft);
-			val = new ObjectText(this.convertCurrency(price[2]), col[2], top, colSizes[2], DriveReport.stdRowHeight,
-				DriveReport.fntLargeContent, DriveReport.TextColor, DriveReport.sfRight);
+			top += this.stdRowHeight;
+			txt = new ObjectText(SharedResources.Bushing, col[1], top, colSizes[1], this.stdRowHeight,
+				this.fntLargeContent, this.TextColor, this.sfLeft);
+			val = new ObjectText(this.convertCurrency(price[2]), col[2], top, colSizes[2], this.stdRowHeight,
+				this.fntLargeContent, this.TextColor, this.sfRight);
 			_notes.AddObject(this.lineBetweenTexts(txt, val));
 			_notes.AddObject(txt);
 			_notes.AddObject(val);
 
-			top += DriveReport.stdRowHeight * 2;
-			txt = new ObjectText(SharedResources.Total, col[0], top, colSizes[0] + colSizes[1], DriveReport.stdRowHeight,
-				DriveReport.fntBoldContent, DriveReport.TextColor, DriveReport.sfLeft);
+			top += this.stdRowHeight * 2;
+			txt = new ObjectText(SharedResources.Total, col[0], top, colSizes[0] + colSizes[1], this.stdRowHeight,
+				this.fntBoldContent, this.TextColor, this.sfLeft);
 			// The total is read from dTotalOEMPrice on the solution row. It is not summed here
 			// from the price[] values printed above.
-			val = new ObjectText(this.convertCurrency(solRow.dTotalOEMPrice), col[2], top, colSizes[2], DriveReport.stdRowHeight,
-				DriveReport.fntBoldContent, DriveReport.TextColor, DriveReport.sfRight);
+			val = new ObjectText(this.convertCurrency(solRow.dTotalOEMPrice), col[2], top, colSizes[2], this.stdRowHeight,
+				this.fntBoldContent, this.TextColor, this.sfRight);
 			_notes.AddObject(this.lineBetweenTexts(txt, val));
 			_notes.AddObject(txt);
 			_notes.AddObject(val);
 
-			top += DriveReport.stdRowHeight;
+			top += this.stdRowHeight;
 			// Adds 5 below the last row, matching the starting top of 5.
 			this.drivePriceHeight = top + 5;
 		}
@@ -187,16 +187,16 @@ namespace Midelor.DFUI
 
 			string txt;
 
-			_tension.AddObject(new ObjectText(SharedResources.VariablePitchInfo, col[0], top, colSizes[0] + colSizes[1] + colBuffers[1], DriveReport.stdRowHeight,
-				DriveReport.fntHead2, DriveReport.TextColor, DriveReport.sfCenter));
-			top += DriveReport.stdRowHeight * 2;
+			_tension.AddObject(new ObjectText(SharedResources.VariablePitchInfo, col[0], top, colSizes[0] + colSizes[1] + colBuffers[1], this.stdRowHeight,
+				this.fntHead2, this.TextColor, this.sfCenter));
+			top += this.stdRowHeight * 2;
 
-			_tension.AddObject(new ObjectText(SharedResources.MinMax, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-				DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfCenter));
-			top += DriveReport.stdRowHeight;
+			_tension.AddObject(new ObjectText(SharedResources.MinMax, col[1], top, colSizes[1], this.stdRowHeight,
+				this.fntContent, this.TextColor, this.sfCenter));
+			top += this.stdRowHeight;
 
-			_tension.AddObject(new ObjectText(SharedResources.PitchDiameter, col[0], top, colSizes[0], DriveReport.stdRowHeight,
-				DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfRight));
+			_tension.AddObject(new ObjectText(SharedResources.PitchDiameter, col[0], top, colSizes[0], this.stdRowHeight,
+				this.fntContent, this.TextColor, this.sfRight));
 
 			// Shows the driver pitch diameters when the driver uses VP, otherwise the driven ones.
 			if (dpProblem.bDrUsingVP)
@@ -204,48 +204,48 @@ namespace Midelor.DFUI
 			else
 				txt = Units.FormatPitchDiameter(sol.dDNpdia) + " / " + Units.FormatPitchDiameter(sol2.dDNpdia);
 
-			_tension.AddObject(ObjectTextNoClip(txt, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-				DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfCenter));
-			top += DriveReport.stdRowHeight;
+			_tension.AddObject(ObjectTextNoClip(txt, col[1], top, colSizes[1], this.stdRowHeight,
+				this.fntContent, this.TextColor, this.sfCenter));
+			top += this.stdRowHeight;
 
-			_tension.AddObject(new ObjectText(SharedResources.RPMPlusColon, col[0], top, colSizes[0], DriveReport.stdRowHeight,
-				DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfRight));
+			_tension.AddObject(new ObjectText(SharedResources.RPMPlusColon, col[0], top, colSizes[0], this.stdRowHeight,
+				this.fntContent, this.TextColor, this.sfRight));
 			txt = strFromDbl(sol.dDNRPM, 1) + " / " + strFromDbl(sol2.dDNRPM, 1);
-			_tension.AddObject(ObjectTextNoClip(txt, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-				DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfCenter));
-			top += DriveReport.stdRowHeight;
+			_tension.AddObject(ObjectTextNoClip(txt, col[1], top, colSizes[1], this.stdRowHeight,
+				this.fntContent, this.TextColor, this.sfCenter));
+			top += this.stdRowHeight;
 
-			_tension.AddObject(new ObjectText(SharedResources.RatedPower, col[0], top, colSizes[0], DriveReport.stdRowHeight,
-				DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfRight));
+			_tension.AddObject(new ObjectText(SharedResources.RatedPower, col[0], top, colSizes[0], this.stdRowHeight,
+				this.fntContent, this.TextColor, this.sfRight));
 			// Both ends are formatted with the same driver RPM from the problem.
 			txt = Units.FormatRatedPower(sol.dActualHP, this.dpProblem.DriverRPM) + " / " + Units.FormatRatedPower(sol2.dActualHP, this.dpProblem.DriverRPM);
-			_tension.AddObject(ObjectTextNoClip(txt, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-				DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfCenter));
-			top += DriveReport.stdRowHeight;
+			_tension.AddObject(ObjectTextNoClip(txt, col[1], top, colSizes[1], this.stdRowHeight,
+				this.fntContent, this.TextColor, this.sfCenter));
+			top += this.stdRowHeight;
 
-			_tension.AddObject(new ObjectText(SharedResources.NoRibsStrds, col[0], top, colSizes[0], DriveReport.stdRowHeight,
-				DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfRight));
+			_tension.AddObject(new ObjectText(SharedResources.NoRibsStrds, col[0], top, colSizes[0], this.stdRowHeight,
+				this.fntContent, this.TextColor, this.sfRight));
 			txt = sol.iNumberOfStrands + " / " + sol2.iNumberOfStrands;
-			_tension.AddObject(ObjectTextNoClip(txt, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-				DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfCenter));
-			top += DriveReport.stdRowHeight;
+			_tension.AddObject(ObjectTextNoClip(txt, col[1], top, colSizes[1], this.stdRowHeight,
+				this.fntContent, this.TextColor, this.sfCenter));
+			top += this.stdRowHeight;
 
 			txt = SharedResources.CenterDist;
 			txt += ":";
-			_tension.AddObject(new ObjectText(txt, col[0], top, colSizes[0], DriveReport.stdRowHeight,
-				DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfRight));
+			_tension.AddObject(new ObjectText(txt, col[0], top, colSizes[0], this.stdRowHeight,
+				this.fntContent, this.TextColor, this.sfRight));
 			txt = Units.FormatCD(sol.dActualCenterDistance) + " / " + Units.FormatCD(sol2.dActualCenterDistance);
-			_tension.AddObject(ObjectTextNoClip(txt, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-				DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfCenter));
-			top += DriveReport.stdRowHeight;
+			_tension.AddObject(ObjectTextNoClip(txt, col[1], top, colSizes[1], this.stdRowHeight,
+				this.fntContent, this.TextColor, this.sfCenter));
+			top += this.stdRowHeight;
 
-			_tension.AddObject(new ObjectText(SharedResources.DriveInput_labelMinMaxCD, col[0], top, colSizes[0], DriveReport.stdRowHeight,
-				DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfRight));
+			_tension.AddObject(new ObjectText(SharedResources.DriveInput_labelMinMaxCD, col[0], top, colSizes[0], this.stdRowHeight,
+				this.fntContent, this.TextColor, this.sfRight));
 			// The range runs from solution 2's take-up distance to solution 1's install distance.
 			txt = Units.FormatCD(sol2.dTakeUpCenterDistance) + " - " + Units.FormatCD(sol.dInstallCenterDistance);
-			_tension.AddObject(ObjectTextNoClip(txt, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-				DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfCenter));
-			top += DriveReport.stdRowHeight;
+			_tension.AddObject(ObjectTextNoClip(txt, col[1], top, colSizes[1], this.stdRowHeight,
+				this.fntContent, this.TextColor, this.sfCenter));
+			top += this.stdRowHeight;
 		}
 		
 		#endregion // Sections
@@ -270,7 +270,7 @@ namespace Midelor.DFUI
 			x2 -= (int)this.document.MeasureString(t2.Text, t2.TextFont).Width;
 			// Example: t1.X = 510 with text 40 wide gives x1 = 550; t2.X = 605, Width = 80, with
 			// text 50 wide gives x2 = 635.
-			return new ObjectLine(x1, y, x2, y, DriveReport.penDotted);
+			return new ObjectLine(x1, y, x2, y, this.penDotted);
 		}
 
 		#endregion // GraphicsMethods
@@ -312,137 +312,137 @@ namespace Midelor.DFUI
 			int drivertop = 0;
 			Midelor.DFShared.Contact userContact = this.driveSurvey.ContactInfo;
 			top = 5;
-			this._contacts.AddObject(DriveReport.ObjectTextNoClip(SharedResources.DesignedFor, col[0], top, colSizes[0], DriveReport.stdRowHeight,
-				DriveReport.fntBoldContent, DriveReport.TextColor, DriveReport.sfRight));
+			this._contacts.AddObject(this.ObjectTextNoClip(SharedResources.DesignedFor, col[0], top, colSizes[0], this.stdRowHeight,
+				this.fntBoldContent, this.TextColor, this.sfRight));
 			// Without a customer contact, only the Designed For label is printed and drivertop
 			// stays 0.
 			if( userContact != null )
 			{
-				this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.FirstName + " " + userContact.LastName, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-					DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-				top += DriveReport.stdRowHeight;
+				this._contacts.AddObject(this.ObjectTextNoClip(userContact.FirstName + " " + userContact.LastName, col[1], top, colSizes[1], this.stdRowHeight,
+					this.fntContent, this.TextColor, this.sfLeft));
+				top += this.stdRowHeight;
 				// Each optional line is skipped when blank after Trim. These string fields must be
 				// non-null, since Trim on null throws.
 				if( userContact.Company.Trim().Length > 0 )
 				{
-					this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.Company, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-						DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-					top += DriveReport.stdRowHeight;
+					this._contacts.AddObject(this.ObjectTextNoClip(userContact.Company, col[1], top, colSizes[1], this.stdRowHeight,
+						this.fntContent, this.TextColor, this.sfLeft));
+					top += this.stdRowHeight;
 				}
 				if( userContact.Address1.Trim().Length > 0 )
 				{
-					this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.Address1, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-						DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-					top += DriveReport.stdRowHeight;
+					this._contacts.AddObject(this.ObjectTextNoClip(userContact.Address1, col[1], top, colSizes[1], this.stdRowHeight,
+						this.fntContent, this.TextColor, this.sfLeft));
+					top += this.stdRowHeight;
 				}
 				if( userContact.Address2.Trim().Length > 0 )
 				{
-					this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.Address2, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-						DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-					top += DriveReport.stdRowHeight;
+					this._contacts.AddObject(this.ObjectTextNoClip(userContact.Address2, col[1], top, colSizes[1], this.stdRowHeight,
+						this.fntContent, this.TextColor, this.sfLeft));
+					top += this.stdRowHeight;
 				}
 				// The city line prints when any of city, state or zip has text. The country line
 				// always comes with it and never prints without it.
 				if( userContact.City.Trim().Length > 0 || userContact.State.ToString().Length > 0 || userContact.ZipCode.Trim().Length > 0 )
 				{
-					this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.City + ", " + userContact.State.LocalName + " " + userContact.ZipCode, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-						DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-					top += DriveReport.stdRowHeight;
-					this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.Country.DisplayName, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-						DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-					top += DriveReport.stdRowHeight;
+					this._contacts.AddObject(this.ObjectTextNoClip(userContact.City + ", " + userContact.State.LocalName + " " + userContact.ZipCode, col[1], top, colSizes[1], this.stdRowHeight,
+						this.fntContent, this.TextColor, this.sfLeft));
+					top += this.stdRowHeight;
+					this._contacts.AddObject(this.ObjectTextNoClip(userContact.Country.DisplayName, col[1], top, colSizes[1], this.stdRowHeight,
+						this.fntContent, this.TextColor, this.sfLeft));
+					top += this.stdRowHeight;
 				}
 				if( userContact.EmailAddress.Trim().Length > 0 )
 				{
-					this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.EmailAddress, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-						DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-					top += DriveReport.stdRowHeight;
+					this._contacts.AddObject(this.ObjectTextNoClip(userContact.EmailAddress, col[1], top, colSizes[1], this.stdRowHeight,
+						this.fntContent, this.TextColor, this.sfLeft));
+					top += this.stdRowHeight;
 				}
 				if( userContact.PhoneNum.Trim().Length > 0 )
 				{
-					this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.PhoneNum + " " + SharedResources.Phone, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-						DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-					top += DriveReport.stdRowHeight;
+					this._contacts.AddObject(this.ObjectTextNoClip(userContact.PhoneNum + " " + SharedResources.Phone, col[1], top, colSizes[1], this.stdRowHeight,
+						this.fntContent, this.TextColor, this.sfLeft));
+					top += this.stdRowHeight;
 				}
 				if( userContact.FaxNum.Trim().Length > 0 )
 				{
-					this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.FaxNum + " " + SharedResources.Fax, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-						DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-					top += DriveReport.stdRowHeight;
+					this._contacts.AddObject(this.ObjectTextNoClip(userContact.FaxNum + " " + SharedResources.Fax, col[1], top, colSizes[1], this.stdRowHeight,
+						this.fntContent, this.TextColor, this.sfLeft));
+					top += this.stdRowHeight;
 				}
 				drivertop = top;
 			}
 			// Sales Rep (drive)
 			userContact = Program.CurrentUser.ContactInfo;
 			top = 5;
-			this._contacts.AddObject(DriveReport.ObjectTextNoClip(SharedResources.ProvidedBy, col[2], top, colSizes[2], DriveReport.stdRowHeight,
-				DriveReport.fntBoldContent, DriveReport.TextColor, DriveReport.sfRight));
+			this._contacts.AddObject(this.ObjectTextNoClip(SharedResources.ProvidedBy, col[2], top, colSizes[2], this.stdRowHeight,
+				this.fntBoldContent, this.TextColor, this.sfRight));
 			// The provider block has no null check, so Program.CurrentUser.ContactInfo must be
 			// set. Its name line comes from ToString rather than first and last name.
-			this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.ToString(), col[3], top, colSizes[3], DriveReport.stdRowHeight,
-				DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-			top += DriveReport.stdRowHeight;
+			this._contacts.AddObject(this.ObjectTextNoClip(userContact.ToString(), col[3], top, colSizes[3], this.stdRowHeight,
+				this.fntContent, this.TextColor, this.sfLeft));
+			top += this.stdRowHeight;
 			if( userContact.Company.Trim().Length > 0 )
 			{
-				this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.Company, col[3], top, colSizes[3], DriveReport.stdRowHeight,
-					DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-				top += DriveReport.stdRowHeight;
+				this._contacts.AddObject(this.ObjectTextNoClip(userContact.Company, col[3], top, colSizes[3], this.stdRowHeight,
+					this.fntContent, this.TextColor, this.sfLeft));
+				top += this.stdRowHeight;
 			}
 			if( userContact.Address1.Trim().Length > 0 )
 			{
-				this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.Address1, col[3], top, colSizes[3], DriveReport.stdRowHeight,
-					DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-				top += DriveReport.stdRowHeight;
+				this._contacts.AddObject(this.ObjectTextNoClip(userContact.Address1, col[3], top, colSizes[3], this.stdRowHeight,
+					this.fntContent, this.TextColor, this.sfLeft));
+				top += this.stdRowHeight;
 			}
 			if( userContact.Address2.Trim().Length > 0 )
 			{
-				this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.Address2, col[3], top, colSizes[3], DriveReport.stdRowHeight,
-					DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-				top += DriveReport.stdRowHeight;
+				this._contacts.AddObject(this.ObjectTextNoClip(userContact.Address2, col[3], top, colSizes[3], this.stdRowHeight,
+					this.fntContent, this.TextColor, this.sfLeft));
+				top += this.stdRowHeight;
 			}
 			if( userContact.City.Trim().Length > 0 || userContact.State.ToString().Length > 0 || userContact.ZipCode.Trim().Length > 0 )
 			{
-				this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.City + ", " + userContact.State.LocalName + " " + userContact.ZipCode, col[3], top, colSizes[3], DriveReport.stdRowHeight,
-					DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-				top += DriveReport.stdRowHeight;
-				this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.Country.DisplayName, col[3], top, colSizes[3], DriveReport.stdRowHeight,
-					DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-				top += DriveReport.stdRowHeight;
+				this._contacts.AddObject(this.ObjectTextNoClip(userContact.City + ", " + userContact.State.LocalName + " " + userContact.ZipCode, col[3], top, colSizes[3], this.stdRowHeight,
+					this.fntContent, this.TextColor, this.sfLeft));
+				top += this.stdRowHeight;
+				this._contacts.AddObject(this.ObjectTextNoClip(userContact.Country.DisplayName, col[3], top, colSizes[3], this.stdRowHeight,
+					this.fntContent, this.TextColor, this.sfLeft));
+				top += this.stdRowHeight;
 			}
 			if( userContact.EmailAddress.Trim().Length > 0 )
 			{
-				this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.EmailAddress, col[3], top, colSizes[3], DriveReport.stdRowHeight,
-					DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-				top += DriveReport.stdRowHeight;
+				this._contacts.AddObject(this.ObjectTextNoClip(userContact.EmailAddress, col[3], top, colSizes[3], this.stdRowHeight,
+					this.fntContent, this.TextColor, this.sfLeft));
+				top += this.stdRowHeight;
 			}
 			if( userContact.PhoneNum.Trim().Length > 0 )
 			{
-				this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.PhoneNum + " " + SharedResources.Phone, col[3], top, colSizes[3], DriveReport.stdRowHeight,
-					DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-				top += DriveReport.stdRowHeight;
+				this._contacts.AddObject(this.ObjectTextNoClip(userContact.PhoneNum + " " + SharedResources.Phone, col[3], top, colSizes[3], this.stdRowHeight,
+					this.fntContent, this.TextColor, this.sfLeft));
+				top += this.stdRowHeight;
 			}
 			if( userContact.FaxNum.Trim().Length > 0 )
 			{
-				this._contacts.AddObject(DriveReport.ObjectTextNoClip(userContact.FaxNum + " " + SharedResources.Fax, col[3], top, colSizes[3], DriveReport.stdRowHeight,
-					DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfLeft));
-				top += DriveReport.stdRowHeight;
+				this._contacts.AddObject(this.ObjectTextNoClip(userContact.FaxNum + " " + SharedResources.Fax, col[3], top, colSizes[3], this.stdRowHeight,
+					this.fntContent, this.TextColor, this.sfLeft));
+				top += this.stdRowHeight;
 			}
 			// Both contact blocks start at top 5, so the Application row goes under whichever
 			// block ends lower. With no customer contact, drivertop stays 0 and only the provider
 			// block counts.
 			top = Math.Max(drivertop, top);
-			this._contacts.AddObject(DriveReport.ObjectTextNoClip(SharedResources.Application+":", col[0], top, colSizes[0],
-				DriveReport.stdRowHeight, DriveReport.fntContent, DriveReport.TextColor, DriveReport.sfRight));
+			this._contacts.AddObject(this.ObjectTextNoClip(SharedResources.Application+":", col[0], top, colSizes[0],
+				this.stdRowHeight, this.fntContent, this.TextColor, this.sfRight));
 			txt = this.dpProblem.DriveID;
 			// An empty DriveID prints Unspecified. DriveID must be non-null for the Length check.
 			if(txt.Length == 0)
 			{
 				txt = SharedResources.Unspecified;
 			}
-			this._contacts.AddObject(DriveReport.ObjectTextNoClip(txt, col[1], top, colSizes[1], DriveReport.stdRowHeight,
-				DriveReport.fntBoldContent, DriveReport.TextColor, DriveReport.sfLeft));
+			this._contacts.AddObject(this.ObjectTextNoClip(txt, col[1], top, colSizes[1], this.stdRowHeight,
+				this.fntBoldContent, this.TextColor, this.sfLeft));
 			// Bottom is the bottom of the section if drivertop is greater, else the bottom of the section is the bottom of this block
-			top += DriveReport.stdRowHeight;
+			top += this.stdRowHeight;
 			this.contactsHeight = Math.Max(bot, top + 5);
 
 			return this._contacts;

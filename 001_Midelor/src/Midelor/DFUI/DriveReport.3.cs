@@ -12,10 +12,10 @@ using Midelor.DF;
 using Midelor.DFShared;
 using Midelor.DFShared.Units;
 using Util = Midelor.DFShared.Util;
-using SELNEDEX = MellaDex;
 
 namespace Midelor.DFUI
 {
+    using SELNEDEX = MellaDex;
     internal partial class DriveReport : ReportBase
     {
         /// <summary>
@@ -174,9 +174,9 @@ namespace Midelor.DFUI
                 // DF-463
                 inputGroup.AddObject(ObjectTextNoClip(SharedResources.DriveInput_MotorInertia + ":", iPartColPositions[0], yPos, iPartColWidths[0], stdRowHeight, fntContent, TextColor, sfRight));
                 
-                tempString = dpProblem.MotorInertia.ToString(Units.InertiaUnits, 2);
+                tempString = dpProblem.MotorInertia.ToString(Units.InertiaUnits, 2, true);
                 if (dpProblem.GBRatio > 1)
-                    tempString += "   " + SharedResources.DriveInput_GBInertia + ": " + dpProblem.GBInertia.ToString(Units.InertiaUnits, 2);
+                    tempString += "   " + SharedResources.DriveInput_GBInertia + ": " + dpProblem.GBInertia.ToString(Units.InertiaUnits, 2, true);
 
                 inputGroup.AddObject(ObjectTextNoClip(tempString, iPartColPositions[1], yPos, iPartColWidths[1], stdRowHeight, fntContent, TextColor, sfLeft));
                 yPos += stdRowHeight;
@@ -222,12 +222,12 @@ namespace Midelor.DFUI
                         // Converting to HP takes an RPM, so the value is converted at motor RPM
                         // and then formatted in design power units at driver RPM.
                         Power tempPow = new Power(dpProblem.HP.ConvertTo(PowerUnitType.hp, dpProblem.MotorRPM), PowerUnitType.hp);
-                        gb += tempPow.ToString(Units.DesignPowerUnits, dpProblem.DriverRPM, 2, !dpProblem.UseMechatronics);
+                        gb += tempPow.ToString(Units.DesignPowerUnits, dpProblem.DriverRPM, 2, !dpProblem.UseMechatronics, true);
                         if (dpProblem.UseMechatronics)
                         {
                             gb += " / ";
                             tempPow = new Power(dpProblem.HPPeak.ConvertTo(PowerUnitType.hp, dpProblem.MotorRPMPeak), PowerUnitType.hp);
-                            gb += tempPow.ToString(Units.DesignPowerUnits, dpProblem.DriverRPMPeak, 2);
+                            gb += tempPow.ToString(Units.DesignPowerUnits, dpProblem.DriverRPMPeak, 2, true, true);
                         }
 
                         tempString += gb;
@@ -358,9 +358,9 @@ namespace Midelor.DFUI
                 // A range prints min and max, a customer value prints bare, and anything else
                 // prints the nominal value with tolerances. Equal tolerances of 5 print "+/-5%"; 5
                 // and 3 print "+5%/-3%".
-                if (dpProblem.CDInputFlags == CDInputMethod.Range)
+                if (dpProblem.CDInputFlags == CDInputMethod.MinMax)
                     tempString = string.Format(SharedResources.RangeOfValues, dpProblem.CDMin.ToString(2, false, false, false), dpProblem.CDMax.ToString(2, true, false, false));
-                else if (dpProblem.CDInputFlags == CDInputMethod.Customer)
+                else if (dpProblem.CDInputFlags == CDInputMethod.KnownDriveComponents)
                     tempString = dpProblem.CD.ToString(2, true, false, false);
                 else
                 {
@@ -438,10 +438,10 @@ namespace Midelor.DFUI
                         // show the speed-ratio tolerances.
                         switch (dpProblem.DnSpeedInputMethod)
                         {
-                            case SpeedInputMethod.Range:
+                            case SpeedInputMethod.MinMax:
                                 tempString = string.Format(SharedResources.RangeOfValues, strFromDbl(dpProblem.DrivenRpmMin, 1, false, true), strFromDbl(dpProblem.DrivenRpmMax, 1, false, true));
                                 break;
-                            case SpeedInputMethod.BlowerAirFlow:
+                            case SpeedInputMethod.KnownSizes:
                                 tempString = strFromDbl(dpProblem.DrivenRPM,1, false, true) ; // shown without tolerance "for optimal performance"
                                 break;
                             default:
@@ -498,15 +498,15 @@ namespace Midelor.DFUI
                 if (dpProblem.UseMechatronics)
                 {
                     inputGroup.AddObject(ObjectTextNoClip(SharedResources.DriveInput_LoadInertia + ":", iPartColPositions[2], yPos, iPartColWidths[2], stdRowHeight, fntContent, TextColor, sfRight));
-                    inputGroup.AddObject(ObjectTextNoClip(dpProblem.LoadInertia.ToString(Units.InertiaUnits, 2), iPartColPositions[4], yPos, iPartColWidths[4], stdRowHeight, fntContent, TextColor, sfCenter));
+                    inputGroup.AddObject(ObjectTextNoClip(dpProblem.LoadInertia.ToString(Units.InertiaUnits, 2, true), iPartColPositions[4], yPos, iPartColWidths[4], stdRowHeight, fntContent, TextColor, sfCenter));
                     yPos += stdRowHeight;
 
                     // pulley WR^2 of the selected pulleys converted to inertia
                     Inertia drPulleyInertia = new Inertia(solnRow.CatalogHeaderRowBySelectedDRPulley.PulleysTableRow.dWR2 * 12 / 32.2, InertiaUnitType.lbinss);
                     Inertia dnPulleyInertia = new Inertia(solnRow.CatalogHeaderRowBySelectedDNPulley.PulleysTableRow.dWR2 * 12 / 32.2, InertiaUnitType.lbinss);
                     inputGroup.AddObject(ObjectTextNoClip(SharedResources.DriveReport_PulleyInertia + ":", iPartColPositions[2], yPos, iPartColWidths[2], stdRowHeight, fntContent, TextColor, sfRight));
-                    inputGroup.AddObject(ObjectTextNoClip(drPulleyInertia.ToString(Units.InertiaUnits, 2), iPartColPositions[3], yPos, iPartColWidths[3], stdRowHeight, fntContent, TextColor, sfCenter));
-                    inputGroup.AddObject(ObjectTextNoClip(dnPulleyInertia.ToString(Units.InertiaUnits, 2), iPartColPositions[4], yPos, iPartColWidths[4], stdRowHeight, fntContent, TextColor, sfCenter));
+                    inputGroup.AddObject(ObjectTextNoClip(drPulleyInertia.ToString(Units.InertiaUnits, 2, true), iPartColPositions[3], yPos, iPartColWidths[3], stdRowHeight, fntContent, TextColor, sfCenter));
+                    inputGroup.AddObject(ObjectTextNoClip(dnPulleyInertia.ToString(Units.InertiaUnits, 2, true), iPartColPositions[4], yPos, iPartColWidths[4], stdRowHeight, fntContent, TextColor, sfCenter));
                     yPos += stdRowHeight;
                 }
 

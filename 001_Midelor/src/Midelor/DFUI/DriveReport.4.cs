@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Midelor.DF.Notes;
 
 namespace Midelor.DFUI
 {
@@ -173,7 +174,7 @@ namespace Midelor.DFUI
 
 
             //banded row
-            if ((solution.uiDriveNotes & (ulong)DRIVE_NOTES.WHL_BANDED) > 0)
+            if ((solution.uiDriveNotes & (ulong)DriveNoteFlag.IsPowerBand) > 0)
             {
                 objGroup.AddObject(ObjectTextNoClip(Midelor.DFShared.SharedResources.PowerBand, col_xStarts[1], Y, col_widths[1] + col_widths[2], stdRowHeight, fntContent, TextColor, sfLeft));
             }
@@ -248,10 +249,10 @@ namespace Midelor.DFUI
             // The rated power turns red on slip or unsaturated flags, on DRIVE_TOO_SMALL, or when
             // ODR is outside 1..5. The bounds are exclusive: 1.0 and 5.0 stay normal. The colour
             // test also applies when NA is printed.
-            if (TestFlag(solution.uiCriticalFlags, (ulong)CRITICAL_FLAGS.DR_UNSATURATED) ||
-                TestFlag(solution.uiCriticalFlags, (ulong)CRITICAL_FLAGS.DR_SLIPPY) ||
-                TestFlag(solution.uiCriticalFlags, (ulong)CRITICAL_FLAGS.DN_SLIPPY) ||
-                TestFlag(solution.uiDriveProblemFlags, (ulong)DRIVE_PROBLEM_FLAGS.DRIVE_TOO_SMALL) ||
+            if (TestFlag(solution.uiCriticalFlags, (ulong)DriveCriticalFlag.DRUnsaturated) ||
+                TestFlag(solution.uiCriticalFlags, (ulong)DriveCriticalFlag.DRSlippy) ||
+                TestFlag(solution.uiCriticalFlags, (ulong)DriveCriticalFlag.DNSlippy) ||
+                TestFlag(solution.uiDriveProblemFlags, (ulong)DriveNonCriticalFlag.Underdesigned) ||
                 solution.dOverDesignRatio < 1 || solution.dOverDesignRatio > 5)
             {
                 objGroup.AddObject(ObjectTextNoClip(txt, col_xStarts[1], Y, col_widths[1], stdRowHeight, fntBoldContent, System.Drawing.Color.Red, sfLeft));
@@ -275,9 +276,9 @@ namespace Midelor.DFUI
            
             // When flagged, the centre distance is bold red. Unflagged, it uses the regular
             // content font.
-            if (TestFlag(solution.uiCriticalFlags, (ulong)CRITICAL_FLAGS.CENTER_DISTANCE_HIGH) ||
-                TestFlag(solution.uiCriticalFlags, (ulong)CRITICAL_FLAGS.CENTER_DISTANCE_LOW) ||
-                TestFlag(solution.uiDriveProblemFlags, (ulong)DRIVE_PROBLEM_FLAGS.DRIVE_WONT_FIT))
+            if (TestFlag(solution.uiCriticalFlags, (ulong)DriveCriticalFlag.CenterDistanceHigh) ||
+                TestFlag(solution.uiCriticalFlags, (ulong)DriveCriticalFlag.CenterDistanceLow) ||
+                TestFlag(solution.uiDriveProblemFlags, (ulong)DriveNonCriticalFlag.PulleysMayIntersect))
             {
                 objGroup.AddObject(ObjectTextNoClip(Units.FormatCD(solution.dActualCenterDistance), col_xStarts[1], Y, col_widths[1], stdRowHeight, fntBoldContent, System.Drawing.Color.Red, sfLeft));
             }
@@ -294,8 +295,8 @@ namespace Midelor.DFUI
 
             // Install and take-up turn red when the centre distance is not adjustable or the drive
             // won't install.
-            if (TestFlag(solution.uiDriveNotes, (ulong)DRIVE_NOTES.CD_NOT_ADJUSTABLE) ||
-                TestFlag(solution.uiDriveProblemFlags, (ulong)DRIVE_PROBLEM_FLAGS.DRIVE_WONT_INSTALL))
+            if (TestFlag(solution.uiDriveNotes, (ulong)DriveNoteFlag.NoInstall) ||
+                TestFlag(solution.uiDriveProblemFlags, (ulong)DriveNonCriticalFlag.NoTakeup))
             {
                 objGroup.AddObject(ObjectTextNoClip(Units.FormatCD(solution.dInstallCenterDistance, solution.dTakeUpCenterDistance), col_xStarts[1], Y, col_widths[1], stdRowHeight, fntBoldContent, System.Drawing.Color.Red, sfLeft));
             }
@@ -616,7 +617,7 @@ namespace Midelor.DFUI
             objGroup.AddObject(ObjectTextNoClip(Midelor.DFShared.SharedResources.RimBeltSpeed, col_xStarts[2], Y, col_widths[2], stdRowHeight, fntContent, TextColor, sfRight));
             
             // Both rim speeds turn red together if either pulley is flagged too fast.
-            if (TestFlag(solution.uiCriticalFlags, (ulong)CRITICAL_FLAGS.BELT_SPEED))
+            if (TestFlag(solution.uiCriticalFlags, (ulong)DriveCriticalFlag.BeltOverMaxSpeed))
             {
                 objGroup.AddObject(ObjectTextNoClip(Units.FormatBeltSpeed(solution.dBeltSpeed), col_xStarts[3], Y, col_widths[3], stdRowHeight, fntBoldContent, System.Drawing.Color.Red, sfCenter));
             }
@@ -625,10 +626,10 @@ namespace Midelor.DFUI
                 objGroup.AddObject(ObjectTextNoClip(Units.FormatBeltSpeed(solution.dBeltSpeed), col_xStarts[3], Y, col_widths[3], stdRowHeight, fntContent, TextColor, sfCenter));
             }
 
-            if (TestFlag(solution.uiCriticalFlags, (ulong)CRITICAL_FLAGS.DR_BELT_TOO_FAST) ||
-                TestFlag(solution.uiCriticalFlags, (ulong)CRITICAL_FLAGS.DN_BELT_TOO_FAST)  ||
-                TestFlag(solution.uiDRProblemFlags, (ulong)PULLEY_PROBLEM_FLAGS.TOO_FAST) ||
-                TestFlag(solution.uiDNProblemFlags, (ulong)PULLEY_PROBLEM_FLAGS.TOO_FAST))
+            if (TestFlag(solution.uiCriticalFlags, (ulong)DriveCriticalFlag.Over6500) ||
+                TestFlag(solution.uiCriticalFlags, (ulong)DriveCriticalFlag.RimSpeedOverSpecified)  ||
+                TestFlag(solution.uiDRProblemFlags, (ulong)DrCriticalFlag.RimSpeedOver6500) ||
+                TestFlag(solution.uiDNProblemFlags, (ulong)DnCriticalFlag.RimSpeedOver6500))
             {
                 objGroup.AddObject(ObjectTextNoClip(Units.FormatBeltSpeed(solution.dDRRimSpeed), col_xStarts[4], Y, col_widths[4], stdRowHeight, fntBoldContent, System.Drawing.Color.Red, sfCenter));
                 objGroup.AddObject(ObjectTextNoClip(Units.FormatBeltSpeed(solution.dDNRimSpeed), col_xStarts[5], Y, col_widths[5], stdRowHeight, fntBoldContent, System.Drawing.Color.Red, sfCenter));

@@ -2,11 +2,8 @@ using System;
 using Microsoft.VisualBasic;
 namespace Midelor.DFUI
 {
-	internal class DriveReport : ReportBase
+	internal partial class DriveReport : ReportBase
 	{
-		private const int drivePriceWidth = 195;
-		private int tensionHeight;
-		private TelneRen.PrintGroup _tension;
 		private TelneRen.PrintGroup sectionTension(MellaDex.DSProblemSolution.DriveSolutionsRow solution)
 		{
 			_tension = new TelneRen.PrintGroup(0, 0);

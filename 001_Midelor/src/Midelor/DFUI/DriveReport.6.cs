@@ -245,7 +245,7 @@ namespace Midelor.DFUI
 				pg.AddObject(new TelneRen.ObjectText(sol.sNickName, (int)x, (int)y, aiColumnsPortrait[7],stdRowHeight, fntSmallContent, TextColor, sfCenterMiddle));
 				x += aiColumnsPortrait[7];
 
-				string PN = SolutionSummary.ShortBeltPartNo(sol);
+				string PN = GetBeltPartNo(sol);
 				pg.AddObject(new TelneRen.ObjectText(PN, (int)x, (int)y, aiColumnsPortrait[8], stdRowHeight, fntSmallContent, TextColor, sfCenterMiddle));
 				x += aiColumnsPortrait[8];
 

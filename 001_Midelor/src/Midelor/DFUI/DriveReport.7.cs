@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Text;
 using Midelor.DFShared;
+using Units = Midelor.DFShared.Units;
 
 namespace Midelor.DFUI
 {
@@ -45,7 +46,7 @@ namespace Midelor.DFUI
 		{
 			// dblIn is always read as inches, and only the output unit changes. So 12 is taken as
 			// 12 inches whatever OutputUnits is.
-			Units.Length lenTemp = new Units.Length(dblIn, Units.LengthUnitType.inch);
+			Units.Length lenTemp = new Units.Length(dblIn, Midelor.DFShared.Units.LengthUnitType.inch);
 			return lenTemp.ToString(OutputUnits, appendUnits, showZeroAsUnspecified, showTrailingZeroes);
 		}
 		private string convertForce(double dblIn)
@@ -66,7 +67,7 @@ namespace Midelor.DFUI
 			// pound-force.
 			if (copyUnitsFrom.Value <= 0)
 			{
-				return convertForce(Units.ForceUnitType.lbf, dblIn, appendUnits, showZeroAsUnspecified, showTrailingZeroes);
+				return convertForce(Midelor.DFShared.Units.ForceUnitType.lbf, dblIn, appendUnits, showZeroAsUnspecified, showTrailingZeroes);
 			}
 			else
 			{
@@ -118,10 +119,9 @@ namespace Midelor.DFUI
 			//Create Header Labels
 			if ((VSolnCount + SyncSolnCount) > 0)
 			{
-				// FormatSummaryTextII is used only when both the synch and V-belt design flags are
-				// set.
-				if (((dpProblem.DesignType & Midelor.DF.ProblemDesignTypes.SynchBelt) == Midelor.DF.ProblemDesignTypes.SynchBelt) &&
-					((dpProblem.DesignType & Midelor.DF.ProblemDesignTypes.VBelt) == Midelor.DF.ProblemDesignTypes.VBelt))
+				// FormatSummaryTextII is used only when both synch and V-belts are being
+				// considered.
+				if (new Midelor.DF.DrivePropertyManager(dpProblem).UsingSync && new Midelor.DF.DrivePropertyManager(dpProblem).UsingV)
 				{
 					strSummaryText = string.Format(SharedResources.FormatSummaryTextII, VSolnCount, SyncSolnCount) + "  ";
 				}
@@ -131,22 +131,22 @@ namespace Midelor.DFUI
 				}
 
 				// Determine real header text - include summary only on first page
-				if (sortColumn > (int)Midelor.DF.SolutionGridColumn.CatalogHP)
+				if (sortColumn > (int)Midelor.DF.SolutionGridColumn.Notes)
 				{
 					string tmpStr = "";
 					switch ((Midelor.DF.SolutionGridColumn)sortColumn)
 					{
 						case Midelor.DF.SolutionGridColumn.Belt: tmpStr = SharedResources.Belt; break;
-						case Midelor.DF.SolutionGridColumn.BeltPull2: tmpStr = SharedResources.BeltPull2; break;
+						case Midelor.DF.SolutionGridColumn.BeltPull: tmpStr = SharedResources.BeltPull2; break;
 						case Midelor.DF.SolutionGridColumn.CD: tmpStr = SharedResources.CD; break;
-						case Midelor.DF.SolutionGridColumn.DeltaCD: tmpStr = SharedResources.deltaCD; break;
-						case Midelor.DF.SolutionGridColumn.DeltaRPM: tmpStr = SharedResources.deltaRPM; break;
-						case Midelor.DF.SolutionGridColumn.DNRPM: tmpStr = SharedResources.dNRPM; break;
+						case Midelor.DF.SolutionGridColumn.deltaCD: tmpStr = SharedResources.deltaCD; break;
+						case Midelor.DF.SolutionGridColumn.deltaRPM: tmpStr = SharedResources.deltaRPM; break;
+						case Midelor.DF.SolutionGridColumn.dNRPM: tmpStr = SharedResources.dNRPM; break;
 						case Midelor.DF.SolutionGridColumn.DriveN: tmpStr = SharedResources.DriveN; break;
 						case Midelor.DF.SolutionGridColumn.DriveR: tmpStr = SharedResources.DriveR; break;
 						// The same grid column is labelled by whether mechatronics is used.
-						case Midelor.DF.SolutionGridColumn.InternalFrequency: tmpStr = dpProblem.UseMechatronics ? SharedResources.ResFreq : SharedResources.Freq; break;
-						case Midelor.DF.SolutionGridColumn.InternalNoiseOrTorsionalStiffness: tmpStr = dpProblem.UseMechatronics ? SharedResources.TorsStiff : SharedResources.Noise; break;
+						case Midelor.DF.SolutionGridColumn.Freq: tmpStr = dpProblem.UseMechatronics ? SharedResources.ResFreq : SharedResources.Freq; break;
+						case Midelor.DF.SolutionGridColumn.Noise: tmpStr = dpProblem.UseMechatronics ? SharedResources.TorsStiff : SharedResources.Noise; break;
 						case Midelor.DF.SolutionGridColumn.ODR: tmpStr = SharedResources.ODR; break;
 						case Midelor.DF.SolutionGridColumn.ProdLine: tmpStr = SharedResources.ProdLine; break;
 						case Midelor.DF.SolutionGridColumn.RelCost: tmpStr = SharedResources.RelCost2; break;

@@ -7,7 +7,6 @@ using Midelor.DFShared.Units;
 using TelneRen;
 using Midelor.DF;
 using Midelor.DF.Notes;
-using Midelor.DF.Units;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
@@ -484,10 +483,10 @@ namespace Midelor.DFUI
 					double dSaveKWHrs = dDriveHP * dYrlyHrs * 0.05;
 
 					double dSaveDollars = dSaveKWHrs * dpProblem.myDEN.CDRate;
-					noteText += Units.FormatInstallWeight(dSaveDollars);
+					noteText += convertCurrency(dSaveDollars);
 
 					noteText += "    " + SharedResources.EnergySavingsWizard_lblCDRate + ": ";
-					noteText += Units.FormatInstallWeight(dpProblem.myDEN.CDRate) + "/KWh";
+					noteText += convertCurrency(dpProblem.myDEN.CDRate) + "/KWh";
 					_notes.AddObject(new ObjectText(noteText, x, y,
 						usablePageSize.Width - x, stdRowHeight * 3, fntContent, TextColor, sfLeft));
 

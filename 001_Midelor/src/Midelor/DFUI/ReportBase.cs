@@ -232,7 +232,7 @@ namespace Midelor.DFUI
 				get { return grp; }
 			}
 
-			public void AddText(string txt, int col, FontType fnt, AlignType alignment)
+			public void AddText(string txt, int col, FontType fnt, AlignType alignment = AlignType.Left)
 			{
 				int wid = 0;
 				// Left-aligned text may run from its column to x = TableWidth, while other

@@ -70,6 +70,9 @@ namespace Midelor.DFUI
                 {
                     Splasher.Status = "Loading Settings. Please Wait...";
                 }
+                Program.LoadCurrentUser();
+                Program.UpdateRegistration(Program.CurrentUser);
+                Program.LoadBeltDB(Program.ProgramSettings.ProductMarket);
                 // Just to stop the below looking confusing
                 bool bShowInputForm = true;
                 Program.context = new MyApplicationContext();

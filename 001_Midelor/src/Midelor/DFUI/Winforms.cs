@@ -518,6 +518,46 @@ namespace Midelor.DFUI
             NationList.Nations = lstNations;
         }
 
+        static string UsersFile
+        {
+            get { return UserConfigPath + "Main.dfu"; }
+        }
+
+        /// <summary>
+        /// The current user is the default user of the users file, which also takes over the proxy
+        /// settings kept with the program settings. Without one, the user management dialog asks for
+        /// a user unless SkipUserRegistration is set; a blank user stands in when none is chosen.
+        /// </summary>
+        public static void LoadCurrentUser()
+        {
+            Midelor.Users.clsUserCollection users = new Midelor.Users.clsUserCollection(UsersFile, ProgramSettings.ProxyInfo);
+            CurrentUser = users.DefaultUser;
+            if (Util.IsNull(CurrentUser) && !SkipUserRegistration)
+            {
+                Splasher.Close();
+                ShowUsers();
+            }
+            if (Util.IsNull(CurrentUser))
+            {
+                CurrentUser = new Midelor.Users.clsUser();
+            }
+            isCurrentUserRegistered = CurrentUser.IsRegistered(ProgramName, Midelor.AppInfo.BuildInfo.VersionAsDouble(), CurrentUser.ProxyInfo.ToWebProxy());
+        }
+
+        /// <summary>
+        /// The user management dialog over the users file; the user selected there becomes current.
+        /// </summary>
+        public static void ShowUsers()
+        {
+            Midelor.Users.frmUserMain frm = new Midelor.Users.frmUserMain(UsersFile, CurrentUser);
+            frm.PricingSchemeCollection = ProgramSettings.PricingSchemes;
+            frm.ShowDialog();
+            if (Util.IsNotNull(frm.CurrentUser))
+            {
+                CurrentUser = frm.CurrentUser;
+            }
+        }
+
         public static void UpdateRegistration(Midelor.Users.clsUser currentUser)
         {
             Midelor.DFShared.Update.UpdateInfo info = new Midelor.DFShared.Update.UpdateInfo();

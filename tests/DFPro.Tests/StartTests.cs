@@ -1,0 +1,141 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MellaDex;
+using Midelor.DF;
+using Midelor.DFShared;
+using Midelor.DFShared.Region;
+using Midelor.DFShared.Units;
+using Midelor.DFUI;
+using Xunit;
+
+namespace DFPro.Tests
+{
+    // The start sequence of Startup.Main with the settings in a temporary folder, then a design from the main window.
+    [Collection("RegistrationService")]
+    public class StartTests
+    {
+        public StartTests(RegistrationStandIn standIn) { }
+
+        internal static string StartProgram()
+        {
+            string config = Path.Combine(Path.GetTempPath(), "dfstart" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(config);
+            Program.AppPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "\\";
+            Program.UserConfigPath = config;
+            Program.LoadProgramSettings();
+            // A users file with a default user, so that no user dialog waits for an answer.
+            var users = new Midelor.Users.clsUserCollection();
+            users.Add(new Midelor.Users.clsUser { UserID = "tester" });
+            users.SetDefault(users.Item(0));
+            users.SaveUsers(config + "Main.dfu");
+            Program.InitializeCountries();
+            Program.LoadCurrentUser();
+            Program.UpdateRegistration(Program.CurrentUser);
+            Program.LoadBeltDB(Program.ProgramSettings.ProductMarket);
+            Program.context = new MyApplicationContext();
+            return config;
+        }
+
+        internal static void Type(DriveInput form, string box, string text)
+        {
+            ((TextBox)typeof(DriveInput).GetField(box, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = text;
+        }
+
+        // 10 hp at 1750 rpm, driven 850-900 rpm, centre distance 15-25 in, on the 3V V-belt line.
+        internal static DriveInput DesignedDrive()
+        {
+            DriveInput form = Program.context.NewDriveForm(new Point(0, 0));
+            DrivePropertyManager dm = form.DriveManager;
+            dm.PowerUnits = PowerUnitType.hp;
+            dm.PowerValueNominal = 10;
+            dm.MotorRPMNominal = 1750;
+            dm.DesiredCrossSections.Add(Program.BeltData.FindCrossSect("Wedge V-Belt", "3V"));
+            dm.SetCDUnits(LengthUnitType.inch);
+            Type(form, "txtDnMinRPM", "850");
+            Type(form, "txtDnMaxRPM", "900");
+            Type(form, "txtMinCD", "15");
+            Type(form, "txtMaxCD", "25");
+            form.Design();
+            return form;
+        }
+
+        [Fact]
+        public void StartWritesDefaultSettingsAndADesignListsSolutionsInRange()
+        {
+            string config = StartProgram();
+            Assert.True(File.Exists(config + "DFPro.Config"));
+            Assert.NotEmpty(NationList.Nations);
+            Assert.NotEmpty(Program.BeltData.PLList);
+            Assert.Equal("tester", Program.CurrentUser.UserID);
+            // A new install that the refusing service gives no site code keeps Installation rights only.
+            Assert.Equal(UserFlags.Installation, Program.ProgramSettings.UserType);
+
+            DriveInput form = DesignedDrive();
+            Assert.Equal(1, Program.context.formCount);
+            var solutions = form.DriveManager.DSProblemSolution.DriveSolutions.Cast<DSProblemSolution.DriveSolutionsRow>().ToList();
+            Assert.NotEmpty(solutions);
+            Assert.All(solutions, s => Assert.InRange(s.dDNRPM, 850, 900));
+            Assert.All(solutions, s => Assert.InRange(s.dActualCenterDistance, 15, 25));
+            Assert.All(solutions, s => Assert.True(s.dTotalOEMPrice > 0));
+            Assert.Same(solutions[0], form.SelectedSolution);
+            form.Close();
+            Assert.Equal(0, Program.context.formCount);
+        }
+
+        [Fact]
+        public void AnEmptyPowerOrSpeedIsRefusedAndNothingIsDesigned()
+        {
+            StartProgram();
+            DriveInput form = Program.context.NewDriveForm(new Point(0, 0));
+            Type(form, "txtDnMinRPM", "850");
+            Type(form, "txtDnMaxRPM", "900");
+            Type(form, "txtMinCD", "15");
+            Type(form, "txtMaxCD", "25");
+            // The power box left empty, as MotorControl reads it when it loses the focus.
+            var motor = (MotorControl)typeof(DriveInput).GetField("motorControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            var power = (ComboBox)typeof(MotorControl).GetField("comboPower1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(motor);
+            power.SelectedIndex = -1;
+            power.Text = "";
+            typeof(MotorControl).GetMethod("comboPower1_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(motor, new object[] { null, EventArgs.Empty });
+            form.DriveManager.DesiredCrossSections.Add(Program.BeltData.FindCrossSect("Wedge V-Belt", "3V"));
+            using (new DialogCloser())
+            {
+                form.Design();
+                Assert.Null(form.DriveManager.DSProblemSolution);
+                form.DriveManager.PowerValueNominal = 10;
+                form.Design();
+                var designed = form.DriveManager.DSProblemSolution;
+                Assert.NotNull(designed);
+                Type(form, "txtDnMinRPM", "");
+                form.Design();
+                Assert.Same(designed, form.DriveManager.DSProblemSolution);
+            }
+            form.Close();
+        }
+    }
+
+    // Closes the message boxes a test provokes, so that they do not wait for a user.
+    internal sealed class DialogCloser : IDisposable
+    {
+        readonly Timer timer = new Timer { Interval = 200 };
+
+        public DialogCloser()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal) f.Close();
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}
