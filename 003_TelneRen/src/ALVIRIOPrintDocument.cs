@@ -203,10 +203,19 @@ namespace TelneRen
 
 			// Only a real printer adds a hardware offset; shifting back by it makes page
 			// coordinates measure from the paper edge, while preview is drawn unshifted.
-			if (!PrintController.IsPreview)
+			if (!PrintController.IsPreview && Type.GetType("Mono.Runtime") == null)
 			{
 				DeviceMargins = GetDeviceMargins(e.Graphics);
 				e.Graphics.TranslateTransform(0 - DeviceMargins.Left, 0 - DeviceMargins.Top);
+			}
+			else if (!PrintController.IsPreview)
+			{
+				// Mono has no gdi32 and keeps one Graphics for all pages, whose text ignores the
+				// Display unit: pages are drawn in points scaled to hundredths of an inch.
+				e.Graphics.PageUnit = GraphicsUnit.Point;
+				e.Graphics.ResetTransform();
+				e.Graphics.ScaleTransform(0.72f, 0.72f);
+				e.Graphics.TranslateTransform(0 - e.PageSettings.HardMarginX, 0 - e.PageSettings.HardMarginY);
 			}
 
 			if (mcolPages.Count == 0)

@@ -311,7 +311,8 @@ namespace TelneRen
 			bool bBold, bItalic;
 			string sFont;
 
-			sFont = mfFont.Name;
+			// Mono names the font it substitutes (Arial is Nimbus Sans there): match the one asked for.
+			sFont = mfFont.OriginalFontName ?? mfFont.Name;
 			bBold = mfFont.Bold;
 			bItalic = mfFont.Italic;
 

@@ -1,6 +1,6 @@
 // Stands in for the absent native engine behind MellaDex.DFDataBaseAccessor: NativeDataAccess's constructor and
 // init, ProductLineSeeder's catalogue reads and DriveCalculator (the design solver), over catalogue.xml in the
-// database folder (the program folder). Lengths in inches, speeds in rpm and ft/min, power in hp.
+// database folder (the program folder). Lengths in inches, speeds in rpm and ft/min, power in hp, forces in lbf.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -256,6 +256,18 @@ internal class DriveCalculator
 		s.dDRpdia = dr.Pd; s.dDRddia = dr.Pd; s.dDRodia = dr.Od; s.dDRsize = synch ? dr.Teeth : dr.Od; s.dDRRimSpeed = Math.PI * dr.Od * D(p, "dDRRPM") / 12;
 		s.dDNpdia = dn.Pd; s.dDNddia = dn.Pd; s.dDNodia = dn.Od; s.dDNsize = synch ? dn.Teeth : dn.Od; s.dDNRimSpeed = Math.PI * dn.Od * dnRpm / 12;
 		s.dDminusd = dn.Pd - dr.Pd; s.dDplusd = dn.Pd + dr.Pd;
+		// Effective tension 33000 hp / V split by the wrap factor on the small pulley's arc (synchronous 8:1); static tension
+		// per belt the mean of tight and slack side, used belts up to 1.5 times it, new 4/3 of used; belt pull their vector
+		// sum; deflection 1/64 in per inch of span under a sixteenth of the tension; allowances fractions of the belt length.
+		double gap = dn.Pd - dr.Pd, install = belt.Len * 0.015, takeUp = belt.Len * (synch ? 0.005 : 0.03);
+		double arc = Math.PI - 2 * Math.Asin(gap / (2 * cd)), te = 33000 * design / speed, ratio = synch ? 8 : Math.Exp(0.5123 * arc);
+		double t1 = te * ratio / (ratio - 1), t2 = te / (ratio - 1), ts = (t1 + t2) / 2 / count, pull = 2 * ts * count * Math.Sin(arc / 2);
+		s.dBeltPull = Math.Sqrt(t1 * t1 + t2 * t2 - 2 * t1 * t2 * Math.Cos(arc)); s.dStaticTension = ts;
+		s.dUsedMinInstallTension = ts; s.dUsedMaxInstallTension = 1.5 * ts; s.dNewMinInstallTension = ts * 4 / 3; s.dNewMaxInstallTension = 2 * ts;
+		s.dUsedMinStaticBeltPull = pull; s.dUsedMaxStaticBeltPull = 1.5 * pull; s.dNewMinStaticBeltPull = pull * 4 / 3; s.dNewMaxStaticBeltPull = 2 * pull;
+		s.dUsedMinInstDeflForce = ts / 16; s.dUsedMaxInstDeflForce = 1.5 * ts / 16; s.dNewMinInstDeflForce = ts / 12; s.dNewMaxInstDeflForce = ts / 8;
+		s.dDeflectionDistance = Math.Sqrt(cd * cd - gap * gap / 4) / 64;
+		s.dInstallAllowance = install; s.dTakeUpAllowance = takeUp; s.dInstallCenterDistance = cd - install; s.dTakeUpCenterDistance = cd + takeUp;
 		s.dTotalPrice = belt.Price * count + new[] { s.sSelectedDRPulley, s.sSelectedDNPulley, drBushing, dnBushing }.Sum(k => ds.CatalogHeader.FindBysProductNumber(k).dListPrice);
 		return s;
 	}

@@ -98,6 +98,9 @@ namespace DFPro.Tests
                 Assert.Equal("P", s.CatalogHeaderRowBySelectedDNPulley.sType);
                 Assert.Equal("U", s.CatalogHeaderRowBySelectedDRBushing.sType);
                 Assert.True(s.CatalogHeaderRowBySelectedDRPulley.PulleysTableRow.dWR2 > 0);
+                // Tight minus slack side is 33000 hp / V, their mean the belts' static tension, the pull their vector sum.
+                double te = 33000 * s.dAdjustedDriveHP / s.dBeltSpeed, t1 = s.dUsedMinInstallTension * s.iNumberofBeltsOne + te / 2, t2 = t1 - te;
+                Assert.True(t2 > 0 && Math.Abs(s.dBeltPull - Math.Sqrt(t1 * t1 + t2 * t2 + 2 * t1 * t2 * Math.Cos(2 * Math.Asin((dd - d) / (2 * c))))) < 1e-6 * s.dBeltPull);
             }
         }
 

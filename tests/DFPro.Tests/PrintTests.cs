@@ -74,6 +74,7 @@ namespace DFPro.Tests
             string pdf = Pdf(doc, false);
             var pages = Regex.Matches(pdf, @"/Type /Page\r\n/Parent 3 0 R\r\n/MediaBox \[0 0 612 792\]\r\n/Contents (\d+) 0 R").Cast<Match>().ToList();
             Assert.Equal(2, pages.Count);
+            Assert.Contains("/BaseFont /Helvetica\r\n", pdf);
             for (int p = 1; p <= 2; p++)
             {
                 string content = Stream(pdf, pages[p - 1].Groups[1].Value);
@@ -100,6 +101,31 @@ namespace DFPro.Tests
             Assert.Equal(new byte[] { 255, 255, 255 }, rgb.Take(3));
             // The red picture sits at (25,325) on the page, in RGB order.
             Assert.Equal(new byte[] { 255, 0, 0 }, rgb.Skip((330 * 850 + 30) * 3).Take(3));
+        }
+
+        // CI's default printer is cups-pdf, which writes each job to ~/PDF through Ghostscript.
+        [Fact]
+        public void PrintSendsBothPagesToTheDefaultPrinterAtPageScale()
+        {
+            string dir = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile), "PDF");
+            System.Func<string[]> files = () => Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf") : new string[0];
+            string[] before = files();
+            TwoPages().Print();
+            string pdf = "";
+            for (int i = 0; i < 120 && !pdf.TrimEnd().EndsWith("%%EOF"); i++, System.Threading.Thread.Sleep(500))
+                foreach (string f in files().Except(before))
+                    pdf = Latin1.GetString(File.ReadAllBytes(f));
+            Assert.Contains("/Count 2", pdf);
+            // Each stream inflated, kerning dropped from the text arrays: [(D)-28(r)...]TJ
+            string text = Regex.Replace(string.Concat(Regex.Matches(pdf, "stream\r?\n").Cast<Match>().Select(m =>
+            {
+                try { return new StreamReader(new InflaterInputStream(new MemoryStream(Latin1.GetBytes(pdf.Substring(m.Index + m.Length)))), Latin1).ReadToEnd(); }
+                catch (ICSharpCode.SharpZipLib.SharpZipBaseException) { return ""; }
+            })), @"\)-?[\d.]+\(", "");
+            Assert.Contains("Drive report page 1", text);
+            Assert.Contains("Drive report page 2", text);
+            // The 12-unit font prints at 8.64 points, a unit being a hundredth of an inch.
+            Assert.Matches(@" 8\.6\d* Tf", text);
         }
 
         [Fact]

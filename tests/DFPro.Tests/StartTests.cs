@@ -12,6 +12,8 @@ using Midelor.DFShared.Units;
 using Midelor.DFUI;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DFPro.Tests
 {
     // The start sequence of Startup.Main with the settings in a temporary folder, then a design from the main window.

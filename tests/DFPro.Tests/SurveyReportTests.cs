@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Midelor.DF;
 using Midelor.DFShared;
@@ -34,9 +35,10 @@ namespace DFPro.Tests
         }
 
         // As the main window's Design button does: 10 hp at 1750 rpm, driven 850-900 rpm, 15-25 in apart, 3V belts.
-        static Survey TwoDrives()
+        static Survey TwoDrives(string contact = "Ann")
         {
-            var survey = new Survey();
+            var survey = new Survey { Name = "Plant" };
+            survey.ContactInfo.FirstName = contact;
             foreach (string id in new[] { "FanNorth", "PumpSouth" })
             {
                 var mgr = new DrivePropertyManager(new DriveProblemBase());
@@ -51,7 +53,6 @@ namespace DFPro.Tests
                 Assert.NotEmpty(mgr.DSProblemSolution.DriveSolutions);
                 survey.AddDrive(mgr.DriveProblem);
             }
-            survey.Name = "Plant";
             return survey;
         }
 
@@ -60,7 +61,7 @@ namespace DFPro.Tests
         {
             string pdf = Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(file));
             Assert.StartsWith("%PDF", pdf);
-            return string.Join("\n", System.Text.RegularExpressions.Regex.Matches(pdf, @"\((.*)\) Tj").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value));
+            return string.Join("\n", Regex.Matches(pdf, @"\((.*)\) Tj").Cast<Match>().Select(m => m.Groups[1].Value));
         }
 
         static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
@@ -137,7 +138,6 @@ namespace DFPro.Tests
         public void PreviewSavesPdfAndJpegWithBothDrives()
         {
             var survey = TwoDrives();
-            survey.ContactInfo.FirstName = "Ann";
             using (var preview = Open(survey))
             {
                 string text = ExportPdf(preview);
@@ -164,9 +164,7 @@ namespace DFPro.Tests
         [Fact]
         public void ShowDrivePriceTogglesThePriceSection()
         {
-            var survey = TwoDrives();
-            survey.ContactInfo.FirstName = "Ann";
-            using (var preview = Open(survey))
+            using (var preview = Open(TwoDrives()))
             {
                 Assert.Contains("Drive price", ExportPdf(preview));
                 Click(preview, "menuShowDrivePrice");
@@ -178,9 +176,7 @@ namespace DFPro.Tests
         [Fact]
         public void UnitSchemeChosenInUnitSchemeMgmtChangesTheReportUnits()
         {
-            var survey = TwoDrives();
-            survey.ContactInfo.FirstName = "Ann";
-            using (var preview = Open(survey))
+            using (var preview = Open(TwoDrives()))
             {
                 string before = ExportPdf(preview);
                 OnDialog(f => f is UnitSchemeMgmt, d =>
@@ -204,7 +200,7 @@ namespace DFPro.Tests
         [Fact]
         public void SavingWithoutContactAsksForOneAndTheReportShowsIt()
         {
-            using (var preview = Open(TwoDrives()))
+            using (var preview = Open(TwoDrives("")))
             {
                 string file = Path.Combine(Tmp, "contact.pdf");
                 SaveAs(file, 0);
@@ -225,9 +221,7 @@ namespace DFPro.Tests
         [Fact]
         public void MailLeavesTheReportPdfInTheOutbox()
         {
-            var survey = TwoDrives();
-            survey.ContactInfo.FirstName = "Ann";
-            using (var preview = Open(survey))
+            using (var preview = Open(TwoDrives()))
             {
                 var old = Directory.Exists(SimpleMAPIdotNET.SendForm.OutboxFolder) ? Directory.GetFiles(SimpleMAPIdotNET.SendForm.OutboxFolder) : new string[0];
                 OnDialog(f => f is SimpleMAPIdotNET.SendForm, d =>
@@ -242,7 +236,7 @@ namespace DFPro.Tests
                 File.Delete(eml);
                 Assert.Contains("To: buyer@example.com", message);
                 Assert.Contains("Subject: Plant survey", message);
-                var attachment = System.Text.RegularExpressions.Regex.Match(message, @"content-disposition: attachment[^\n]*\r?\n\r?\n([A-Za-z0-9+/=\r\n]+)", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                var attachment = Regex.Match(message, @"content-disposition: attachment[^\n]*\r?\n\r?\n([A-Za-z0-9+/=\r\n]+)", RegexOptions.IgnoreCase);
                 string pdf = Path.Combine(Tmp, "mailed.pdf");
                 File.WriteAllBytes(pdf, Convert.FromBase64String(attachment.Groups[1].Value));
                 Assert.Contains("PumpSouth", PdfText(pdf));

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Midelor.DF;
 using Midelor.DFShared;
 using Midelor.DFShared.Units;
-using Midelor.DFShared;
 using SharedResources = Midelor.DFShared.SharedResources;
 
 namespace Midelor.DFUI
@@ -66,7 +65,6 @@ namespace Midelor.DFUI
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AllowableRimSpeed));
             this.btnOK = new System.Windows.Forms.Button();
             this.txtRimSpeed = new System.Windows.Forms.TextBox();
             this.lblUnits = new System.Windows.Forms.Label();
@@ -121,7 +119,7 @@ namespace Midelor.DFUI
             this.lblWarning.Name = "lblWarning";
             this.lblWarning.Size = new System.Drawing.Size(341, 99);
             this.lblWarning.TabIndex = 4;
-            this.lblWarning.Text = resources.GetString("lblWarning.Text");
+            this.lblWarning.Text = "";
             // 
             // AllowableRimSpeed
             // 

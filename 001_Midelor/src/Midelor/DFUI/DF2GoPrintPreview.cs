@@ -16,7 +16,6 @@ using Midelor.DF.Files;
 using TelneRen;
 using MellaDex;
 using Midelor.DFUI;
-using Midelor.DFShared;
 
 namespace Midelor.DFUI
 {
@@ -729,6 +728,12 @@ namespace Midelor.DFUI
         private delegate void SetNavButtons();
         protected void rpt_AfterGenerateDocument(TelneRen.HPTPrintDocument document)
         {
+            // Raised on the worker thread; the preview takes the document on its own thread.
+            if (InvokeRequired)
+            {
+                Invoke(new ReportBase.AfterGenerateDocumentHandler(rpt_AfterGenerateDocument), document);
+                return;
+            }
             this.Preview.Document = document;
             this.Preview.InvalidatePreview();
             SetNavigationButtons();

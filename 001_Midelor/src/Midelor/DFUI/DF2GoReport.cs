@@ -207,9 +207,9 @@ namespace Midelor.DFUI
                     string noteText = note.Text;
                     // These three notes carry a {0} placeholder filled with a gap force: 50 lb
                     // when installed weights display in pounds, otherwise 20 daN.
-                    if (note.NoteID.Equals(DrNonCriticalFlag.PulleyRecomendation) ||
-                        note.NoteID.Equals(DnNonCriticalFlag.DnRecomendation) ||
-                        note.NoteID.Equals(DriveNoteFlag.SsrSfAdjusted))
+                    if (note.NoteID.Equals(DrNonCriticalFlag.MotorIOK) ||
+                        note.NoteID.Equals(DnNonCriticalFlag.MakeLowInstallWeightNote) ||
+                        note.NoteID.Equals(DriveNoteFlag.MakeMaxIWNote))
                     {
                         bool isEnglish = (dpProblem.DisplayUnits.InstallWeightUnits == ForceUnitType.lbf);
                         Force TWGap = isEnglish ? new Force(50, ForceUnitType.lbf) : new Force(20, ForceUnitType.Decanewtons);
@@ -239,9 +239,9 @@ namespace Midelor.DFUI
                 {
                     NoteListItem note = notes[i];
                     string noteText = note.Text;
-                    if (note.NoteID.Equals(DrNonCriticalFlag.PulleyRecomendation) ||
-                        note.NoteID.Equals(DnNonCriticalFlag.DnRecomendation) ||
-                        note.NoteID.Equals(DriveNoteFlag.SsrSfAdjusted))
+                    if (note.NoteID.Equals(DrNonCriticalFlag.MotorIOK) ||
+                        note.NoteID.Equals(DnNonCriticalFlag.MakeLowInstallWeightNote) ||
+                        note.NoteID.Equals(DriveNoteFlag.MakeMaxIWNote))
                     {
                         bool isEnglish = (dpProblem.DisplayUnits.InstallWeightUnits == ForceUnitType.lbf);
                         Force TWGap = isEnglish ? new Force(50, ForceUnitType.lbf) : new Force(20, ForceUnitType.Decanewtons);

@@ -343,6 +343,8 @@ namespace Midelor.DFUI
             ToolStripMenuItem tools = new ToolStripMenuItem(SharedResources.GetString("FrmSettings_Title"));
             tools.DropDownItems.AddRange(new ToolStripItem[] {
                 MenuItem(SharedResources.GetString("EditPricing"), Pricing_Click),
+                MenuItem(SharedResources.GetString("EditPricing") + " (Energy Savings)", delegate { SetPricing.NewEnergySavingForm().ShowDialog(this); }),
+                MenuItem(SharedResources.GetString("EditPricing") + " (" + SharedResources.GetString("DriveSurvey") + ")", delegate { SetPricing.NewSurveyProcessingForm(survey).ShowDialog(this); }),
                 MenuItem(SharedResources.AllowableRimSpeed_this, RimSpeed_Click),
                 MenuItem(SharedResources.GetString("FrmSiteCode_ProxySettings"), Proxy_Click),
                 MenuItem(SharedResources.frmUserMain_Title, Users_Click) });

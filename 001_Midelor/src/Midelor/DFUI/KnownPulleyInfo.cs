@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Midelor.DF;
 using Midelor.DFShared;
 using Midelor.DFShared.Units;
-using Midelor.DFShared;
 
 namespace Midelor.DFUI
 {

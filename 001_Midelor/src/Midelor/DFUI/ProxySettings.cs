@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Midelor.DFShared;
 using Midelor.Registration;
-using Midelor.DFShared;
 using SharedResources = Midelor.DFShared.SharedResources;
 
 namespace Midelor.DFUI
@@ -86,7 +85,7 @@ public class ProxySettings : System.Windows.Forms.Form
     }
 
     /// <summary>
-    /// Copies the form into Program.CurrentUser.ProxyInfo and writes it to main.dfu. Returns true
+    /// Copies the form into Program.CurrentUser.ProxyInfo and writes it to Main.dfu. Returns true
     /// when the user cancels over an invalid port, which keeps the dialog open; UseProxy and
     /// ProxyHost have already been written by then.
     /// </summary>
@@ -125,11 +124,11 @@ public class ProxySettings : System.Windows.Forms.Form
         Users.clsUserCollection UserList = new Users.clsUserCollection();
         // Reloads the user file and replaces only the current user's proxy data before saving. If
         // SetCurrent fails, the change stays in memory only.
-        UserList.LoadUsers(Program.UserConfigPath + "main.dfu");
+        UserList.LoadUsers(Program.UserConfigPath + "Main.dfu");
         if (UserList.SetCurrent(Program.CurrentUser))
         {
             UserList.CurrentUser.ProxyInfo = new ProxyInfo(Program.CurrentUser.ProxyInfo);
-            UserList.SaveUsers(Program.UserConfigPath + "main.dfu");
+            UserList.SaveUsers(Program.UserConfigPath + "Main.dfu");
         }
         return false;
     }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Midelor.DF;
 using Midelor.Controls;
 using Midelor.DFShared;
-using Midelor.DFShared;
 
 namespace Midelor.DFUI {
 	/// <summary>

@@ -1,0 +1,152 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using MellaDex;
+using Midelor.DF;
+using Midelor.DFShared;
+using Midelor.DFShared.Pricing;
+using Midelor.DFShared.Units;
+using Midelor.DFUI;
+using Midelor.Users;
+using Xunit;
+
+namespace DFPro.Tests
+{
+    // The dialogs of the main window's menus and MotorControl's service-factor help, driven through their own handlers.
+    [Collection("RegistrationService")]
+    public class DialogTests
+    {
+        public DialogTests(RegistrationStandIn standIn) { }
+
+        static T Get<T>(object form, string field)
+        {
+            return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Call(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void ServiceFactorChosenGoesToTheDriveOnlyOnOK()
+        {
+            StartTests.StartProgram();
+            DriveInput main = StartTests.DesignedDrive();
+            DrivePropertyManager dm = main.DriveManager;
+            foreach (bool ok in new[] { false, true })
+            {
+                var form = new ServiceFactorFrm(dm);
+                form.Show();
+                // Continuous service, uniform torque, moderate shock: V-belts 1.4, synchronous 1.8.
+                Get<Midelor.Controls.EnumPickerCombo>(form, "comboBox2").SetSelectedValue((int)ServiceFactorTable.DriveServiceType.Continuous);
+                Assert.Equal("1.8", Get<TextBox>(form, "txtSF_S").Text);
+                if (ok) form.DialogResult = DialogResult.OK;
+                form.Close();
+                Assert.Equal(ok ? 1.4 : 1.2, dm.VB_SF.SF, 6);
+                Assert.Equal(ok ? 1.8 : 1.6, dm.SB_SF.SF, 6);
+                Assert.Equal(ok ? ServiceFactorTable.DriveServiceType.Continuous : ServiceFactorTable.DriveServiceType.Normal, dm.SFTable.TypeOfService);
+            }
+            main.Close();
+        }
+
+        [Fact]
+        public void RimSpeedSetLimitsTheDesignAndTheWarningFollowsTheUnits()
+        {
+            StartTests.StartProgram();
+            DriveInput main = StartTests.DesignedDrive();
+            DrivePropertyManager dm = main.DriveManager;
+            var form = new AllowableRimSpeed(dm);
+            Assert.Contains("33 m/s", Get<Label>(form, "lblWarning").Text);
+            Get<TextBox>(form, "txtRimSpeed").Text = "10";
+            Call(form, "btnOK_Click");
+            Assert.Equal(new Speed(10, SpeedUnitType.MetersPerSec).ConvertTo(SpeedUnitType.FeetPerMin), dm.MaxRimSpeed.ConvertTo(SpeedUnitType.FeetPerMin), 6);
+            main.Design();
+            var solutions = dm.DSProblemSolution.DriveSolutions.Cast<DSProblemSolution.DriveSolutionsRow>().ToList();
+            Assert.NotEmpty(solutions);
+            Assert.All(solutions, s => Assert.True(Math.Max(s.dDRRimSpeed, s.dDNRimSpeed) <= 10 * 196.8504 + 1e-6));
+
+            dm.SetRimSpeedUnits(SpeedUnitType.FeetPerMin);
+            Assert.Contains("6500", Get<Label>(new AllowableRimSpeed(dm), "lblWarning").Text);
+            main.Close();
+        }
+
+        [Fact]
+        public void PricingSchemeChosenPricesTheSolutionsAndIsSaved()
+        {
+            StartTests.StartProgram();
+            var scheme = new PricingScheme("Distributor");
+            scheme.Belts["Wedge V-Belt"] = new PricingFactor(0.9, 0);
+            scheme.Pulleys["3V"] = new PricingFactor(0.9, 0);
+            foreach (string line in new[] { "QD Bushing", "Taper Bushing" }) scheme.Bushings[line] = new PricingFactor(0.9, 0);
+            Program.ProgramSettings.PricingSchemes.Schemes.Add(scheme);
+
+            SetPricing form = SetPricing.NewProgramSettingsPricingForm();
+            Get<ComboBox>(form, "cboPriceTable").SelectedItem = scheme;
+            Call(form, "btnOK_Click");
+            Assert.Same(scheme, Program.ProgramSettings.PricingSchemes.CurrentScheme);
+            DriveInput main = StartTests.DesignedDrive();
+            var solutions = main.DriveManager.DSProblemSolution.DriveSolutions.Cast<DSProblemSolution.DriveSolutionsRow>().ToList();
+            Assert.NotEmpty(solutions);
+            Assert.All(solutions, s => Assert.Equal((double)s["dTotalPrice"] * 0.9, s.dTotalOEMPrice, 6));
+            main.Close();
+
+            // Saved with the settings; the multiplier form of a survey keeps a factor instead, read through the percent converter.
+            Program.SaveProgramSettings();
+            Program.LoadProgramSettings();
+            Assert.Equal("Distributor", Program.ProgramSettings.PricingSchemes.CurrentScheme.Name);
+            var survey = new Survey();
+            form = SetPricing.NewSurveyProcessingForm(survey);
+            Get<RadioButton>(form, "radioUseMultiplier").Checked = true;
+            Get<TextBox>(form, "txtDiscount").Text = "0.9";
+            Get<TextBox>(form, "txtMarkup").Text = "12.5 %";
+            Call(form, "txtMarkup_Validated");
+            Assert.Equal("12.5%", Get<TextBox>(form, "txtMarkup").Text);
+            Call(form, "btnOK_Click");
+            Assert.Equal(new[] { 0.9, 0.125 }, new[] { survey.ProcessingOptions.ActivePricingFactor.VendorDiscount, survey.ProcessingOptions.ActivePricingFactor.CustomerMarkup });
+            Assert.Null(survey.ProcessingOptions.ActivePricingScheme);
+
+            Get<TextBox>(form, "txtMarkup").Text = "ten";
+            var refused = Assert.Throws<TargetInvocationException>(() => Call(form, "txtMarkup_Validated"));
+            Assert.IsType<FormatException>(refused.InnerException);
+        }
+
+        [Fact]
+        public void ProxySettingsPassTheTestAndAreSavedInTheUsersFile()
+        {
+            string config = StartTests.StartProgram();
+            var form = new ProxySettings();
+            form.Show();
+            Call(form, "buttonCheckProxy_Click");
+            Assert.EndsWith(SharedResources.ProxyPassed, Get<Button>(form, "buttonCheckProxy").Text);
+            Assert.True(Get<Button>(form, "cmdOK").Enabled);
+            Get<CheckBox>(form, "chkUseProxy").Checked = true;
+            Get<TextBox>(form, "txtProxyAddress").Text = "proxy.example";
+            Get<TextBox>(form, "txtProxyPort").Text = "3128";
+            Get<TextBox>(form, "txtProxyUser").Text = "tess";
+            Call(form, "cmdOK_Click");
+
+            ProxyInfo saved = new clsUserCollection(config + "Main.dfu").DefaultUser.ProxyInfo;
+            Assert.Equal(new object[] { true, "proxy.example", 3128, "tess" }, new object[] { saved.UseProxy, saved.ProxyHost, saved.ProxyPort, saved.ProxyUser });
+        }
+
+        [Fact]
+        public void AboutShowsTheDatabaseVersionAndExpiry()
+        {
+            StartTests.StartProgram();
+            var catalogue = new XmlDocument();
+            catalogue.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.xml"));
+            var form = new About();
+            form.Show();
+            Assert.StartsWith(catalogue.DocumentElement.GetAttribute("dfversion"), Get<Label>(form, "labelVersionText").Text);
+            Assert.Equal(catalogue.DocumentElement.GetAttribute("expires"), Get<Label>(form, "labelExpText").Text);
+            Assert.Equal(SharedResources.Unregistered, Get<Label>(form, "labelRegText").Text);
+            // The stand-in's newest version is above this build's; the check runs unless the setting suppresses it.
+            Assert.Equal(Program.SuppressUpdateCheck ? "" : SharedResources.Yes, Get<Label>(form, "labelNewerVersionText").Visible ? Get<Label>(form, "labelNewerVersionText").Text : "");
+            form.Close();
+        }
+    }
+}
