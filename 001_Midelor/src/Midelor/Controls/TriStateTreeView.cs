@@ -1,11 +1,11 @@
 using System.Drawing;
 using System.Windows.Forms;
-using System.Windows.Forms.VisualStyles;
 
 namespace Midelor.Controls
 {
     /// <summary>
-    /// A tree whose nodes carry a check state shown as a state image: a parent's state follows its
+    /// A tree whose nodes carry a check state (kept as the state image index) shown as the node's
+    /// image, which Mono draws where it draws no state images: a parent's state follows its
     /// children (checked, unchecked or mixed); Undefined nodes have no box and are passed over.
     /// </summary>
     public class TriStateTreeView : TreeView
@@ -20,14 +20,22 @@ namespace Midelor.Controls
 
         public TriStateTreeView()
         {
-            StateImageList = new ImageList();
-            foreach (CheckBoxState s in new[] { CheckBoxState.UncheckedNormal, CheckBoxState.CheckedNormal, CheckBoxState.MixedNormal })
+            ImageList = new ImageList();
+            foreach (ButtonState s in new[] { ButtonState.Normal, ButtonState.Checked, ButtonState.Checked })
             {
                 Bitmap b = new Bitmap(16, 16);
                 using (Graphics g = Graphics.FromImage(b))
-                    CheckBoxRenderer.DrawCheckBox(g, new Point(1, 1), s);
-                StateImageList.Images.Add(b);
+                {
+                    if (ImageList.Images.Count == 2)
+                        ControlPaint.DrawMixedCheckBox(g, 1, 1, 13, 13, s);
+                    else
+                        ControlPaint.DrawCheckBox(g, 1, 1, 13, 13, s);
+                }
+                ImageList.Images.Add(b);
             }
+            // The blank image of nodes without a box.
+            ImageList.Images.Add(new Bitmap(16, 16));
+            ImageIndex = SelectedImageIndex = 3;
         }
 
         /// <summary>
@@ -36,7 +44,7 @@ namespace Midelor.Controls
         public SelectionMode SelectionMode { get; set; }
 
         /// <summary>
-        /// Kept but not passed on: the tree draws its nodes and state images itself, which Mono
+        /// Kept but not passed on: the tree draws its nodes and images itself, which Mono
         /// does not do in the owner-draw modes.
         /// </summary>
         public new TreeViewDrawMode DrawMode { get; set; }
@@ -44,7 +52,7 @@ namespace Midelor.Controls
         public TreeNode AddNode(string text, TreeNode parent, CheckState state)
         {
             TreeNode node = (parent == null ? Nodes : parent.Nodes).Add(text);
-            node.StateImageIndex = (int)state;
+            SetState(node, state);
             return node;
         }
 
@@ -72,18 +80,24 @@ namespace Midelor.Controls
                     mixed |= cs == CheckState.Mixed;
                 }
                 if (mixed || anyChecked && anyUnchecked)
-                    p.StateImageIndex = (int)CheckState.Mixed;
+                    SetState(p, CheckState.Mixed);
                 else if (anyChecked || anyUnchecked)
-                    p.StateImageIndex = (int)(anyChecked ? CheckState.Checked : CheckState.Unchecked);
+                    SetState(p, anyChecked ? CheckState.Checked : CheckState.Unchecked);
             }
         }
 
         private void SetDown(TreeNode node, CheckState state)
         {
             if (GetChecked(node) != CheckState.Undefined)
-                node.StateImageIndex = (int)state;
+                SetState(node, state);
             foreach (TreeNode child in node.Nodes)
                 SetDown(child, state);
+        }
+
+        private static void SetState(TreeNode node, CheckState state)
+        {
+            node.StateImageIndex = (int)state;
+            node.ImageIndex = node.SelectedImageIndex = state == CheckState.Undefined ? 3 : (int)state;
         }
 
         public void SetBold(TreeNode node)
@@ -109,7 +123,7 @@ namespace Midelor.Controls
         {
             TreeNode node = GetNodeAt(e.Location);
             if (e.Button == MouseButtons.Left && node != null && GetChecked(node) != CheckState.Undefined
-                && e.X < node.Bounds.Left && e.X >= node.Bounds.Left - StateImageList.ImageSize.Width - 4)
+                && e.X < node.Bounds.Left && e.X >= node.Bounds.Left - ImageList.ImageSize.Width - 4)
                 Toggle(node, TreeViewAction.ByMouse);
             base.OnMouseDown(e);
         }
