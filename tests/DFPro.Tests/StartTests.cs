@@ -120,6 +120,37 @@ namespace DFPro.Tests
         }
     }
 
+    [Collection("RegistrationService")]
+    public class SurveyWindowTests
+    {
+        public SurveyWindowTests(RegistrationStandIn standIn) { }
+
+        [Fact]
+        public void ASavedSurveyOpensWithEachDriveInItsOwnWindow()
+        {
+            StartTests.StartProgram();
+            DriveInput first = StartTests.DesignedDrive();
+            // The menu's new drive joins the first window's survey.
+            typeof(DriveInput).GetMethod("NewDrive_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(first, new object[] { null, EventArgs.Empty });
+            Assert.Equal(2, first.DriveSurvey.GetNoDrives());
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".gdf");
+            Assert.True(Midelor.DF.Files.FileManager.Save(first.DriveSurvey, path, true));
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+            Assert.Equal(0, Program.context.formCount);
+
+            // As Startup.Main opens a survey given as the argument.
+            DriveInput opened = Program.context.NewDriveForm(new Point(0, 0));
+            opened.ShowSurvey(Midelor.DF.Files.FileManager.OpenSurvey(path));
+            Assert.Equal(2, Program.context.formCount);
+            Assert.Same(opened.DriveSurvey.GetDrive(0).DSProblemSolution, opened.DriveManager.DSProblemSolution);
+            Assert.NotEmpty(opened.DriveManager.DSProblemSolution.DriveSolutions);
+            Assert.NotNull(opened.SelectedSolution);
+            // Nothing opened (a cancelled dialog) leaves the window as it was.
+            opened.ShowSurvey(null);
+            Assert.Equal(2, Program.context.formCount);
+        }
+    }
+
     // Closes the message boxes a test provokes, so that they do not wait for a user.
     internal sealed class DialogCloser : IDisposable
     {
