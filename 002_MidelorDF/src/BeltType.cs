@@ -34,7 +34,6 @@ namespace Midelor.DF {
         /// as Sync, not Unknown.
         /// </summary>
         Unknown,
-        Flat,
         HTD,
         GripBelt
     } 

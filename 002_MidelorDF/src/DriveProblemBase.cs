@@ -1996,13 +1996,13 @@ namespace Midelor.DF
 			List<string> sList = new List<string>();
 			List<string> sListV = new List<string>();
 			// Catalog lines are listed when there is no known belt or the known belt is roller
-			// chain. Flat and Unknown lines come first, then V lines, with duplicates dropped.
+			// chain. Sync and Unknown lines come first, then V lines, with duplicates dropped.
 			// Other types are not listed.
 			if (!KnownBelt || (KnownXSect != null && KnownXSect.ProdLine.Type == BeltType.RollerChain))
 			{
 				foreach (CrossSect xs in DesiredCrossSections)
 				{
-					if (xs.ProdLine.Type == BeltType.Flat || xs.ProdLine.Type == BeltType.Unknown)
+					if (xs.ProdLine.Type == BeltType.Sync || xs.ProdLine.Type == BeltType.Unknown)
 					{
 						if (!sList.Contains(xs.ProdLine.Name))
 							sList.Add(xs.ProdLine.Name);
@@ -3310,10 +3310,10 @@ namespace Midelor.DF
 				{
 					if (xs.ProdLine.Type == BeltType.V)
 						bV = true;
-					// A Flat cross section makes the synchronous factor required in the list path,
-					// while a known belt needs Sync for that. Each required factor must fall
+					// A Sync cross section makes the synchronous factor required, in the list path as
+					// for a known belt. Each required factor must fall
 					// strictly between 0.1 and 19.999.
-					if (xs.ProdLine.Type == BeltType.Flat)
+					if (xs.ProdLine.Type == BeltType.Sync)
 						bS = true;
 					if (bS && bV)
 						break;

@@ -200,6 +200,16 @@ namespace DFPro.Tests
         static DrivePropertyManager NewDesign(double hp) => DriveModelTests.NewDesign(hp, Section("Wedge V-Belt", "3V"));
 
         [Fact]
+        public void ASynchronousLineNeedsAValidSynchronousServiceFactor()
+        {
+            var pm = DriveModelTests.NewDesign(10, Section("Synchro Belt", "8M"));
+            Assert.DoesNotContain(SharedResources.InvalidServiceFactor, pm.GetValidationMessage());
+            pm.SetSF_SB(0);
+            Assert.Contains(SharedResources.InvalidServiceFactor, pm.GetValidationMessage());
+            Assert.Contains("Synchro Belt", pm.DriveProblem.ProductLinesConsideredString());
+        }
+
+        [Fact]
         public void AddProblemRowThenProcessProblemGivesSolutions()
         {
             var pm = NewDesign(10);
