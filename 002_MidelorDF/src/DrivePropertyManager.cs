@@ -769,8 +769,8 @@ namespace Midelor.DF
       {
         myDrive.NemaFrame = frame;
       }
-      myDrive.NemaShaftDia.Value = (shaftDia != null) ? shaftDia.Value : 0.0;
-      myDrive.NemaShaftLen.Value = (shaftLen != null) ? shaftLen.Value : 0.0;
+      myDrive.NemaShaftDia.Value = (shaftDia != null) ? shaftDia.ConvertTo(myDrive.NemaShaftDia.Units) : 0.0;
+      myDrive.NemaShaftLen.Value = (shaftLen != null) ? shaftLen.ConvertTo(myDrive.NemaShaftLen.Units) : 0.0;
 
       double eff = NemaData.NemaEfficiencyHigh(myDrive.HP.Value);
       if (eff > .0001)

@@ -104,6 +104,15 @@ namespace DFPro.Tests
             pm.MotorStandards = ElectricMotorStandardType.Nema;
             pm.UseDefaultFrameSize = true;
             Assert.Equal(("NEMA 215T", 1.375, 3.38), (pm.NemaFrame, pm.DRShaftDia.Value, pm.DRShaftLen.Value));
+            // In SI units the driver shaft takes the frame's shaft converted, not its inch figure.
+            var metric = new DrivePropertyManager(new DriveProblemBase(new UnitScheme(true, "SI")));
+            metric.PowerUnits = PowerUnitType.hp;
+            metric.PowerValueNominal = 10;
+            metric.MotorRPMNominal = 1750;
+            metric.MotorStandards = ElectricMotorStandardType.Nema;
+            metric.UseDefaultFrameSize = true;
+            Assert.Equal("NEMA 215T", metric.NemaFrame);
+            Assert.Equal(1.375, metric.DRShaftDia.ConvertTo(LengthUnitType.inch), 6);
             // The speed must lie within 10 % of the table's.
             Assert.True(NemaData.GetFrame(ElectricMotorStandardType.Nema, new Power(10, PowerUnitType.hp), 1600, out _, out _, out string frame));
             Assert.Equal("NEMA 215T", frame);
