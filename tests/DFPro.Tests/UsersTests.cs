@@ -85,11 +85,8 @@ namespace DFPro.Tests
             string xml = Encryption.Decrypt(new Data(File.ReadAllBytes(path)), "ENCRYPTION_KEY_PLACEHOLDER");
             File.WriteAllBytes(path, Encryption.Encrypt(xml, "another key").Bytes);
             // LoadUsers reports the failure in a modal ErrorForm; close it.
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Close(); };
-            timer.Start();
-            loaded.LoadUsers(path);
-            timer.Dispose();
+            using (new DialogCloser())
+                loaded.LoadUsers(path);
             Assert.Equal(0, loaded.Count);
             Assert.Null(loaded.DefaultUser);
             File.Delete(path);
