@@ -88,6 +88,43 @@ namespace DFPro.Tests
             Assert.Equal(0, Program.context.formCount);
         }
 
+        // The panels follow each other: a checked line shows its own service factor box, a chosen
+        // frame its shaft in the driver pulley box; a chosen row is kept by its solution number.
+        [Fact]
+        public void ThePanelsFollowEachOtherAndTheChosenRowKeepsItsSolutionNumber()
+        {
+            StartProgram();
+            DriveInput form = DesignedDrive();
+            var motor = SurveyReportTests.Field<MotorControl>(form, "motorControl");
+            var tree = SurveyReportTests.Field<Midelor.Controls.TriStateTreeView>(SurveyReportTests.Field<BeltSelection>(form, "beltSelection"), "treeProdLines");
+            tree.ExpandAll();
+            tree.SelectedNode = Descendants(tree.Nodes).First(n => n.Text == "8M");
+            typeof(TreeView).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { new KeyEventArgs(Keys.Space) });
+            Assert.True(SurveyReportTests.Field<TextBox>(motor, "txtSFS").Visible);
+            Assert.False(SurveyReportTests.Field<TextBox>(motor, "txtSFV").Visible);
+
+            DrivePropertyManager dm = form.DriveManager;
+            dm.PowerUnits = PowerUnitType.kw;
+            dm.PowerValueNominal = 11;
+            dm.MotorRPMNominal = 1500;
+            motor.ClearControl();
+            var frames = SurveyReportTests.Field<ComboBox>(motor, "comboFrames");
+            frames.SelectedItem = frames.Items.Cast<object>().First(f => f.ToString() == "DIN 160 M");
+            typeof(MotorControl).GetMethod("comboFrames_SelectedIndexChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(motor, new object[] { null, EventArgs.Empty });
+            var driver = SurveyReportTests.Field<PulleyInfo>(SurveyReportTests.Field<PulleysBox>(form, "pulleysBox"), "pulleyInfo1");
+            Assert.Equal(dm.DRShaftDia.Value.ToString("0.##"), SurveyReportTests.Field<TextBox>(driver, "txtShaftDia").Text);
+
+            var list = SurveyReportTests.Field<ListView>(form, "listSolutions");
+            list.Items[2].Selected = true;
+            var third = (DSProblemSolution.DriveSolutionsRow)dm.DSProblemSolution.DriveSolutions.Rows[2];
+            Assert.Equal(new[] { third.iSolutionNumber }, form.DriveSurvey.GetDrive(0).SelectedSolutions);
+            Assert.Same(third, form.SelectedSolution);
+            form.Close();
+        }
+
+        static System.Collections.Generic.IEnumerable<TreeNode> Descendants(TreeNodeCollection nodes) =>
+            nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Descendants(n.Nodes)));
+
         [Fact]
         public void AnEmptyPowerOrSpeedIsRefusedAndNothingIsDesigned()
         {
@@ -148,6 +185,27 @@ namespace DFPro.Tests
             // Nothing opened (a cancelled dialog) leaves the window as it was.
             opened.ShowSurvey(null);
             Assert.Equal(2, Program.context.formCount);
+        }
+
+        // An old DF2Go drive gives its driven speed as a ratio (1750 rpm / 2.5, +/-4%) and its
+        // centre distance as the distance and its maximum.
+        [Fact]
+        public void AnOldDF2GoDriveShowsAndDesignsItsOwnRanges()
+        {
+            StartTests.StartProgram();
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(path, "DF2GO,1.0,1,Mill,Berg,Berg Fans,555,a@b.c,x,y,z,1\n" +
+                "1,Conveyor C,0,10,30,40,0,1.3,0,1750,2.5,0,1750,1.125,8,3,0,700,1.5,16,3,0,0,1,No,,,1,0,1.125,2.5,184T,first,EOR\n");
+            DriveInput opened = Program.context.NewDriveForm(new Point(0, 0));
+            opened.ShowSurvey(Midelor.DF.Files.FileManager.OpenSurvey(path));
+            var boxes = new[] { "txtDnMinRPM", "txtDnMaxRPM", "txtMinCD", "txtMaxCD" }.Select(b => SurveyReportTests.Field<TextBox>(opened, b).Text);
+            Assert.Equal(new[] { "672", "728", "30", "40" }, boxes);
+            opened.DriveManager.DesiredCrossSections.Add(Program.BeltData.FindCrossSect("Wedge V-Belt", "3V"));
+            opened.Design();
+            var solutions = opened.DriveManager.DSProblemSolution.DriveSolutions.Cast<DSProblemSolution.DriveSolutionsRow>().ToList();
+            Assert.NotEmpty(solutions);
+            Assert.All(solutions, s => Assert.InRange(s.dDNRPM, 672, 728));
+            opened.Close();
         }
     }
 

@@ -65,7 +65,7 @@ namespace DFPro.Tests
         }
 
         static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        internal static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         // Runs act on the first modal form that match finds, from a timer while the caller's dialog runs.
         static void OnDialog(Func<Form, bool> match, Action<Form> act)

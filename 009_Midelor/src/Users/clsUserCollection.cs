@@ -196,6 +196,10 @@ namespace Midelor.Users {
       // Check to see if there is a user at the supplied index.
       if (index < this.Count & index >= 0) {
         List.RemoveAt(index);
+        // The default and current users keep their places in the shortened list; a removed user
+        // is neither any more.
+        if (idxDefault >= index) idxDefault = idxDefault == index ? -1 : idxDefault - 1;
+        if (idxCurrent >= index) idxCurrent = idxCurrent == index ? -1 : idxCurrent - 1;
         modified = true;
       }
     }

@@ -48,7 +48,8 @@ namespace Midelor.DFUI
         }
 
         /// <summary>
-        /// The solution chosen in the list (the first when none is chosen), or null before a design.
+        /// The solution chosen in the list, found by the solution number the drive keeps (the first
+        /// when none is chosen), or null before a design.
         /// </summary>
         public MellaDex.DSProblemSolution.DriveSolutionsRow SelectedSolution
         {
@@ -57,8 +58,12 @@ namespace Midelor.DFUI
                 MellaDex.DSProblemSolution ds = driveMgr.DSProblemSolution;
                 if (Util.IsNull(ds) || ds.DriveSolutions.Count == 0)
                     return null;
-                int index = drive.SelectedSolutions.Count > 0 ? drive.SelectedSolutions[0] : 0;
-                return ds.DriveSolutions[Math.Min(index, ds.DriveSolutions.Count - 1)];
+                foreach (MellaDex.DSProblemSolution.DriveSolutionsRow row in ds.DriveSolutions)
+                {
+                    if (drive.SelectedSolutions.Contains(row.iSolutionNumber))
+                        return row;
+                }
+                return ds.DriveSolutions[0];
             }
         }
 
@@ -82,17 +87,23 @@ namespace Midelor.DFUI
             drive = newDrive;
             survey = newSurvey;
             driveMgr = new DrivePropertyManager(drive);
+            // A drive whose driven speed was given as a ratio (an old DF2Go file) gets its range
+            // from that ratio before the boxes show it as min and max.
+            if (drive.DnSpeedInputMethod == SpeedInputMethod.Ratio)
+                driveMgr.CalcDNSpeeds();
             driveMgr.DnSpeedInputMethod = SpeedInputMethod.MinMax;
             driveMgr.CDInputFlags = CDInputMethod.MinMax;
-            motorControl.SetDriveMgr(driveMgr);
             pulleysBox.SetDriveMgr(driveMgr);
+            motorControl.SetDriveMgr(driveMgr);
             beltSelection.SetDriveMgr(driveMgr);
             beltSelection.PopulateBeltLines(true, true, false, false);
             beltSelection.UpdateControl();
             txtName.Text = drive.DriveID;
             txtDnMinRPM.Text = FormatValue(drive.DrivenRpmMin);
             txtDnMaxRPM.Text = FormatValue(drive.DrivenRpmMax);
-            txtMinCD.Text = FormatValue(drive.CDMin.Value);
+            // Without a minimum (an old DF2Go file gives the distance and its maximum) the range
+            // starts at the distance.
+            txtMinCD.Text = FormatValue(drive.CDMin.Value > 0 ? drive.CDMin.Value : drive.CD.Value);
             txtMaxCD.Text = FormatValue(drive.CDMax.Value);
             lblCD.Text = SharedResources.GetString("DriveInput_labelMinMaxCD") + " (" + SharedResources.GetEnumString(drive.CD.Units) + ")";
             Text = Program.Name + " - " + drive.DriveID;
@@ -111,6 +122,7 @@ namespace Midelor.DFUI
                 !ReadValue(txtMinCD, out cdMin) || !ReadValue(txtMaxCD, out cdMax))
                 return;
             drive.DriveID = txtName.Text;
+            Text = Program.Name + " - " + drive.DriveID;
             driveMgr.SetDnSpeedField1(dnMin, SpeedInputMethod.MinMax);
             driveMgr.SetDnSpeedField2(dnMax, SpeedInputMethod.MinMax);
             driveMgr.SetCDField1(cdMin, CDInputMethod.MinMax);
@@ -159,17 +171,26 @@ namespace Midelor.DFUI
             }
             if (listSolutions.Items.Count > 0)
             {
-                int index = drive.SelectedSolutions.Count > 0 ? drive.SelectedSolutions[0] : 0;
-                listSolutions.Items[Math.Min(index, listSolutions.Items.Count - 1)].Selected = true;
+                listSolutions.Items[ds.DriveSolutions.Rows.IndexOf(SelectedSolution)].Selected = true;
             }
         }
 
+        /// <summary>
+        /// The drive keeps the chosen row's solution number, which the reports and the saved survey
+        /// look the solution up by.
+        /// </summary>
         private void listSolutions_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (listSolutions.SelectedIndices.Count == 0)
                 return;
             drive.SelectedSolutions.Clear();
-            drive.SelectedSolutions.Add(listSolutions.SelectedIndices[0]);
+            drive.SelectedSolutions.Add(driveMgr.DSProblemSolution.DriveSolutions[listSolutions.SelectedIndices[0]].iSolutionNumber);
+        }
+
+        private void Belts_Changed(object sender, BeltEventArgs be)
+        {
+            motorControl.SetLanguage();
+            pulleysBox.UpdateControl(be.isKnwnDrive);
         }
 
         #region Menu commands
@@ -333,7 +354,7 @@ namespace Midelor.DFUI
                 MenuItem(SharedResources.cmdSave, SaveSurvey_Click),
                 MenuItem("Save As...", SaveSurveyAs_Click),
                 new ToolStripSeparator(),
-                MenuItem(SharedResources.GetString("Exit"), delegate { Application.Exit(); }) });
+                MenuItem(SharedResources.GetString("Exit"), delegate { Program.context.CloseAll(); }) });
             ToolStripMenuItem reports = new ToolStripMenuItem("Reports");
             reports.DropDownItems.AddRange(new ToolStripItem[] {
                 MenuItem(SharedResources.DriveDetailReport, DriveReport_Click),
@@ -353,6 +374,10 @@ namespace Midelor.DFUI
             menu.Items.AddRange(new ToolStripItem[] { file, reports, tools, help });
 
             motorControl.Location = new Point(4, 28);
+            motorControl.MCUseNema += delegate { pulleysBox.UpdateControl(false); };
+            motorControl.MCRPMChanged += delegate { pulleysBox.UpdateControl(false); };
+            beltSelection.BeltLineChanged += new BeltSelection.BeltEventHandler(Belts_Changed);
+            beltSelection.BeltLengthChanged += new BeltSelection.BeltEventHandler(Belts_Changed);
             pulleysBox.Location = new Point(244, 28);
             beltSelection.Location = new Point(494, 28);
 

@@ -1132,7 +1132,8 @@ namespace Midelor.DFUI
             // list item.
             if (comboPower1.SelectedIndex > 0)
             {
-                driveMgr.HPNominal = (Power)comboPower1.SelectedItem;
+                // A copy, so that a power typed later does not change the shared list's entry.
+                driveMgr.HPNominal = new Power((Power)comboPower1.SelectedItem);
             }
             else
             {

@@ -173,16 +173,6 @@ namespace Midelor.DFUI
             }
         }
 
-        public static bool SkipUserRegistration
-        {
-            get 
-            {
-                string value = ConfigurationManager.AppSettings["SkipUserRegistration"];
-                bool suppress = (value != null && value.ToLower().Equals("true"));
-                return suppress;
-            }
-        }
-
         public static bool AllowNoteSelection
         {
             get
@@ -526,13 +516,13 @@ namespace Midelor.DFUI
         /// <summary>
         /// The current user is the default user of the users file, which also takes over the proxy
         /// settings kept with the program settings. Without one, the user management dialog asks for
-        /// a user unless SkipUserRegistration is set; a blank user stands in when none is chosen.
+        /// a user; a blank user stands in when none is chosen.
         /// </summary>
         public static void LoadCurrentUser()
         {
             Midelor.Users.clsUserCollection users = new Midelor.Users.clsUserCollection(UsersFile, ProgramSettings.ProxyInfo);
             CurrentUser = users.DefaultUser;
-            if (Util.IsNull(CurrentUser) && !SkipUserRegistration)
+            if (Util.IsNull(CurrentUser))
             {
                 Splasher.Close();
                 ShowUsers();
@@ -546,12 +536,18 @@ namespace Midelor.DFUI
 
         /// <summary>
         /// The user management dialog over the users file; the user selected there becomes current.
+        /// Abort (no user logged in, and the user chose to exit) ends the program.
         /// </summary>
         public static void ShowUsers()
         {
             Midelor.Users.frmUserMain frm = new Midelor.Users.frmUserMain(UsersFile, CurrentUser);
             frm.PricingSchemeCollection = ProgramSettings.PricingSchemes;
-            frm.ShowDialog();
+            if (frm.ShowDialog() == DialogResult.Abort)
+            {
+                if (Util.IsNull(context)) Environment.Exit(0);
+                context.CloseAll();
+                return;
+            }
             if (Util.IsNotNull(frm.CurrentUser))
             {
                 CurrentUser = frm.CurrentUser;
@@ -870,6 +866,18 @@ namespace Midelor.DFUI
                 counter++;
             }
             return counter;
+        }
+
+        /// <summary>
+        /// Closes every design window, so that the last one to close saves the settings and ends
+        /// the program.
+        /// </summary>
+        public void CloseAll()
+        {
+            foreach (Form form in dicDesignNumbers.Values.ToList())
+            {
+                form.Close();
+            }
         }
 
         void OnApplicationExit(object sender, EventArgs e)
