@@ -205,7 +205,8 @@ internal class DriveCalculator
 		bool synch = ProductLineSeeder.IsSynch(line);
 		double rpm = D(p, "dDRRPM"), cdMin = D(p, "dMinCenterDistance"), cdMax = D(p, "dMaxCenterDistance"), rim = D(p, "dMaxRimSpeedFPM");
 		double target = D(p, "dCenterDistance") >= cdMin && D(p, "dCenterDistance") <= cdMax ? D(p, "dCenterDistance") : (cdMin + cdMax) / 2;
-		double sf = D(p, synch ? "dSBSF" : "dVBSF"), design = D(p, "dDRHP") * (sf > 0 ? sf : 1), knownBelt = D(p, "dKnownBeltLength");
+		double sf = D(p, synch ? "dSBSF" : "dVBSF"), design = D(p, "dDRHP") * (sf > 0 ? sf : 1), knownBelt = D(p, "dKnownBeltLength"), knownWidth = synch ? D(p, "dKnownBeltWidthOrRibs") : 0;
+		double drWidth = D(p, "dDRMaxWidth"), dnWidth = D(p, "dDNMaxWidth");
 		foreach (Sheave dr in ProductLineSeeder.Sheaves(line, (int)D(p, "iDrPulleyCatNumber")))
 			foreach (Sheave dn in ProductLineSeeder.Sheaves(line, (int)D(p, "iDnPulleyCatNumber")))
 			{
@@ -222,7 +223,8 @@ internal class DriveCalculator
 					double c = CenterDistance(b.Len, dr.Pd, dn.Pd);
 					int n = synch ? (rating * b.Width >= design ? 1 : 0) : (int)Math.Ceiling(design / rating);
 					if (double.IsNaN(c) || c <= 0 || n < 1 || n > Math.Max(1, ProductLineSeeder.N(line, "grooves"))) continue;
-					if ((knownBelt > 0 && Math.Abs(b.Len - knownBelt) > 0.01) || (cdMax > 0 && (c < cdMin || c > cdMax))) continue;
+					if ((knownBelt > 0 && Math.Abs(b.Len - knownBelt) > 0.01) || (knownWidth > 0 && Math.Abs(b.Width - knownWidth) > 0.01) || (cdMax > 0 && (c < cdMin || c > cdMax))) continue;
+					if ((drWidth > 0 && Width(line, b, n) > drWidth) || (dnWidth > 0 && Width(line, b, n) > dnWidth)) continue;
 					double miss = Math.Abs(c - target) + b.Price * n * 1e-6;
 					if (miss < best) { best = miss; belt = b; cd = c; count = n; }
 				}
@@ -266,8 +268,17 @@ internal class DriveCalculator
 		s.dUsedMinInstallTension = ts; s.dUsedMaxInstallTension = 1.5 * ts; s.dNewMinInstallTension = ts * 4 / 3; s.dNewMaxInstallTension = 2 * ts;
 		s.dUsedMinStaticBeltPull = pull; s.dUsedMaxStaticBeltPull = 1.5 * pull; s.dNewMinStaticBeltPull = pull * 4 / 3; s.dNewMaxStaticBeltPull = 2 * pull;
 		s.dUsedMinInstDeflForce = ts / 16; s.dUsedMaxInstDeflForce = 1.5 * ts / 16; s.dNewMinInstDeflForce = ts / 12; s.dNewMaxInstDeflForce = ts / 8;
-		s.dDeflectionDistance = Math.Sqrt(cd * cd - gap * gap / 4) / 64;
+		double span = Math.Sqrt(cd * cd - gap * gap / 4), mass = belt.Weight * 0.45359237 / (belt.Len * 0.0254);
+		s.dDeflectionDistance = span / 64;
 		s.dInstallAllowance = install; s.dTakeUpAllowance = takeUp; s.dInstallCenterDistance = cd - install; s.dTakeUpCenterDistance = cd + takeUp;
+		// Sonic tension meter: the static tensions per belt in N and the span's frequency f = sqrt(T / m) / (2 span) for them, m the
+		// belt's mass per metre; the meter takes that mass per mm of synchronous width (per belt for a V-belt), the width and span in mm.
+		int Newtons(double t) => (int)Math.Round(t * 4.4482216);
+		int Hz(double t) => (int)Math.Round(Math.Sqrt(t * 4.4482216 / mass) / (2 * span * 0.0254));
+		s.iSTM1NewMinNewtons = Newtons(s.dNewMinInstallTension); s.iSTM1NewMaxNewtons = Newtons(s.dNewMaxInstallTension); s.iSTM1UsedMinNewtons = Newtons(s.dUsedMinInstallTension); s.iSTM1UsedMaxNewtons = Newtons(s.dUsedMaxInstallTension);
+		s.iSTM1NewMinHz = Hz(s.dNewMinInstallTension); s.iSTM1NewMaxHz = Hz(s.dNewMaxInstallTension); s.iSTM1UsedMinHz = Hz(s.dUsedMinInstallTension); s.iSTM1UsedMaxHz = Hz(s.dUsedMaxInstallTension);
+		s.dSTM1W = synch ? Math.Round(belt.Width * 25.4) : 1; s.dSTM1M = mass * 1000 / s.dSTM1W; s.iSTM1S = (int)Math.Round(span * 25.4);
+		s.sNickName = pl + " - " + xs;
 		s.dTotalPrice = belt.Price * count + new[] { s.sSelectedDRPulley, s.sSelectedDNPulley, drBushing, dnBushing }.Sum(k => ds.CatalogHeader.FindBysProductNumber(k).dListPrice);
 		return s;
 	}
@@ -277,7 +288,7 @@ internal class DriveCalculator
 	{
 		bool synch = ProductLineSeeder.IsSynch(line);
 		string pn = sheave.Pn + "-" + (synch ? Math.Round(belt.Width * 25.4) : count);
-		double width = synch ? belt.Width + ProductLineSeeder.N(line, "face") : count * ProductLineSeeder.N(line, "face");
+		double width = Width(line, belt, count);
 		double weight = ProductLineSeeder.N(sheave.X, "wt") * (synch ? belt.Width : count);
 		XmlElement bushing = line.OwnerDocument.DocumentElement.SelectNodes("bushing").Cast<XmlElement>().FirstOrDefault(b => b.GetAttribute("xs") == sheave.X.GetAttribute("bushing"));
 		double[] bores = bushing == null ? new double[0] : bushing.GetAttribute("bores").Split(' ').Select(b => double.Parse(b, CultureInfo.InvariantCulture)).ToArray();
@@ -304,6 +315,9 @@ internal class DriveCalculator
 		}
 		return pn;
 	}
+
+	// A pulley's width for the belts on it: the synchronous belt's width and the line's face allowance, or one face per V-belt.
+	private static double Width(XmlElement line, Belt belt, int count) => ProductLineSeeder.IsSynch(line) ? belt.Width + ProductLineSeeder.N(line, "face") : count * ProductLineSeeder.N(line, "face");
 
 	// Adds a catalogue header row unless one with that product number is there; true when added.
 	private static bool Header(DSProblemSolution ds, string pn, string type, string pl, string xs, string market, double price, double weight)

@@ -125,6 +125,47 @@ namespace DFPro.Tests
         static System.Collections.Generic.IEnumerable<TreeNode> Descendants(TreeNodeCollection nodes) =>
             nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Descendants(n.Nodes)));
 
+        // A pulley width limit (33 mm = 1.3 in) and a known 8M-1280 belt 1.18 in wide bound the solutions; the sonic tension
+        // meter values of each agree with its tensions, catalogue belt and span (f = sqrt(T / m) / 2 span).
+        [Fact]
+        public void WidthLimitAndKnownBeltWidthBoundTheDesignAndTheMeterValuesFollowTheBelt()
+        {
+            StartProgram();
+            DriveInput form = DesignedDrive();
+            DrivePropertyManager dm = form.DriveManager;
+            Func<DSProblemSolution.DriveSolutionsRow[]> solutions = () => dm.DSProblemSolution.DriveSolutions.Cast<DSProblemSolution.DriveSolutionsRow>().ToArray();
+            Assert.Contains(solutions(), s => (double)s.CatalogHeaderRowBySelectedDRPulley.PulleysTableRow["dWidth"] > 1.3);
+            dm.SetLengthUnits(dm.DRWidth, LengthUnitType.mm, DriveChangeCategory.Belt);
+            dm.SetLengthValue(dm.DRWidth, 33, DriveChangeCategory.Belt);
+            form.Design();
+            Assert.NotEmpty(solutions());
+            Assert.All(solutions(), s => Assert.True((double)s.CatalogHeaderRowBySelectedDRPulley.PulleysTableRow["dWidth"] <= 1.3));
+            var meter = solutions().ToList();
+
+            CrossSect xs = Program.BeltData.FindCrossSect("Synchro Belt", "8M");
+            BeltLen len = Program.BeltData.GetBeltLengths(xs).Single(l => l.Description == "8M-1280");
+            dm.SetLengthValue(dm.DRWidth, 0, DriveChangeCategory.Belt);
+            dm.PowerValueNominal = 4;
+            dm.KnownBelt = true;
+            dm.KnownXSect = xs;
+            dm.KnownBeltLength = len;
+            dm.KnownBeltWidth = len.WidthList.Single(w => Math.Abs(w.Width.ConvertTo(LengthUnitType.inch) - 1.181) < 1e-3);
+            form.Design();
+            Assert.NotEmpty(solutions());
+            Assert.All(solutions(), s => Assert.Equal(1.181, (double)s["dBeltWidth"], 3));
+            meter.AddRange(solutions());
+            Assert.All(meter, s =>
+            {
+                double gramsPerMetre = s.CatalogHeaderRowBySelectedBeltOne.dTotalWeight * 453.59237 / ((double)s["dBeltLength"] * 0.0254);
+                Assert.Equal(gramsPerMetre, s.dSTM1M * s.dSTM1W, 6);
+                Assert.Equal(s.bIsSynch ? 30 : 1, s.dSTM1W);
+                Assert.InRange(s.iSTM1S - Math.Sqrt(Math.Pow(s.dActualCenterDistance, 2) - Math.Pow((double)s["dDminusd"] / 2, 2)) * 25.4, -0.5, 0.5);
+                Assert.InRange(s.iSTM1UsedMinNewtons - s.dUsedMinInstallTension * 4.4482216, -0.5, 0.5);
+                Assert.InRange(s.iSTM1NewMaxHz - Math.Sqrt(s.iSTM1NewMaxNewtons / (gramsPerMetre / 1000)) / (2 * s.iSTM1S / 1000.0), -1, 1);
+            });
+            form.Close();
+        }
+
         [Fact]
         public void AnEmptyPowerOrSpeedIsRefusedAndNothingIsDesigned()
         {
