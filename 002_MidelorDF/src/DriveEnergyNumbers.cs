@@ -114,6 +114,29 @@ namespace Midelor.DF
 			bReplcdNBush = den.bReplcdNBush;
 		}
 		
+		/// <summary>
+		/// Takes the part prices of the synchronous and the V-belt solution compared, each part
+		/// priced by price.
+		/// </summary>
+		public void SetPrices(DSProblemSolution.DriveSolutionsRow sync, DSProblemSolution.DriveSolutionsRow v, System.Func<DSProblemSolution.CatalogHeaderRow, double> price)
+		{
+			dsprcbelt = price(sync.CatalogHeaderRowBySelectedBeltOne) * sync.iNumberofBeltsOne;
+			dsprcdR = price(sync.CatalogHeaderRowBySelectedDRPulley);
+			dsprcdRB = price(sync.CatalogHeaderRowBySelectedDRBushing);
+			dsprcdN = price(sync.CatalogHeaderRowBySelectedDNPulley);
+			dsprcdNB = price(sync.CatalogHeaderRowBySelectedDNBushing);
+			novblt1 = v.iNumberofBeltsOne;
+			novblt2 = v.iNumberOfBeltsTwo;
+			dvprcbelt1 = price(v.CatalogHeaderRowBySelectedBeltOne);
+			dvprcbelt2 = price(v.CatalogHeaderRowBySelectedBelt2);
+			dvprcdR = price(v.CatalogHeaderRowBySelectedDRPulley);
+			dvprcdRB = price(v.CatalogHeaderRowBySelectedDRBushing);
+			dvprcdN = price(v.CatalogHeaderRowBySelectedDNPulley);
+			dvprcdNB = price(v.CatalogHeaderRowBySelectedDNBushing);
+			dstotal = SyncCost;
+			dvtotal = VDriveCost;
+		}
+
 		public double SyncCost
 		{
 			get { return (dsprcbelt + dsprcdR + dsprcdRB + dsprcdN + dsprcdNB); }

@@ -114,6 +114,51 @@ namespace DFPro.Tests
             Assert.IsType<FormatException>(refused.InnerException);
         }
 
+        // Each form's multiplier reaches its prices: the design's, the survey report's and the energy savings report's.
+        [Fact]
+        public void EachPricingChoiceReachesItsPrices()
+        {
+            StartTests.StartProgram();
+            void Multiplier(SetPricing form, string discount, string markup)
+            {
+                Get<RadioButton>(form, "radioUseMultiplier").Checked = true;
+                Get<TextBox>(form, "txtDiscount").Text = discount;
+                Get<TextBox>(form, "txtMarkup").Text = markup;
+                Call(form, "btnOK_Click");
+            }
+            Multiplier(SetPricing.NewProgramSettingsPricingForm(), "0.8", "10%");
+            DriveInput main = StartTests.DesignedDrive();
+            var solutions = main.DriveManager.DSProblemSolution.DriveSolutions.Cast<DSProblemSolution.DriveSolutionsRow>().ToList();
+            Assert.All(solutions, s => Assert.Equal((double)s["dTotalPrice"] * 1.1 * 0.8, s.dTotalOEMPrice, 6));
+            Assert.Equal("0.8", Get<TextBox>(SetPricing.NewProgramSettingsPricingForm(), "txtDiscount").Text);
+
+            Multiplier(SetPricing.NewSurveyProcessingForm(main.DriveSurvey), "0.5", "0%");
+            TelneRen.HPTPrintDocument doc = null;
+            var report = new DF2GoReport(main.DriveSurvey, false);
+            report.AfterGenerateDocument += d => doc = d;
+            report.GenerateDocument();
+            var texts = Enumerable.Range(1, doc.PageCount).SelectMany(p => Enumerable.Range(1, doc[p].ObjectCount).Select(i => doc[p][i]))
+                .OfType<TelneRen.ObjectText>().Select(t => t.Text).ToList();
+            string Money(double price) => Program.BeltData.CurrencySymbol + price.ToString("N2");
+            Assert.Contains(texts, t => solutions.Any(s => t == Money((double)s["dTotalPrice"] * 0.5)));
+            Assert.DoesNotContain(texts, t => solutions.Any(s => t == Money(s.dTotalOEMPrice)));
+            Assert.All(solutions, s => Assert.Equal((double)s["dTotalPrice"] * 1.1 * 0.8, s.dTotalOEMPrice, 6));
+
+            main.DriveManager.PowerValueNominal = 5;
+            main.DriveManager.DesiredCrossSections.Add(Program.BeltData.FindCrossSect("Synchro Belt", "8M"));
+            main.Design();
+            Multiplier(SetPricing.NewEnergySavingForm(), "0.9", "0%");
+            using (new DialogCloser())
+                Call(main, "EnergySavingsReport_Click");
+            var rows = main.DriveManager.DSProblemSolution.DriveSolutions.Cast<DSProblemSolution.DriveSolutionsRow>().ToList();
+            var sync = rows.First(s => s.bIsSynch);
+            var v = rows.First(s => !s.bIsSynch);
+            DriveEnergyNumbers den = main.DriveManager.DriveProblem.myDEN;
+            Assert.Equal((double)sync["dTotalPrice"] * 0.9, den.dstotal, 6);
+            Assert.Equal((double)v["dTotalPrice"] * 0.9, den.dvtotal, 6);
+            main.Close();
+        }
+
         [Fact]
         public void ProxySettingsPassTheTestAndAreSavedInTheUsersFile()
         {

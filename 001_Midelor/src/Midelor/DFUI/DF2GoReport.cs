@@ -2411,6 +2411,8 @@ namespace Midelor.DFUI
 
             document = new HPTPrintDocument();
             if (!initialized) Initialize();
+            // Pages are built with the survey's own pricing choice, and the drives priced back after.
+            Program.PriceSurvey(driveSurvey, true);
 
             #region title
             int pageCnt = 0;
@@ -2549,6 +2551,7 @@ namespace Midelor.DFUI
                 PrintPage page = (PrintPage)document.Pages[i];
                 sectionFooter(i, pageCnt).AddToPage(ref page, pageMargins.Left, pageSize.Height - pageMargins.Bottom - footerHeight);
             }
+            Program.PriceSurvey(driveSurvey, false);
             Trace.Unindent();
             OnAfterGenerateDocument();
         }

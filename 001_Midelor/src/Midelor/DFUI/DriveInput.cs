@@ -267,6 +267,7 @@ namespace Midelor.DFUI
                 MessageBox.Show(this, "The energy savings report needs a synchronous and a V-belt solution.", Text);
                 return;
             }
+            Program.PriceEnergySavings(drive.myDEN, sync, v);
             Preview(new DriveReport(drive, survey, sync, v));
         }
 

@@ -39,9 +39,9 @@ namespace Midelor.DFUI
         public static SetPricing NewProgramSettingsPricingForm()
         {
             SetPricing PricingForm = new SetPricing();
-            // No factor is passed here, so with no current scheme this opens on the table panel
-            // with None selected.
-            PricingForm.SetPricingDefaults(null, Program.ProgramSettings.PricingSchemes.CurrentScheme); return PricingForm;
+            // With neither a current scheme nor a factor this opens on the table panel with None
+            // selected.
+            PricingForm.SetPricingDefaults(Program.ProgramSettings.PricingSchemes.Factor, Program.ProgramSettings.PricingSchemes.CurrentScheme); return PricingForm;
         }
         public static SetPricing NewEnergySavingForm()
         {

@@ -706,28 +706,39 @@ namespace Midelor.DFUI
             {
                 return oDS;
             }
+            PriceSolutions(oDS, ProgramSettings.PricingSchemes.CurrentScheme, ProgramSettings.PricingSchemes.Factor);
+            return oDS;
+        }
+
+        /// <summary>
+        /// Prices every solution's parts (dOEMPrice) and totals with a price table or, with none,
+        /// a multiplier: the design with Settings > Edit pricing, the survey report with the
+        /// survey's choice, the energy savings report with its own.
+        /// </summary>
+        public static void PriceSolutions(SELNEDEX.DSProblemSolution oDS, PricingScheme ps, PricingFactor factor)
+        {
             SELNEDEX.DSProblemSolution.CatalogHeaderRow oChRow;
             foreach (SELNEDEX.DSProblemSolution.DriveSolutionsRow DSRow in oDS.DriveSolutions)
             {
                 DSRow.BeginEdit();
                 oChRow = DSRow.CatalogHeaderRowBySelectedBeltOne;
                 // Each header must be priced before the totals below read dOEMPrice.
-                ProcessHdrPrice(oChRow, DSRow.bIsSynch);
+                oChRow.dOEMPrice = ProcessHdrPrice(oChRow, ps, factor);
                 // The second belt is priced only for non-synchronous drives that have one; its
                 // price enters the totals multiplied by iNumberOfBeltsTwo.
                 if (!DSRow.bIsSynch && DSRow.iNumberOfBeltsTwo > 0)
                 {
                     oChRow = DSRow.CatalogHeaderRowBySelectedBelt2;
-                    ProcessHdrPrice(oChRow, DSRow.bIsSynch);
+                    oChRow.dOEMPrice = ProcessHdrPrice(oChRow, ps, factor);
                 }
                 oChRow = DSRow.CatalogHeaderRowBySelectedDRPulley;
-                ProcessHdrPrice(oChRow, DSRow.bIsSynch);
+                oChRow.dOEMPrice = ProcessHdrPrice(oChRow, ps, factor);
                 oChRow = DSRow.CatalogHeaderRowBySelectedDNPulley;
-                ProcessHdrPrice(oChRow, DSRow.bIsSynch);
+                oChRow.dOEMPrice = ProcessHdrPrice(oChRow, ps, factor);
                 oChRow = DSRow.CatalogHeaderRowBySelectedDRBushing;
-                ProcessHdrPrice(oChRow, DSRow.bIsSynch);
+                oChRow.dOEMPrice = ProcessHdrPrice(oChRow, ps, factor);
                 oChRow = DSRow.CatalogHeaderRowBySelectedDNBushing;
-                ProcessHdrPrice(oChRow, DSRow.bIsSynch);
+                oChRow.dOEMPrice = ProcessHdrPrice(oChRow, ps, factor);
                 DSRow.dTotalOEMPrice = DSRow.CatalogHeaderRowBySelectedBeltOne.dOEMPrice * DSRow.iNumberofBeltsOne +
                                     DSRow.CatalogHeaderRowBySelectedBelt2.dOEMPrice * DSRow.iNumberOfBeltsTwo +
                                     DSRow.CatalogHeaderRowBySelectedDRPulley.dOEMPrice +
@@ -742,19 +753,39 @@ namespace Midelor.DFUI
                                     DSRow.CatalogHeaderRowBySelectedDNBushing.dListPrice;
                 DSRow.EndEdit();
             }
-            return oDS;
         }
 
         /// <summary>
-        /// Sets dOEMPrice on one catalog header from its list price and the current scheme's factor
-        /// for its type and product line.
+        /// With a pricing choice of its own, prices the survey's drives with it (bySurvey) or again
+        /// with the design's; a survey without one is left as designed.
         /// </summary>
-        private static void ProcessHdrPrice(SELNEDEX.DSProblemSolution.CatalogHeaderRow ch, bool isSynch)
+        public static void PriceSurvey(Survey survey, bool bySurvey)
         {
-            PricingScheme ps = ProgramSettings.PricingSchemes.CurrentScheme;
+            SurveyProcessingOptions o = survey.ProcessingOptions;
+            if (Util.IsNull(o.ActivePricingScheme) && Util.IsNull(o.ActivePricingFactor)) return;
+            foreach (DriveProblemBase drive in survey.DriveList)
+                if (Util.IsNotNull(drive.DSProblemSolution))
+                    PriceSolutions(drive.DSProblemSolution, bySurvey ? o.ActivePricingScheme : ProgramSettings.PricingSchemes.CurrentScheme, bySurvey ? o.ActivePricingFactor : ProgramSettings.PricingSchemes.Factor);
+        }
+
+        /// <summary>
+        /// Fills the energy savings prices of the two solutions compared with the energy savings
+        /// choice; the solutions keep their own prices.
+        /// </summary>
+        public static void PriceEnergySavings(DriveEnergyNumbers den, SELNEDEX.DSProblemSolution.DriveSolutionsRow sync, SELNEDEX.DSProblemSolution.DriveSolutionsRow v)
+        {
+            den.SetPrices(sync, v, ch => ProcessHdrPrice(ch, ProgramSettings.PricingSchemeForEnergySavings, ProgramSettings.PricingFactorForEnergySavings));
+        }
+
+        /// <summary>
+        /// The price of one catalog header: its list price times the scheme's factor for its type
+        /// and product line or, with no scheme, the given factor (list price with neither).
+        /// </summary>
+        private static double ProcessHdrPrice(SELNEDEX.DSProblemSolution.CatalogHeaderRow ch, PricingScheme ps, PricingFactor factor)
+        {
             Dictionary<string, PricingFactor> dpf = null;
             string pLine = ch.sProductLine;
-            PricingFactor vendor = new PricingFactor(1.0, 0.0);
+            PricingFactor vendor = factor ?? new PricingFactor(1.0, 0.0);
             if (Util.IsNotNull(ps))
             {
                 dpf = null;
@@ -774,18 +805,15 @@ namespace Midelor.DFUI
                         dpf = ps.Bushings;
                         break;
                 }
-                // Other sTypes, no current scheme or an unknown product line keep the default
-                // factor.
+                // Other sTypes or an unknown product line keep that factor.
                 if (Util.IsNotNull(dpf) && dpf.ContainsKey(pLine))
                 {
                     vendor = dpf[pLine];
                 }
             }
-            ch.BeginEdit();
             // Example: a list price of 100, markup 0.2 and discount 0.9 give 100 × 1.2 × 0.9 =
             // 108.
-            ch.dOEMPrice = ch.dListPrice * (1 + vendor.CustomerMarkup) * vendor.VendorDiscount;
-            ch.EndEdit();
+            return ch.dListPrice * (1 + vendor.CustomerMarkup) * vendor.VendorDiscount;
         }
 
     }
