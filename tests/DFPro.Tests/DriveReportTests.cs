@@ -104,6 +104,8 @@ namespace DFPro.Tests
             string saved = Texts(doc, 1).Single(t => t.StartsWith(SharedResources.EnergySavingsWizard_lblCDSaved));
             Assert.Contains(Program.BeltData.CurrencySymbol + "165.71", saved);
             Assert.DoesNotContain("lbf", saved);
+            // As the first report, the yearly use in kWh: 7.457 kW / 0.9 x 2000 h.
+            Assert.Contains("16571", Texts(doc, 1));
         }
     }
 }

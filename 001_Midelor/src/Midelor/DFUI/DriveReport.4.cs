@@ -110,6 +110,29 @@ namespace Midelor.DFUI
         }
 
         /// <summary>
+        /// Sets the motor efficiency that the energy figures of myDEN divide by: MotorEff, or for a
+        /// NEMA motor in hp the table's high and standard efficiencies.
+        /// </summary>
+        void SetDriveEfficiency()
+        {
+            dpProblem.myDEN.MaxDriveEfficiency = dpProblem.MotorEff;
+            dpProblem.myDEN.MinDriveEfficiency = dpProblem.MotorEff;
+
+            if ((dpProblem.MotorStandards == Midelor.DF.ElectricMotorStandardType.Nema) && (dpProblem.HP.Units == Midelor.DFShared.Units.PowerUnitType.hp))
+            {
+                // A NEMA efficiency of 0 or less is treated as no table entry. Max and min drive
+                // efficiency then both keep MotorEff.
+                double eff = Midelor.DF.NemaData.NemaEfficiencyHigh(dpProblem.HP.Value);
+                if (eff > 0)
+                {
+                    dpProblem.MotorEff = eff;
+                    dpProblem.myDEN.MaxDriveEfficiency = eff;
+                    dpProblem.myDEN.MinDriveEfficiency = Midelor.DF.NemaData.NemaEfficiencyStd(dpProblem.HP.Value);
+                }
+            }
+        }
+
+        /// <summary>
         /// Builds the selected-drive section and sets selDriveHeight. The left block puts labels in
         /// column 0 and values in column 1. The right table puts labels in column 2 and belt,
         /// driver and driven values in columns 3 to 5. All coordinates are relative to the group's
@@ -356,30 +379,16 @@ namespace Midelor.DFUI
             //ESAVINGS is only displayed if it is a synchronous solution and savings > 0
             if (IsPeakProblem)
             {
-                // From here to 325 the code writes into dpProblem and its myDEN, so building this
-                // section changes the problem's motor power and efficiency values. These writes
-                // come before SavingsYearTwo and ESCostsSaved are read at 329.
+                // From here to SetDriveEfficiency the code writes into dpProblem and its myDEN, so
+                // building this section changes the problem's motor power and efficiency values.
+                // These writes come before SavingsYearTwo and ESCostsSaved are read below.
                 dpProblem.myDEN.mtrpwr = dpProblem.HP.ConvertTo(Midelor.DFShared.Units.PowerUnitType.kw, dpProblem.DriverRPM);
             }
             else
             {
                 dpProblem.myDEN.mtrpwr = dpProblem.HP.ConvertTo(Midelor.DFShared.Units.PowerUnitType.kw, dpProblem.DriverRPMPeak);
             }
-            dpProblem.myDEN.MaxDriveEfficiency = dpProblem.MotorEff;
-            dpProblem.myDEN.MinDriveEfficiency = dpProblem.MotorEff;
-
-            if ((dpProblem.MotorStandards == Midelor.DF.ElectricMotorStandardType.Nema) && (dpProblem.HP.Units == Midelor.DFShared.Units.PowerUnitType.hp))
-            {
-                // A NEMA efficiency of 0 or less is treated as no table entry. Max and min drive
-                // efficiency then both keep MotorEff.
-                double eff = Midelor.DF.NemaData.NemaEfficiencyHigh(dpProblem.HP.Value);
-                if (eff > 0)
-                {
-                    dpProblem.MotorEff = eff;
-                    dpProblem.myDEN.MaxDriveEfficiency = eff;
-                    dpProblem.myDEN.MinDriveEfficiency = Midelor.DF.NemaData.NemaEfficiencyStd(dpProblem.HP.Value);
-                }
-            }
+            SetDriveEfficiency();
 
             // Energy savings are shown only for a synchronous solution with positive year-two
             // savings, no roller chain, and showBasicES set.

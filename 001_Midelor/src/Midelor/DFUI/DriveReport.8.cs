@@ -34,12 +34,13 @@ namespace Midelor.DFUI{
 
 
          if (IsPeakProblem) {
-            // Stores the drive power in HP, converted at the driver RPM, on myDEN before the
-            // figures below are printed.
-            dpProblem.myDEN.mtrpwr = dpProblem.HP.ConvertTo(PowerUnitType.hp, dpProblem.DriverRPM);
+            // Stores the drive power in kW, converted at the driver RPM, and the motor efficiency
+            // on myDEN before the figures below are printed.
+            dpProblem.myDEN.mtrpwr = dpProblem.HP.ConvertTo(PowerUnitType.kw, dpProblem.DriverRPM);
          } else {
-            dpProblem.myDEN.mtrpwr = dpProblem.HP.ConvertTo(PowerUnitType.hp, dpProblem.DriverRPM);
+            dpProblem.myDEN.mtrpwr = dpProblem.HP.ConvertTo(PowerUnitType.kw, dpProblem.DriverRPM);
          }
+         SetDriveEfficiency();
 
          // Energy rows print only for an electric motor that is not a roller chain.
          if (!dpProblem.RollerChain
