@@ -455,6 +455,8 @@ namespace Midelor.DFUI {
         //get the roller chain node
         if(firstLevelNode.Name == "rcRoot") {
           bIsRC = true;
+        } else {
+          bIsRC = false;
         }
         //go through each product line of that nodes group
         foreach(TreeNode beltNode in firstLevelNode.Nodes) {
