@@ -50,7 +50,7 @@ namespace Midelor.DFUI {
                 string units = new string('0', precision);
                 double val = (double)tc.ConvertTo(p_Value, typeof(double));
                 if (bno1000s)
-                    return val.ToString((precision > 0) ? "#."+units : "#");
+                    return val.ToString((precision > 0) ? "0."+units : "0");
                 return val.ToString((precision>0)?"#,##0." +  units : "#,##0");
             }
             return base.ValueToDisplayString(p_Value);
