@@ -741,6 +741,26 @@ namespace Midelor.DFUI
             {
                 total++;
                 System.Data.DataRow[] solutions = SortedSolutionList(drive); 
+                // When sorting by relative cost, the empty dRelCost column is filled and the rows
+                // are selected again, as GenerateDocument does for the detail pages.
+                if (drive.SolutionSortColumn == SolutionGridColumn.RelCost && solutions.Length > 0)
+                {
+                    double minS = 0, minV = 0;
+                    foreach (System.Data.DataRow r in solutions)
+                    {
+                        MellaDex.DSProblemSolution.DriveSolutionsRow sol = (MellaDex.DSProblemSolution.DriveSolutionsRow)r;
+                        if (sol.bIsSynch) minS = minS > 0 ? Math.Min(sol.dTotalOEMPrice, minS) : sol.dTotalOEMPrice;
+                        else minV = minV > 0 ? Math.Min(sol.dTotalOEMPrice, minV) : sol.dTotalOEMPrice;
+                    }
+                    foreach (System.Data.DataRow r in solutions)
+                    {
+                        MellaDex.DSProblemSolution.DriveSolutionsRow sol = (MellaDex.DSProblemSolution.DriveSolutionsRow)r;
+                        double minPrice = sol.bIsSynch ? minS : minV;
+                        r["dRelCost"] = (minPrice > 0) ? (sol.dTotalOEMPrice / minPrice) : 0;
+                    }
+                    drive.DSProblemSolution.DriveSolutions.AcceptChanges();
+                    solutions = SortedSolutionList(drive);
+                }
                 MellaDex.DSProblemSolution.DriveSolutionsRow best = null;
                 // The best row is the selected solution if it appears in the sorted list,
                 // otherwise the first row in sort order. An empty list leaves it null, and the
