@@ -68,7 +68,7 @@ namespace Midelor.DFUI
 			// Rows are counted from contentY2, below both header rows, and capped at the solutions
 			// still unprinted. For example, 500 px of space, contentY2 = 100 and a 20 px row give
 			// 20 rows, or fewer if fewer solutions remain.
-			Count = Math.Min(Count,aiSolutionNumbers.Length - Start);
+			Count = Math.Max(0, Math.Min(Count,aiSolutionNumbers.Length - Start));
 
 			// The outer rectangle and the column dividers end at the last row that fits.
 			pageBodyHeight = contentY2 + Count*stdRowHeight;
