@@ -224,7 +224,7 @@ namespace Midelor.DFUI{
          // Finds the decimal places needed to show the month value. The count grows while the
          // value is still below 10^-numDigits. Example: 0.05 months fails the test at 0.01, giving
          // 2 digits; 36 months gives 0 digits.
-         for (numDigits = 0; timeInMonths < Math.Pow(10, -numDigits); numDigits++) ;
+         for (numDigits = 0; timeInMonths > 0 && timeInMonths < Math.Pow(10, -numDigits); numDigits++) ;
          return String.Format(SharedResources.nMonths, ConverterTools.PositiveDblToString(timeInMonths, numDigits, false));
       }
    }
