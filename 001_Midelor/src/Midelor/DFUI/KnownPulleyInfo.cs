@@ -472,6 +472,9 @@ namespace Midelor.DFUI
             ComboPulleyTypes.Items.Clear();
             ComboPulleyTypes.Items.Add(SharedResources.Unspecified);
 
+            if (Util.IsNull(driveMgr.KnownXSect))
+                return;
+
             string value;
             string tempvalue;
             Array pulleypackages;
@@ -854,9 +857,9 @@ namespace Midelor.DFUI
                 return;
             }
 
-            comboDia.BeginUpdate();
             if ( bnocall )
                 return;
+            comboDia.BeginUpdate();
 
             string tempstring;
             tempstring = comboDia.Text;
