@@ -1107,6 +1107,7 @@ namespace Midelor.DFUI
                 PopulateFrames();
             }
             SetSF();
+            driveMgr.ResumeChangeNotifications(DriveChangeCaller.CNMotor);
             bnoop = false;
         }
 
@@ -1128,9 +1129,9 @@ namespace Midelor.DFUI
 
             // Any power change drops the chosen frame, since frames are listed per power.
             driveMgr.NemaFrame = "";
-            // Index 0, or no selection, reads the typed text in the selected units instead of a
+            // No selection reads the typed text in the selected units instead of a
             // list item.
-            if (comboPower1.SelectedIndex > 0)
+            if (comboPower1.SelectedIndex >= 0)
             {
                 // A copy, so that a power typed later does not change the shared list's entry.
                 driveMgr.HPNominal = new Power((Power)comboPower1.SelectedItem);
@@ -1163,7 +1164,7 @@ namespace Midelor.DFUI
 
             // A speed change drops the frame, since frames are listed by speed.
             driveMgr.NemaFrame = "";
-            if (comboMotorRPM.SelectedIndex > 0)
+            if (comboMotorRPM.SelectedIndex >= 0)
             {
                 driveMgr.MotorRPMNominal = ConverterTools.ToDouble(comboMotorRPM.SelectedItem.ToString());
             }
