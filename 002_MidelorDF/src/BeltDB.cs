@@ -91,13 +91,19 @@ namespace Midelor.DF
 		#region Public Methods
 
 		/// <summary>
-		/// Takes an object so it can serve as a thread start routine. CatalogLoaded is set only
-		/// when Read returns; if Read throws, waiting threads are never released.
+		/// Takes an object so it can serve as a thread start routine. CatalogLoaded is set when
+		/// Read returns and also when it throws, so waiting threads are always released.
 		/// </summary>
 		public void Load( object filename )
 		{
-			Read( (string)filename );
-			CatalogLoaded.Set();
+			try
+			{
+				Read( (string)filename );
+			}
+			finally
+			{
+				CatalogLoaded.Set();
+			}
 		}
 
 		public void Save( string fileName )
@@ -473,7 +479,7 @@ namespace Midelor.DF
 		public List<BeltWidth> GetBeltWidths( CrossSect cs, string beltLengthShortPN )
 		{
 			// Chain lines have no stored widths; this returns widths 1 to 5 inches every call.
-			if( cs.ProdLine.ProductMarket.Equals( "Chain" ) )
+			if( !ReferenceEquals( null, cs.ProdLine ) && cs.ProdLine.ProductMarket.Equals( "Chain" ) )
             {
                 List<BeltWidth> chainWidths = new List<BeltWidth>();
                 for( int i = 1; i < 6; i++ )
@@ -481,7 +487,7 @@ namespace Midelor.DF
                 return chainWidths;
             }
 
-			if( cs.LengthList.Count == 0 )
+			if( cs.LengthList.Count == 0 && !ReferenceEquals( null, cs.ProdLine ) )
 			{
 				LoadBeltSizes( cs.ProdLine, cs, myProductMarket );
 			}
@@ -491,7 +497,7 @@ namespace Midelor.DF
 				{
 					// A length found with no widths triggers a full reload of the cross section,
 					// whose lengths are then merged by name and widths by description.
-					if( bl.WidthList.Count == 0 )
+					if( bl.WidthList.Count == 0 && !ReferenceEquals( null, cs.ProdLine ) )
 					{
 						LoadBeltSizes( cs.ProdLine, cs, myProductMarket );
 					}
