@@ -83,9 +83,8 @@ namespace Midelor.DF
 		}
 		public override int GetHashCode()
 		{
-			// Uses the reference-based hash while Equals compares by value, so two equal
-			// cross-sections can land in different buckets of a dictionary or hash set.
-			return base.GetHashCode();
+			// Hashes the name only, so cross-sections that Equals treats as equal share a hash code.
+			return this.Name == null ? 0 : this.Name.GetHashCode();
 		}
 		#endregion
 		#region Properties
