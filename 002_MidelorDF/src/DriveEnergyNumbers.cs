@@ -219,12 +219,12 @@ namespace Midelor.DF
 		public double KWUsedMax
 		{
 			// Minimum efficiency gives the highest input power.
-			get { return (mtrpwr / MinDriveEfficiency); }
+			get { return (MinDriveEfficiency > 0 ? mtrpwr / MinDriveEfficiency : 0); }
 		}
 
 		public double KWUsedMin
 		{
-			get { return (mtrpwr / MaxDriveEfficiency); }
+			get { return (MaxDriveEfficiency > 0 ? mtrpwr / MaxDriveEfficiency : 0); }
 		}
         
 		public int KWHUsed
