@@ -471,10 +471,10 @@ namespace Midelor.DF
       {
         if (!myDrive.HP.Value.Equals(value.Value) || !myDrive.HP.Units.Equals(value.Units))
         {
-          // The return value is discarded. Unlike PowerValueNominal, this setter does not refresh
-          // the frame.
-          IsUsingDefaultShaft();
+          // The check must come before the power changes, as in PowerValueNominal.
+          bool wasNemaShaft = IsUsingDefaultShaft();
           myDrive.HP = value;
+          if (wasNemaShaft) UpdateNemaFrame();
           OnModified(DriveChangeCategory.Drive);
         }
       }
