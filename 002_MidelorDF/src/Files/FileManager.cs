@@ -189,7 +189,7 @@ namespace Midelor.DF.Files
 						// caller gets null just as for an unreadable file.
 						string exe = GetAssociation(".pdf");
 						if( exe.Length > 0 )
-							Process.Start(exe,filename);
+							Process.Start(exe,"\"" + filename + "\"");
 						else
 							MessageBox.Show("Cannot open " + filename + ".\nThe file is an Adobe Acrobat file.");
 							
@@ -461,7 +461,10 @@ namespace Midelor.DF.Files
 				{
 					dirExists = Directory.Exists( newPath );
 					Trace.WriteLine("The path " + newPath + (dirExists?" exists.":" does not exist.") );
-					newPath = Directory.GetParent(newPath).FullName;
+					DirectoryInfo parent = Directory.GetParent(newPath);
+					if( parent == null )
+						break;
+					newPath = parent.FullName;
 				}
 			}
 		}
