@@ -320,7 +320,7 @@ namespace Midelor.DF
                 }
                 catch (Exception)
                 {
-                    return;
+                    throw;
                 }
             }
 			this.Modified = false;
