@@ -155,10 +155,9 @@ namespace TelneRen
 			// 100 box gives a radius of 100.
 			iMaxSize = (float)Math.Max(Width / 2.0d, Height / 2.0d);
 
-			// The centre is offset by the radius on both axes, so for a box that is not square it
-			// lies off the box's true centre.
-			iCenterX = X + iMaxSize;
-			iCenterY = Y + iMaxSize;
+			// The centre is the middle of the bounding box on each axis.
+			iCenterX = X + Width / 2.0f;
+			iCenterY = Y + Height / 2.0f;
 
 			HPTPDF.SetStrokeColor(idxPage, mcLineColor);
 			// Page units are hundredths of an inch and PDF points are 1/72 inch, hence 0.72; y is
