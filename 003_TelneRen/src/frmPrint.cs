@@ -417,7 +417,7 @@ namespace TelneRen
 		{
 			zoom = false;
 			// Tag holds the factor as text, for example "0.75" for 75%.
-			previewMain.Zoom = Conversions.ToDouble(NewLateBinding.LateGet(sender, null, "Tag", new object[0], null, null, null));
+			previewMain.Zoom = double.Parse(Conversions.ToString(NewLateBinding.LateGet(sender, null, "Tag", new object[0], null, null, null)), System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public void FrmPrintSizeChanged(object sender, EventArgs e)
