@@ -986,7 +986,7 @@ namespace RalnoNex
 
 		public void TextShowLine(long PageIndex, string TextString)
 		{
-			AddContentStream((int) PageIndex, "(" + TextString + ") Tj\r\n", true);
+			AddContentStream((int) PageIndex, "(" + ExcapePDFString(TextString) + ") Tj\r\n", true);
 		}
 
 		public void TextStartNextLine(long PageIndex)
