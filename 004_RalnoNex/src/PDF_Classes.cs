@@ -114,7 +114,7 @@ namespace RalnoNex
 
 			PDF_Object catalogObject = Objects[CatalogIndex];
 			catalogObject.ObjectType = ALVIRIO_PDF.PDF_OBJECT_TYPES.PDF_CATALOG;
-			catalogObject.Dictionary.AddEntry("/Type", "/Root");
+			catalogObject.Dictionary.AddEntry("/Type", "/Catalog");
 			// Object references use the 1-based object number, so the page tree at index 2 is
 			// written as "3 0 R".
 			catalogObject.Dictionary.AddEntry("/Pages", Conversions.ToString(PagesIndex + 1) + " 0 R");
