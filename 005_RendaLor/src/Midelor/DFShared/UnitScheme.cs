@@ -374,7 +374,26 @@ namespace Midelor.DFShared
         public override int GetHashCode()
         {
 
-            return base.GetHashCode();
+            // Name and the read-only flag are left out, since == may ignore both.
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _BeltPullUnits.GetHashCode();
+                hash = hash * 31 + _BeltSpeedUnits.GetHashCode();
+                hash = hash * 31 + _BoreUnits.GetHashCode();
+                hash = hash * 31 + _CDUnits.GetHashCode();
+                hash = hash * 31 + _DeflectionDistanceUnits.GetHashCode();
+                hash = hash * 31 + _DeflectionForceUnits.GetHashCode();
+                hash = hash * 31 + _DesignPowerUnits.GetHashCode();
+                hash = hash * 31 + _InstallWeightUnits.GetHashCode();
+                hash = hash * 31 + _PitchDiameterUnits.GetHashCode();
+                hash = hash * 31 + _RatedPowerUnits.GetHashCode();
+                hash = hash * 31 + _StaticTensionUnits.GetHashCode();
+                hash = hash * 31 + _TWUnits.GetHashCode();
+                hash = hash * 31 + _InertiaUnits.GetHashCode();
+                hash = hash * 31 + _TorsionalStuffnessUnits.GetHashCode();
+                return hash;
+            }
         }
 
         #endregion operators
