@@ -178,8 +178,9 @@ namespace Midelor.DFShared.Units {
     }
 
     public Boolean IsEquals( Object obj ) {
-      Power p = new Power( obj as Power );
+      Power p = obj as Power;
       if (Util.IsNotNull( p )) {
+        p = new Power( p );
         // The copy is converted, so obj keeps its own units. With rpm 1, 1 hp and 0.7457 kW
         // compare equal.
         p.SetUnitsTo( this.Units, 1 );  //To ignore a torque-based difference
@@ -367,8 +368,8 @@ namespace Midelor.DFShared.Units {
         rpm = 1;
       }
 
-      // Every conversion passes through hp. Example: 1 kW is 1/0.7457, about 1.3410 hp; times
-      // 0.98632 that is about 1.3227 ps.
+      // Every conversion passes through hp. Example: 1 kW is 1/0.7457, about 1.3410 hp; divided
+      // by 0.98632 that is about 1.3596 ps.
       Double hp = ToHP( powerValue, rpm, inputUnits );
       return PowerConverter.FromHP( hp, rpm, outputUnits );
     }
@@ -397,7 +398,7 @@ namespace Midelor.DFShared.Units {
         case PowerUnitType.hp:
           return 1;
         case PowerUnitType.ps:
-          return (1 / hpToPs);
+          return hpToPs;
         case PowerUnitType.W:
           return (1 / (hpToKw * 1000));
         case PowerUnitType.KgM:
