@@ -31,5 +31,10 @@ namespace RendaLor.Address
 			}
 			return false;
 		}
+
+		public override int GetHashCode()
+		{
+			return (StateCode ?? "").GetHashCode();
+		}
 	}
 }
