@@ -337,7 +337,7 @@ namespace Midelor.DFShared
 		[LocalizedDisplayName("ProductMarket")]
 		[UserVisibility(UserFlags.None)]
 		[TypeConverter(typeof(ProductMarketConverter))]
-		[XmlIgnore]
+		[XmlElement("ProductMarket")]
 		public ProductMarkets ProductMarket
 		{
 			get
