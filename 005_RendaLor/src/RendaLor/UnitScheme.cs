@@ -37,7 +37,7 @@ namespace RendaLor {
         /// <summary>
         /// just to help serialization
         /// </summary>
-        public UnitScheme() : this(false, "TempUS") { }
+        public UnitScheme() : this(false, "TempUS") { this.unitsreadonly = false; }
 
         /// <summary>
         /// Both branches mark the scheme read-only, so a freshly built metric or imperial scheme is
