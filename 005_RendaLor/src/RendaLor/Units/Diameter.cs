@@ -128,10 +128,10 @@ namespace Midelor.DFShared.Units
 		/// </summary>
 		public Diameter(Length diameter, DiameterType type)
 		{
-			// This runs before myDia is assigned, so passing DiameterType.teeth dereferences a
-			// null myDia; myTeeth stays at its default of 0.
-			DiaType = type;
+			// myDia is assigned first because the teeth case of the DiaType setter writes to it;
+			// myTeeth stays at its default of 0.
 			this.myDia = diameter;
+			DiaType = type;
 			myDia.ModifiedChanged += new EventHandler(ChildModified);
 			mybModified = false;
 		}
@@ -139,7 +139,7 @@ namespace Midelor.DFShared.Units
 		/// <summary>
 		/// Copy constructor
 		/// </summary>
-		public Diameter(Diameter src) : this(src.Dia, src.Teeth, src.DiaType) { }
+		public Diameter(Diameter src) : this(new Length(src.Dia), src.Teeth, src.DiaType) { }
 
 		/// <summary>
 		/// Gets or sets the length of the diameter.
