@@ -311,7 +311,7 @@ namespace Midelor.DFShared
             catch
             { }
 
-            if (!keepConnectionOpen && reader != null && reader.IsClosed)
+            if (dtr == null && !keepConnectionOpen && reader != null && reader.IsClosed)
                 connection.Close();
 
             return dtr;
@@ -335,7 +335,7 @@ namespace Midelor.DFShared
             catch
             { }
 
-            if (!keepConnectionOpen && reader != null && reader.IsClosed)
+            if (dtr == null && !keepConnectionOpen && reader != null && reader.IsClosed)
                 connection.Close();
 
             return dtr;
