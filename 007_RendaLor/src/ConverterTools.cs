@@ -355,9 +355,10 @@ namespace Midelor.DFShared
 			if (splitIndex <= 0 && slashCharIndex <= 0)
 				return -1.0;
 
-			// The sign comes from the integer part and the fraction is added in that direction, so
+			// The sign comes from the integer part, or from the fraction when the integer part is
+			// zero, and the fraction is added in that direction, so
 			// "-2 1/2" gives -2.5, not -1.5.
-			int sign = (Math.Sign(intPart) == -1) ? -1 : 1;
+			int sign = (Math.Sign(intPart) == -1 || (intPart == 0 && fracPart < 0)) ? -1 : 1;
 			return sign*(Math.Abs(intPart) + Math.Abs(fracPart));
 		}
 		/// <summary>
