@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Xml;
 using System.Collections;
+using System.Globalization;
 
 namespace Midelor.DFShared.Extensions
 {
@@ -45,8 +46,8 @@ namespace Midelor.DFShared.Extensions
 
         /// <summary>
         /// Reference types are serialized with XmlSerializer inside a wrapper element; value types
-        /// are written as ToString text. ToString uses the current culture, so numbers may not read
-        /// back in another culture.
+        /// are written as text, using XML schema format for bool and DateTime and the invariant
+        /// culture for other formattable values.
         /// </summary>
         public static void WriteElementContentAsType<T>(this XmlWriter w, string elementName, object Value)
         {
@@ -60,7 +61,16 @@ namespace Midelor.DFShared.Extensions
             }
             else
             {
-                w.WriteElementString(elementName, Value.ToString());
+                string text;
+                if (Value is bool)
+                    text = XmlConvert.ToString((bool)Value);
+                else if (Value is DateTime)
+                    text = XmlConvert.ToString((DateTime)Value, XmlDateTimeSerializationMode.RoundtripKind);
+                else if (Value is IFormattable)
+                    text = ((IFormattable)Value).ToString(null, CultureInfo.InvariantCulture);
+                else
+                    text = Value.ToString();
+                w.WriteElementString(elementName, text);
             }
 
         }
