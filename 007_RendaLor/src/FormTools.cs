@@ -193,7 +193,7 @@ namespace Midelor.DFShared
 		public static void Show(Form frm, Form parent, Boolean keepOnTopOfParent)
 		{
 			frm.ShowInTaskbar = true;
-			frm.Icon = parent.Icon;
+			if (parent != null) frm.Icon = parent.Icon;
 
 			if (keepOnTopOfParent)
 			{
@@ -357,11 +357,12 @@ namespace Midelor.DFShared
 				// add an OK button
 				Button btnOK = new Button();
 				// Width is the outer form width, and Y equals ClientSize.Height. The button
-				// therefore starts at the bottom edge of the client area rather than inside it.
+				// starts at the bottom edge of the client area, which is then grown to fit it.
 				btnOK.Location = new Point(frm.Width - btnOK.Width - 10, frm.ClientSize.Height);
 				btnOK.Text = ResourcesMain.OK;
 				btnOK.Name = "btnOK";
 				frm.Controls.Add(btnOK);
+				SizeToFitContents(frm);
 				btnOK.BringToFront();
 				frm.AcceptButton = btnOK;
 				btnOK.Click += new EventHandler(OKClicked);
@@ -372,9 +373,8 @@ namespace Midelor.DFShared
 			}
 			else
 			{
-				// The non-modal path casts parent to Form, and Show reads parent.Icon. A parent
-				// that is not a Form therefore only works with Modality.Modal.
-				FormTools.Show(frm, parent as Form, mode == Modality.KeepOnTopOfParent);
+				// The non-modal path uses the Form that holds parent as the owner.
+				FormTools.Show(frm, parent as Form ?? parent.FindForm(), mode == Modality.KeepOnTopOfParent);
 				// Non-modal display returns at once with OK. The real outcome is not known yet at
 				// this point.
 				return DialogResult.OK;
@@ -485,6 +485,10 @@ namespace Midelor.DFShared
 			{
 				scheme.BackColor = ColorHelper.ModifyBrightness(bgColor, 1.3);
 			}
+			else
+			{
+				scheme.BackColor = bgColor;
+			}
 			// we do not lighten the disabled background, in this instance, we have made it possible
 			// for the control to have a background image, so material color that only shows up when
 			// disabled will be experienced by the user on a background color that matches the background
@@ -494,9 +498,8 @@ namespace Midelor.DFShared
 			Color matchColor = ctrlSource.ForeColor;
 			if (insureTextContrast)
 			{
-				// If lightenTextBackground is false, scheme.BackColor is still the default struct
-				// value. The contrast test then compares against that default colour, not against
-				// bgColor.
+				// If lightenTextBackground is false, scheme.BackColor is bgColor, and the contrast
+				// test compares against it.
 				double brightnessDiff = scheme.BackColor.GetBrightness() - ctrlSource.ForeColor.GetBrightness();
 				//if the brightness difference is less than 25%, set the forecolor to a very light
 				// or a very dark shade, depending on how dark the background is
