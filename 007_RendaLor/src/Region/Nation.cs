@@ -264,6 +264,15 @@ namespace Midelor.DFShared.Region
             return false;
         }
 
+        /// <summary>
+        /// Hash code based on the country code, matching Equals.
+        /// </summary>
+        /// <returns></returns>
+        public override int GetHashCode()
+        {
+            return CountryCode != null ? CountryCode.GetHashCode() : 0;
+        }
+
 
 		/// <summary>
 		/// Return a ProductMarket enum for the Market property.
