@@ -74,7 +74,7 @@ namespace Midelor.DFShared.Region
             // prefixes. A null name throws here.
             foreach (Nation nation in NationList.Nations)
             {
-                if (nation.EnglishName.Equals(name.ToUpper()) || ((nation.EnglishName.Contains(",") || nation.EnglishName.Contains("(")) && nation.EnglishName.StartsWith(name.ToUpper())))
+                if (nation.EnglishName.Equals(name.ToUpper()) || ((nation.EnglishName.Contains(",") || nation.EnglishName.Contains("(")) && name.Length > 0 && nation.EnglishName.StartsWith(name.ToUpper())))
                 {
                     return nation;
                 }
