@@ -42,9 +42,9 @@ namespace Midelor.DFShared.Units
                         format = "#." + new String ('0', AvailableDigits);
                     else
                         format = new String('0', RealDigits) + "." + new String('0', AvailableDigits);
-                    // The same pattern for negatives, with no minus sign in the format, so sign
-                    // handling comes from .NET.
-                    format = format + ";" + format;
+                    // The same pattern for negatives, with an explicit minus sign in the format, as
+                    // .NET adds none when a negative section is given.
+                    format = format + ";-" + format;
                     return Value.ToString(format);
                 }
                 else
@@ -55,7 +55,7 @@ namespace Midelor.DFShared.Units
                     Value /= Math.Pow(10, AvailableDigits);
                     Value = ((int)Value) * Math.Pow(10, AvailableDigits);
                     string format = new String('0', RealDigits);
-                    format = format + ";" + format;
+                    format = format + ";-" + format;
                     
                     return Value.ToString(format);
                 }
