@@ -149,8 +149,8 @@ namespace RendaLor.Users
 		{
 			try
 			{
-				if (!File.Exists(FileName)) { return; }
 				filename = FileName;
+				if (!File.Exists(FileName)) { return; }
 				clsUser item;
 
 				FileStream fs = new FileStream(FileName, FileMode.Open, FileAccess.Read);
@@ -202,6 +202,7 @@ namespace RendaLor.Users
 			{
 				System.Diagnostics.Trace.WriteLine("Unable to save users to: " + FileName);
 				System.Diagnostics.Trace.WriteLine(ex.Message);
+				FormTools.ShowError(ex, false);
 			}
 		}
 
