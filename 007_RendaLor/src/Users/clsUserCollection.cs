@@ -160,6 +160,10 @@ namespace RendaLor.Users {
         }
         public void Remove(int index) {
             if (index < Count && index >= 0) {
+                if (index == idxDefault) DefaultIndex = -1;
+                else if (index < idxDefault) idxDefault--;
+                if (index == idxCurrent) CurrentIndex = -1;
+                else if (index < idxCurrent) idxCurrent--;
                 List.RemoveAt(index);
                 modified = true;
             }
