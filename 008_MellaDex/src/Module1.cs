@@ -2038,10 +2038,7 @@ internal unsafe partial class Module1
 		{
 			*(double*)(to + 288 + i * 8) = *(double*)(from + 288 + i * 8);
 			double value = *(double*)(from + 1096 + i * 8);
-			for (int j = 0; j < 32; j++)
-			{
-				*(double*)(to + 1096 + j * 8) = value;
-			}
+			*(double*)(to + 1096 + i * 8) = value;
 			if (i < 16)
 			{
 				*(double*)(to + 8 + i * 8) = *(double*)(from + 8 + i * 8);
@@ -2052,7 +2049,7 @@ internal unsafe partial class Module1
 
 	internal static ValueRow* CopyValues(ValueRow* target, ValueRow* source)
 	{
-		CopyDoubles((byte*)target, (byte*)source, 8, 16);
+		CopyDoubles((byte*)target, (byte*)source, 8, 32);
 		return target;
 	}
 
