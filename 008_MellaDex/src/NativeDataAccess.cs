@@ -123,6 +123,18 @@ internal partial class NativeDataAccess : IDisposable
 		// The indexes are deleted without a null check.
 		Module1.delete(primaryIndex);
 		Module1.delete(secondaryIndex);
+		dllVersion = null;
+		auxText1 = null;
+		auxText2 = null;
+		auxText3 = null;
+		dfVersion = null;
+		dbVersion = null;
+		auxText4 = null;
+		expireDate = null;
+		auxText6 = null;
+		auxText7 = null;
+		primaryIndex = null;
+		secondaryIndex = null;
 	}
 	
 	public int GetStatus()
