@@ -212,8 +212,8 @@ namespace Midelor.Users {
     #region "File Functions"
     public void LoadUsers(string FileName) {
       try {
-        // Only the default index is rebuilt from the file. The current user must be chosen again
-        // with SetCurrent after loading.
+        // Only the default index is rebuilt from the file. Stored current flags are cleared, so
+        // the current user must be chosen again with SetCurrent after loading.
         this.idxDefault = -1;
         this.idxCurrent = -1;
 
@@ -249,6 +249,7 @@ namespace Midelor.Users {
           if (usr.DefaultUser) {
             this.DefaultIndex = IndexOf(usr);
           }
+          usr.CurrentUser = false;
         }
 
       } catch (Exception e) {
