@@ -337,6 +337,7 @@ namespace Midelor.Users
 
 		private void lstUsers_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			this.chkDefaultUser.CheckedChanged -= new System.EventHandler(this.chkDefaultUser_CheckedChanged);
 			if (this.lstUsers.SelectedIndex > 0)
 			{
 				this.cmdDeleteUser.Enabled = true;
@@ -355,6 +356,7 @@ namespace Midelor.Users
 				this.chkDefaultUser.Checked = false;
 				this.chkDefaultUser.Enabled = false;
 			}
+			this.chkDefaultUser.CheckedChanged += new System.EventHandler(this.chkDefaultUser_CheckedChanged);
 
 		}
 		private void lstUsers_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -406,8 +408,7 @@ namespace Midelor.Users
 		}
 
 		/// <summary>
-		/// This also runs when Checked is set in code, including from lstUsers_SelectedIndexChanged
-		/// and mnuClearDefault_Click.
+		/// This also runs when Checked is set in code, including from mnuClearDefault_Click.
 		/// </summary>
 		private void chkDefaultUser_CheckedChanged(object sender, EventArgs e)
 		{
