@@ -75,6 +75,7 @@ namespace DFPro.Tests
             var pages = Regex.Matches(pdf, @"/Type /Page\r\n/Parent 3 0 R\r\n/MediaBox \[0 0 612 792\]\r\n/Contents (\d+) 0 R").Cast<Match>().ToList();
             Assert.Equal(2, pages.Count);
             Assert.Contains("/BaseFont /Helvetica\r\n", pdf);
+            Assert.Contains("/Type /Catalog\r\n", pdf);
             for (int p = 1; p <= 2; p++)
             {
                 string content = Stream(pdf, pages[p - 1].Groups[1].Value);

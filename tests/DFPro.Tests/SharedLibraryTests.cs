@@ -20,6 +20,8 @@ namespace DFPro.Tests
             Assert.Equal("254 mm", si.FormatCD(10, false));
             Assert.Equal("10 in", us.FormatCD(254, LengthUnitType.mm, false));
             Assert.Equal(7.457, PowerConverter.Convert(10, 0, PowerUnitType.hp, PowerUnitType.kw), 3);
+            // 1 ps is 735.5 W, so 1 kW is 1.3596 ps.
+            Assert.Equal(1.3596, PowerConverter.Convert(1, 0, PowerUnitType.kw, PowerUnitType.ps), 4);
             // A torque unit needs the speed: 10 hp at 1750 rpm is 360 lb-in.
             Assert.Equal(360.14, PowerConverter.Convert(10, 1750, PowerUnitType.hp, PowerUnitType.LbIn), 2);
             Assert.Equal(33.02, SpeedConverter.Convert(6500, SpeedUnitType.FeetPerMin, SpeedUnitType.MetersPerSec), 2);

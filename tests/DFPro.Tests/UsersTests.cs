@@ -92,6 +92,30 @@ namespace DFPro.Tests
             File.Delete(path);
         }
 
+        // The users dialog over a file where anna is default and was current last time, with ben logged in now:
+        // moving the selection off anna keeps her the default, and only ben is marked current.
+        [Fact]
+        public void UsersDialogKeepsTheDefaultUserAndMarksOnlyTheLoggedInOneCurrent()
+        {
+            string path = Path.GetTempFileName();
+            var users = new clsUserCollection();
+            foreach (string id in new[] { "anna", "ben" })
+                users.Add(new clsUser { UserID = id });
+            users.SetDefault(users.Item(0));
+            users.SetCurrent(users.Item(0));
+            users.SaveUsers(path);
+
+            var frm = new frmUserMain(path, new clsUser { UserID = "ben" });
+            frm.Show();
+            var list = SurveyReportTests.Field<ListBox>(frm, "lstUsers");
+            list.SelectedIndex = 1;
+            list.SelectedIndex = 0;
+            Assert.Equal(new[] { "ben" }, SurveyReportTests.Field<clsUserCollection>(frm, "Users").Cast<clsUser>().Where(u => u.CurrentUser).Select(u => u.UserID));
+            frm.Close();
+            Assert.Equal("anna", new clsUserCollection(path).DefaultUser?.UserID);
+            File.Delete(path);
+        }
+
         [Fact]
         public void RegistrationToolsAgainstStandInSaysNotRegisteredAndGivesNewestVersion()
         {
