@@ -303,7 +303,7 @@ namespace RalnoNex
 				" ",
 				FToStr(Bottom),
 				" Td\r\n(",
-				ExcapePDFString(TextString),
+				EscapePDFString(TextString),
 				") Tj\r\nET\r\n"};
 			AddContentStream((int) PageIndex, string.Concat(InsERT));
 		}
@@ -312,7 +312,7 @@ namespace RalnoNex
 		/// Backslash must be escaped first. Otherwise the backslashes added for the parentheses
 		/// would be doubled.
 		/// </summary>
-		private string ExcapePDFString(string textIn)
+		private string EscapePDFString(string textIn)
 		{
 			string textOut = textIn;
 
@@ -986,7 +986,7 @@ namespace RalnoNex
 
 		public void TextShowLine(long PageIndex, string TextString)
 		{
-			AddContentStream((int) PageIndex, "(" + ExcapePDFString(TextString) + ") Tj\r\n", true);
+			AddContentStream((int) PageIndex, "(" + EscapePDFString(TextString) + ") Tj\r\n", true);
 		}
 
 		public void TextStartNextLine(long PageIndex)
