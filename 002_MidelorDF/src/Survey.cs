@@ -314,14 +314,7 @@ namespace Midelor.DF
 			}
             else
             {
-                try
-                {
-                    serializer.Serialize(fs, this);
-                }
-                catch (Exception)
-                {
-                    throw;
-                }
+                serializer.Serialize(fs, this);
             }
 			this.Modified = false;
         }
