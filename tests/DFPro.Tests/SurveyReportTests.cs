@@ -120,11 +120,14 @@ namespace DFPro.Tests
             return PdfText(file);
         }
 
+        // A third drive, not designed yet, gets its own "No Solutions Found" page.
         [Fact]
         public void ReportHasBothDrives()
         {
             TelneRen.HPTPrintDocument doc = null;
-            var report = new DF2GoReport(TwoDrives(), false);
+            var survey = TwoDrives();
+            survey.AddDrive(new DriveProblemBase { DriveID = "ValveEast" });
+            var report = new DF2GoReport(survey, false);
             report.AfterGenerateDocument += d => doc = d;
             report.GenerateDocument();
             string file = Path.Combine(Tmp, "report.pdf");
@@ -132,6 +135,7 @@ namespace DFPro.Tests
             string text = PdfText(file);
             Assert.Contains("FanNorth", text);
             Assert.Contains("PumpSouth", text);
+            Assert.Contains("No Solutions Found", text);
         }
 
         [Fact]

@@ -2465,7 +2465,7 @@ namespace Midelor.DFUI
                 // empty has to be filled first. The rows are then selected again, because the
                 // first selection was sorted on unfilled values. AcceptChanges marks the edited
                 // rows as unchanged.
-                if (drive.SolutionSortColumn == SolutionGridColumn.RelCost)
+                if (drive.SolutionSortColumn == SolutionGridColumn.RelCost && sortedList.Length > 0)
                 {
                     foreach (System.Data.DataRow row in sortedList)
                     {
