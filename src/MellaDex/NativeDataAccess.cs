@@ -63,61 +63,61 @@ internal partial class NativeDataAccess : IDisposable
 		pDllVersion = dllVersion;
 		if (pDllVersion != null)
 		{
-			Module1.ajh(pDllVersion);
+			Module1.DestroyText(pDllVersion);
 			Module1.delete(pDllVersion);
 		}
 		pAuxText1 = auxText1;
 		if (pAuxText1 != null)
 		{
-			Module1.ajh(pAuxText1);
+			Module1.DestroyText(pAuxText1);
 			Module1.delete(pAuxText1);
 		}
 		pAuxText2 = auxText2;
 		if (pAuxText2 != null)
 		{
-			Module1.ajh(pAuxText2);
+			Module1.DestroyText(pAuxText2);
 			Module1.delete(pAuxText2);
 		}
 		pAuxText3 = auxText3;
 		if (pAuxText3 != null)
 		{
-			Module1.ajh(pAuxText3);
+			Module1.DestroyText(pAuxText3);
 			Module1.delete(pAuxText3);
 		}
 		pDFVersion = dfVersion;
 		if (pDFVersion != null)
 		{
-			Module1.ajh(pDFVersion);
+			Module1.DestroyText(pDFVersion);
 			Module1.delete(pDFVersion);
 		}
 		pDBVersion = dbVersion;
 		if (pDBVersion != null)
 		{
-			Module1.ajh(pDBVersion);
+			Module1.DestroyText(pDBVersion);
 			Module1.delete(pDBVersion);
 		}
 		pAuxText4 = auxText4;
 		if (pAuxText4 != null)
 		{
-			Module1.ajh(pAuxText4);
+			Module1.DestroyText(pAuxText4);
 			Module1.delete(pAuxText4);
 		}
 		pExpireDate = expireDate;
 		if (pExpireDate != null)
 		{
-			Module1.ajh(pExpireDate);
+			Module1.DestroyText(pExpireDate);
 			Module1.delete(pExpireDate);
 		}
 		pAuxText6 = auxText6;
 		if (pAuxText6 != null)
 		{
-			Module1.ajh(pAuxText6);
+			Module1.DestroyText(pAuxText6);
 			Module1.delete(pAuxText6);
 		}
 		pAuxText7 = auxText7;
 		if (pAuxText7 != null)
 		{
-			Module1.ajh(pAuxText7);
+			Module1.DestroyText(pAuxText7);
 			Module1.delete(pAuxText7);
 		}
 		// The indexes are deleted without a null check.

@@ -12,11 +12,11 @@ internal struct NativeHandle
     /// </summary>
     public unsafe static void CopyFrom(NativeHandle* target, NativeHandle* source)
     {
-        Module1.ais(target, source);
+        Module1.AssignText(target, source);
     }
     public unsafe static void Release(NativeHandle* target)
     {
-        Module1.ajh(target);
+        Module1.DestroyText(target);
     }
 }
 
@@ -28,7 +28,7 @@ internal struct NativeProductRecord
 {
     public unsafe static void CopyFrom(NativeProductRecord* target, NativeProductRecord* source)
     {
-        Module1.a(target, source);
+        Module1.CopyProductRecord(target, source);
     }
     public unsafe static void Release(NativeProductRecord* target)
     {
@@ -44,7 +44,7 @@ internal struct NativeSizeTable
 {
     public unsafe static void CopyFrom(NativeSizeTable* target, NativeSizeTable* source)
     {
-        Module1.a(target, source);
+        Module1.CopySizeTable(target, source);
     }
 }
 
@@ -56,6 +56,6 @@ internal struct NativePriceTable
 {
     public unsafe static void CopyFrom(NativePriceTable* target, NativePriceTable* source)
     {
-        Module1.a(target, source);
+        Module1.CopyPriceTable(target, source);
     }
 }

@@ -53,7 +53,7 @@ using System.Runtime.InteropServices;
 internal enum Progress { NotStarted }
 internal enum NativeStartupState { Uninitialized }
 
-// Native state and entry points that Module1 and Class1 name; the native side is absent and never reached.
+// Native state and entry points that Module1 and the native records name; the native side is absent and never reached.
 internal unsafe partial class Module1
 {
 	private const string Native = "MellaDexNative";
@@ -97,9 +97,4 @@ internal unsafe partial class Module1
 	[DllImport(Native)] internal static extern CoefficientTable* awr(CoefficientTable* memory);
 	[DllImport(Native)] internal static extern TextRecord* axh(TextRecord* memory);
 	internal static int a(SystemTime* time, double* date) => SystemTimeToVariantTime(time, date);
-	internal static void ajh(NativeHandle* text) => DestroyText(text);
-	internal static void ais(NativeHandle* target, NativeHandle* source) => AssignText(target, source);
-	internal static void a(NativeProductRecord* target, NativeProductRecord* source) => CopyProductRecord(target, source);
-	internal static void a(NativeSizeTable* target, NativeSizeTable* source) => CopySizeTable(target, source);
-	internal static void a(NativePriceTable* target, NativePriceTable* source) => CopyPriceTable(target, source);
 }
