@@ -138,8 +138,7 @@ namespace TelneRen
 
 		public override void Render(Graphics g)
 		{
-			// A line width of zero or less hides the arc on screen and on paper, but PDFit still
-			// writes it.
+			// A line width of zero or less hides the arc on screen, on paper and in the PDF.
 			if (miLineWidth > 0)
 			{
 				g.DrawArc(new Pen(mcLineColor, miLineWidth), X, Y, Width, Height, miStartAngle, miSweepAngle);
@@ -159,6 +158,11 @@ namespace TelneRen
 			iCenterX = X + Width / 2.0f;
 			iCenterY = Y + Height / 2.0f;
 
+			if (miLineWidth <= 0)
+			{
+				return;
+			}
+			HPTPDF.SetLineWidth(idxPage, (float)(miLineWidth * 0.72d));
 			HPTPDF.SetStrokeColor(idxPage, mcLineColor);
 			// Page units are hundredths of an inch and PDF points are 1/72 inch, hence 0.72; y is
 			// flipped from the 792-point top of a letter page, e.g. y 100 becomes 720. AddArc runs

@@ -163,7 +163,13 @@ namespace TelneRen
 			// this ratio infinite or NaN.
 			fRatio = (float)((double)miHeight / (double)miWidth);
 
-			// The PDF output strokes the border only; Fill and FillColor are not written here.
+			// A filled ellipse is filled first, then the border is stroked over it.
+			if (mbFill)
+			{
+				HPTPDF.SetFillColor(idxPage, mcFillColor);
+				HPTPDF.AppendCircle(idxPage, (float)(iCenterX * 0.72d), (float)(792.0d - (iCenterY) * 0.72d), (float)(fRadiusX * 0.72d), fRatio);
+				HPTPDF.FillPath(idxPage);
+			}
 			HPTPDF.SetLineWidth(idxPage, (float)(miBorderWidth * 0.72d));
 			HPTPDF.SetStrokeColor(idxPage, mcBorderColor);
 			HPTPDF.AddCircle(idxPage, (float)(iCenterX * 0.72d), (float)(792.0d - (iCenterY) * 0.72d), (float)(fRadiusX * 0.72d), fRatio);

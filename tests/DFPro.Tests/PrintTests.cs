@@ -30,10 +30,10 @@ namespace DFPro.Tests
                 group.AddObject(new ObjectText(text, 0, 0, (int)size.Width + 10, (int)size.Height + 2, font, Color.Black, new StringFormat()));
                 group.AddObject(new ObjectLine(0, 40, 800, 40, 1, Color.Black));
                 group.AddObject(new ObjectRectangle(0, 60, 200, 100, 1, Color.Black, true, Color.LightGray));
-                group.AddObject(new ObjectEllipse(250, 60, 200, 100, 1, Color.Blue, false, Color.White));
+                group.AddObject(new ObjectEllipse(250, 60, 200, 100, 1, Color.Blue, true, Color.Yellow));
                 group.AddObject(new ObjectImage(0, 300, 40, 30, img));
                 group.AddToPage(ref page);
-                page.AddObject(new ObjectArc(0, 0, 200, 200, 0, 90, 1, Color.Green));
+                page.AddObject(new ObjectArc(0, 0, 200, 200, 0, 90, 3, Color.Green));
                 doc.AddPage(page);
             }
             return doc;
@@ -85,7 +85,9 @@ namespace DFPro.Tests
                 Assert.Contains("/Img" + p + " Do", content);
                 // The arc of box (0,0,200,200) from 0 sweeping 90 degrees clockwise runs from the
                 // right point (144,720) down to the bottom point (72,648), drawn counterclockwise.
-                Assert.Matches(@"72\.000 648\.000 m\r\n[^m]* 144\.000 720\.000 c\r\nS", content);
+                Assert.Matches(@"2\.16 w\r\n[^w]*72\.000 648\.000 m\r\n[^m]* 144\.000 720\.000 c\r\nS", content);
+                // The filled ellipse: its yellow fill path, then its blue border.
+                Assert.Matches(@"1\.00000000 1\.00000000 0\.00000000 rg\r\n\r\n[\d. ]+ m\r\n([\d. ]+ c\r\n){4}f\r\n", content);
             }
         }
 
