@@ -57,7 +57,11 @@ namespace DFPro.Tests
             var drive = Solved();
             var ds = drive.DSProblemSolution;
             var sol = ds.DriveSolutions[ds.DriveSolutions.Count - 1];
+            drive.HP.SetUnitsTo(PowerUnitType.Nm, drive.DriverRPM);
+            drive.DriverRPMPeak = 3500;
             var doc = Generate(new DriveReport(drive, new Survey(), new NoteList(sol), ds, sol.iSolutionNumber, false));
+            // The energy figures take the motor power, given as a torque, at the driver's speed, not its peak: 10 hp is 7.457 kW.
+            Assert.Equal(7.457, drive.myDEN.mtrpwr, 3);
 
             Assert.Equal(1, doc.PageCount);
             string cd = drive.DisplayUnits.FormatCD(sol.dActualCenterDistance);

@@ -386,7 +386,7 @@ namespace Midelor.DFUI
             }
             else
             {
-                dpProblem.myDEN.mtrpwr = dpProblem.HP.ConvertTo(Midelor.DFShared.Units.PowerUnitType.kw, dpProblem.DriverRPMPeak);
+                dpProblem.myDEN.mtrpwr = dpProblem.HP.ConvertTo(Midelor.DFShared.Units.PowerUnitType.kw, dpProblem.DriverRPM);
             }
             SetDriveEfficiency();
 
