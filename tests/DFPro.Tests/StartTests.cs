@@ -254,13 +254,18 @@ namespace DFPro.Tests
     internal sealed class DialogCloser : IDisposable
     {
         readonly Timer timer = new Timer { Interval = 200 };
+        public readonly System.Collections.Generic.List<Type> Closed = new System.Collections.Generic.List<Type>();
 
         public DialogCloser()
         {
             timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.Modal) f.Close();
+                    if (f.Modal)
+                    {
+                        Closed.Add(f.GetType());
+                        f.Close();
+                    }
             };
             timer.Start();
         }

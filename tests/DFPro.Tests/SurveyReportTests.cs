@@ -177,6 +177,25 @@ namespace DFPro.Tests
             }
         }
 
+        // Refreshed, the preview waits for the new report alone, and so does printing from the menu.
+        [Fact]
+        public void PreviewAndPrintTakeOnlyTheNewestReport()
+        {
+            using (var preview = Open(TwoDrives()))
+            {
+                var earlier = Field<DF2GoReport>(preview, "rpt");
+                Click(preview, "refreshMenuItem");
+                earlier.OnAfterGenerateDocument();
+                Assert.True(Field<bool>(preview, "bGeneratingDocument"));
+                using (var closer = new DialogCloser())
+                {
+                    Click(preview, "printMenuItem");
+                    Assert.Single(closer.Closed);
+                }
+                Assert.False(Field<bool>(preview, "bGeneratingDocument"));
+            }
+        }
+
         [Fact]
         public void UnitSchemeChosenInUnitSchemeMgmtChangesTheReportUnits()
         {
@@ -206,6 +225,12 @@ namespace DFPro.Tests
         {
             using (var preview = Open(TwoDrives("")))
             {
+                // Mailing with the contact editor cancelled sends nothing.
+                using (var closer = new DialogCloser())
+                {
+                    Click(preview, "menuMailIt");
+                    Assert.Equal(new[] { typeof(ContactEdit) }, closer.Closed);
+                }
                 string file = Path.Combine(Tmp, "contact.pdf");
                 SaveAs(file, 0);
                 OnDialog(f => f is ContactEdit, d =>

@@ -615,6 +615,9 @@ namespace Midelor.DFUI
             // Set before the worker starts, so the waits in button2_Click and PdfIt see generation
             // as running from the first moment.
             bGeneratingDocument = true;
+            // A report still being generated is dropped, so only the newest one reaches the preview.
+            if (rpt != null)
+                rpt.AfterGenerateDocument -= new ReportBase.AfterGenerateDocumentHandler(rpt_AfterGenerateDocument);
             rpt = new DF2GoReport(driveSurvey, menuShowNoise.Checked);
             rpt.ShowPrice = menuShowDrivePrice.Checked;
             // Before the first report there is no document yet: a new one gives the default paper.
@@ -752,7 +755,13 @@ namespace Midelor.DFUI
                 if (!EditContact())
                     return;
             }
-            
+
+            // As the print button does, waits for the report being generated.
+            while (bGeneratingDocument)
+            {
+                Application.DoEvents();
+            }
+
             PrintUsingDialog();
         }
 
@@ -916,6 +925,12 @@ namespace Midelor.DFUI
         {
             // A fixed temp file name, so each send overwrites the previous file.
             string strFullPath = System.IO.Path.GetTempPath() + "\\SurveyResults.pdf";
+            // Cancelling the contact editor sends nothing, as PdfIt then writes no file.
+            if (driveSurvey.ContactInfo.FirstName.Length == 0)
+            {
+                if (!EditContact())
+                    return;
+            }
             PdfIt(strFullPath);
 
             SimpleMAPIdotNET.SendForm sendForm = new SimpleMAPIdotNET.SendForm(strFullPath);

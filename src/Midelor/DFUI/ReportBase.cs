@@ -84,9 +84,11 @@ namespace Midelor.DFUI
 
 		public void OnAfterGenerateDocument()
 		{
-			if (evtEvent != null)
+			// Read once: a preview may unsubscribe from another thread while this runs.
+			AfterGenerateDocumentHandler handler = evtEvent;
+			if (handler != null)
 			{
-				evtEvent(document);
+				handler(document);
 			}
 		}
 
