@@ -89,6 +89,12 @@ namespace DFPro.Tests
                 loaded.LoadUsers(path);
             Assert.Equal(0, loaded.Count);
             Assert.Null(loaded.DefaultUser);
+            // A save that cannot be written is reported the same way.
+            using (var closer = new DialogCloser())
+            {
+                users.SaveUsers(Path.Combine(path, "Main.dfu"));
+                Assert.Equal(new[] { "ErrorForm" }, closer.Closed.Select(t => t.Name));
+            }
             File.Delete(path);
         }
 

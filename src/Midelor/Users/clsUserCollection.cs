@@ -284,9 +284,10 @@ namespace Midelor.Users {
         }
 
       } catch (Exception ex) {
-        // Failures are only traced, so the caller is not told that the save failed.
+        // Failures are traced and shown, so the user knows the changes were not saved.
         Trace.WriteLine("Failure saving user file " + FileName);
         Trace.WriteLine(ex.Message);
+        FormTools.ShowError(ex, false);
       }
     }
     #endregion
