@@ -109,9 +109,18 @@ namespace DFPro.Tests
             Assert.Equal(new[] { 0.9, 0.125 }, new[] { survey.ProcessingOptions.ActivePricingFactor.VendorDiscount, survey.ProcessingOptions.ActivePricingFactor.CustomerMarkup });
             Assert.Null(survey.ProcessingOptions.ActivePricingScheme);
 
-            Get<TextBox>(form, "txtMarkup").Text = "ten";
-            var refused = Assert.Throws<TargetInvocationException>(() => Call(form, "txtMarkup_Validated"));
-            Assert.IsType<FormatException>(refused.InnerException);
+            // Text that is no number is refused with a message, in the markup box and at OK, and the factor stays.
+            using (var closer = new DialogCloser())
+            {
+                Get<TextBox>(form, "txtMarkup").Text = "ten";
+                Call(form, "txtMarkup_Validated");
+                Assert.Equal("ten", Get<TextBox>(form, "txtMarkup").Text);
+                Get<TextBox>(form, "txtMarkup").Text = "10%";
+                Get<TextBox>(form, "txtDiscount").Text = "";
+                Call(form, "btnOK_Click");
+                Assert.Equal(2, closer.Closed.Count);
+            }
+            Assert.Equal(0.125, survey.ProcessingOptions.ActivePricingFactor.CustomerMarkup);
         }
 
         // Each form's multiplier reaches its prices: the design's, the survey report's and the energy savings report's.
@@ -191,6 +200,15 @@ namespace DFPro.Tests
             Assert.Equal(SharedResources.Unregistered, Get<Label>(form, "labelRegText").Text);
             // The stand-in's newest version is above this build's; the check runs unless the setting suppresses it.
             Assert.Equal(Program.SuppressUpdateCheck ? "" : SharedResources.Yes, Get<Label>(form, "labelNewerVersionText").Visible ? Get<Label>(form, "labelNewerVersionText").Text : "");
+            // Offline, the button offers the connection settings and opens them.
+            bool connected = Midelor.Registration.RegistrationTools.IsConnected;
+            Midelor.Registration.RegistrationTools.IsConnected = false;
+            using (var closer = new DialogCloser())
+            {
+                Call(form, "btnGetNewVersion_Click");
+                Assert.Equal(new[] { typeof(ProxySettings) }, closer.Closed);
+            }
+            Midelor.Registration.RegistrationTools.IsConnected = connected;
             form.Close();
         }
     }

@@ -404,6 +404,12 @@ namespace Midelor.DFUI
 
         private void btnGetNewVersion_Click(object sender, System.EventArgs e)
         {
+            // Without a connection the button reads as connection settings, so it opens them.
+            if (!RegistrationTools.IsConnected)
+            {
+                new ProxySettings().ShowDialog(this);
+                return;
+            }
             MessageBox.Show(string.Format(SharedResources.About_NewVersionDownloadMsg, Program.Name));
 
             // The case-insensitive match on the e-mail domain selects the staff download page,

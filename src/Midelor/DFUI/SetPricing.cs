@@ -162,6 +162,12 @@ namespace Midelor.DFUI
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
+            // Multiplier text that is no number is refused, and the dialog stays open.
+            if (radioUseMultiplier.Checked && !(Util.IsNumeric(txtDiscount.Text) && Util.IsNumeric(txtMarkup.Text.Replace("%", ""))))
+            {
+                MessageBox.Show(SharedResources.ValidationWarningPositiveNumber);
+                return;
+            }
             if (bForEnergySavings)
             {
                 if (radioUseMultiplier.Checked)
@@ -254,10 +260,16 @@ namespace Midelor.DFUI
         }
 
         /// <summary>
-        /// Rewrites the markup in the converter's own format. Unparseable text throws here.
+        /// Rewrites the markup in the converter's own format. Unparseable text is refused and left
+        /// as typed.
         /// </summary>
         private void txtMarkup_Validated(object sender, EventArgs e)
         {
+            if (!Util.IsNumeric(txtMarkup.Text.Replace("%", "")))
+            {
+                MessageBox.Show(SharedResources.ValidationWarningPositiveNumber);
+                return;
+            }
             TypeConverter convert = new SourceLibrary.ComponentModel.Converter.PercentTypeConverter(typeof(double));
             double dMarkup = (double)convert.ConvertFromString(txtMarkup.Text);
             txtMarkup.Text = convert.ConvertToString(dMarkup);
