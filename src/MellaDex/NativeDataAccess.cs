@@ -207,6 +207,7 @@ internal partial class NativeDataAccess : IDisposable
 		if (disposing)
 		{
 			Cleanup();
+			productLineSeeder.Dispose();
 		}
 	}
 	
