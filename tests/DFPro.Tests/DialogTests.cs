@@ -109,7 +109,9 @@ namespace DFPro.Tests
             Assert.Equal(new[] { 0.9, 0.125 }, new[] { survey.ProcessingOptions.ActivePricingFactor.VendorDiscount, survey.ProcessingOptions.ActivePricingFactor.CustomerMarkup });
             Assert.Null(survey.ProcessingOptions.ActivePricingScheme);
 
-            // Text that is no number is refused with a message, in the markup box and at OK, and the factor stays.
+            // Text that is no number is refused with a message, in the markup box and at OK, which keeps the dialog open and the factor.
+            form = SetPricing.NewSurveyProcessingForm(survey);
+            form.Show();
             using (var closer = new DialogCloser())
             {
                 Get<TextBox>(form, "txtMarkup").Text = "ten";
@@ -117,10 +119,12 @@ namespace DFPro.Tests
                 Assert.Equal("ten", Get<TextBox>(form, "txtMarkup").Text);
                 Get<TextBox>(form, "txtMarkup").Text = "10%";
                 Get<TextBox>(form, "txtDiscount").Text = "";
-                Call(form, "btnOK_Click");
+                Get<Button>(form, "btnOK").PerformClick();
                 Assert.Equal(2, closer.Closed.Count);
+                Assert.Equal(DialogResult.None, form.DialogResult);
             }
             Assert.Equal(0.125, survey.ProcessingOptions.ActivePricingFactor.CustomerMarkup);
+            form.Close();
         }
 
         // Each form's multiplier reaches its prices: the design's, the survey report's and the energy savings report's.

@@ -166,6 +166,8 @@ namespace Midelor.DFUI
             if (radioUseMultiplier.Checked && !(Util.IsNumeric(txtDiscount.Text) && Util.IsNumeric(txtMarkup.Text.Replace("%", ""))))
             {
                 MessageBox.Show(SharedResources.ValidationWarningPositiveNumber);
+                // OK closes the dialog by its DialogResult; None keeps it open.
+                DialogResult = DialogResult.None;
                 return;
             }
             if (bForEnergySavings)
