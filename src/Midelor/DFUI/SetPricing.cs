@@ -162,11 +162,12 @@ namespace Midelor.DFUI
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // Multiplier text that is no number is refused, and the dialog stays open.
+            // Multiplier text that is no number is refused and nothing is saved.
             if (radioUseMultiplier.Checked && !(Util.IsNumeric(txtDiscount.Text) && Util.IsNumeric(txtMarkup.Text.Replace("%", ""))))
             {
                 MessageBox.Show(SharedResources.ValidationWarningPositiveNumber);
-                // OK closes the dialog by its DialogResult; None keeps it open.
+                // OK closes the dialog by its DialogResult; None keeps it open (under Mono the
+                // click has closed it already).
                 DialogResult = DialogResult.None;
                 return;
             }
